@@ -1,0 +1,11 @@
+namespace IxmeTia
+{
+    /// <summary>
+    /// External applications known to the host.
+    /// </summary>
+    public enum ExtApp
+    {
+        MensaWeb,
+        Workflow
+    }
+}
