@@ -1,0 +1,52 @@
+using ZTConfiguration;
+
+namespace IxmeTia.Applications.Config
+{
+    /// <summary>
+    /// Declares the program's parameters that need a value other than the empty default, with
+    /// their types, defaults and limits. Called at start after the stored values are loaded;
+    /// stored values still win over these defaults.
+    /// </summary>
+    internal static class ParametersDefinitions
+    {
+        public static void AddParameters()
+        {
+            // Terminal
+            Configuration.AddParameter(ParametersSectionsName.TERMINAL, ParametersName.TERM_LANGUAGE, ParameterType.STRING, "ENG");
+            Limits(Configuration.AddParameter(ParametersSectionsName.TERMINAL, ParametersName.TERM_VOLUME_LEVEL, ParameterType.INTEGER, 50), 0, 100, "%");
+            Limits(Configuration.AddParameter(ParametersSectionsName.TERMINAL, ParametersName.TERM_BRIGHTNESS_POWER_ON, ParameterType.INTEGER, 100), 0, 100, "%");
+            Limits(Configuration.AddParameter(ParametersSectionsName.TERMINAL, ParametersName.TERM_BRIGHTNESS_POWER_OFF, ParameterType.INTEGER, 20), 0, 100, "%");
+            Limits(Configuration.AddParameter(ParametersSectionsName.TERMINAL, ParametersName.TERM_BLIGHT_OFF_TIME, ParameterType.INTEGER, 300), 0, 86400, "s");
+            Limits(Configuration.AddParameter(ParametersSectionsName.TERMINAL, ParametersName.TERM_DISPLAY_OFF_TIME, ParameterType.INTEGER, 600), 0, 86400, "s");
+            Configuration.AddParameter(ParametersSectionsName.TERMINAL, ParametersName.TERM_WIZARD_MODE, ParameterType.BOOLEAN, false);
+
+            // System
+            Configuration.AddParameter(ParametersSectionsName.SYSTEM, ParametersName.LOG_LEVEL, ParameterType.ENUM, LogLevel.INFO);
+
+            // Connections
+            Configuration.AddParameter(ParametersSectionsName.HR_PORTAL_CONNECTION, ParametersName.HRP_ATTENDANCE_USE_HR_PORTAL, ParameterType.BOOLEAN, true);
+            Configuration.AddParameter(ParametersSectionsName.PORTAL_TERMINAL_TYPE, ParametersName.PTT_APPLICATION_MODULE_ID, ParameterType.ENUM, GenericModuleID.None);
+            Configuration.AddParameter(ParametersSectionsName.WCF_CONNECTIONS, ParametersName.WCF_USE_CUSTOM_CERTIFICATE_ENABLED, ParameterType.BOOLEAN, false);
+            Configuration.AddParameter(ParametersSectionsName.REMOTE_READERS, ParametersName.RR_ENABLED, ParameterType.BOOLEAN, false);
+
+            // External engine
+            Configuration.AddParameter(ParametersSectionsName.LITE, ParametersName.LTE_USES_ZTLITE, ParameterType.BOOLEAN, false);
+            Limits(Configuration.AddParameter(ParametersSectionsName.LITE, ParametersName.LTE_TIME_TO_WAIT, ParameterType.INTEGER, 5000), 0, 60000, "ms");
+
+            // Canteen delivery
+            Configuration.AddParameter(ParametersSectionsName.HM3_DELIVERY, ParametersName.HM3D_DELIVERY_SERVICES_TYPE, ParameterType.ENUM, HM3ServiceType.NOT_ACTIVE);
+
+            // Screen timeouts (seconds)
+            Limits(Configuration.AddParameter(SectionDef.TIMEOUTS, ParamDef.WINDOWS_TIMEOUT, ParameterType.INTEGER, 60), 5, 3600, "s");
+            Limits(Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.TIMEOUT_RUP, ParameterType.INTEGER, 5), 1, 300, "s");
+            Limits(Configuration.AddParameter(SectionDef.SHOW_MESSAGE, ParamDef.MSG_MAX_TIMEOUT, ParameterType.INTEGER, 10), 1, 300, "s");
+        }
+
+        private static void Limits(Parameter par, double min, double max, string measure)
+        {
+            par.MinValue = min;
+            par.MaxValue = max;
+            par.Measure = measure;
+        }
+    }
+}
