@@ -378,12 +378,6 @@ namespace ZTConfiguration
         ParColorAlert,
     }
 
-    public enum ZTBasicParameter
-    {
-        CONF_GENERAL,
-        CONF_GENERAL_ELEM_CEREMONYTIME,
-    }
-
     public static class CvdConfig
     {
         public enum Sections
@@ -427,5 +421,15 @@ namespace ZTConfiguration
     public enum ParamDefMainMenuStyle
     {
         MainMenuStyle = (int)ParamDef.MainMenuStyle,
+    }
+}
+
+namespace ZTConfiguration.ConfigDataObjects
+{
+    /// <summary>Basic configuration section and parameter names.</summary>
+    public enum ZTBasicParameter
+    {
+        CONF_GENERAL,
+        CONF_GENERAL_ELEM_CEREMONYTIME,
     }
 }
