@@ -79,7 +79,7 @@ namespace IxmeTia.Applications.HRW
             // whitespace-only reason counts as empty and the saved reason never carries
             // surrounding spaces. Empty is rejected only when the request type marks the reason as
             // Mandatory.
-            if (string.IsNullOrEmpty(transaction.DataEntry.Reason) && HRWRequestTypes.GetBehaviourByRequestType(transaction.DataEntry.TypeId).Reason == HRWRequestTypes.DataLayer.Permission.Mandatory)
+            if (string.IsNullOrEmpty(transaction.DataEntry.Reason) && HRWRequestTypes.GetBehaviourByRequestType(transaction.DataEntry.TypeId).Reason == HRWRequestBehaviourReason.Mandatory)
             {
                 string errorString = GetApplicationStringLocalized("mandatoryReason", "Mandatory reason!");
                 bool errorFatal;

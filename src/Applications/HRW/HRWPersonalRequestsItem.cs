@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZTGraphicLib.Controls;
-using Interfaces = IxmeTia.Interfaces.HRW;
+using IxmeTia.Interfaces.HRW.Classes;
 
 namespace IxmeTia.Applications.HRW
 {
@@ -29,10 +29,10 @@ namespace IxmeTia.Applications.HRW
 		{
 			// Data of any other type leaves both texts as they were, so a reused row keeps its
 			// previous content.
-			if ( e.DataObject is Interfaces.Classes.PersonalRequest )
+			if ( e.DataObject is PersonalRequest )
 			{
-				this.descriptionRequest.Text = ( e.DataObject as Interfaces.Classes.PersonalRequest ).Description;
-				this.periodRequest.Text = ( e.DataObject as Interfaces.Classes.PersonalRequest ).Period;
+				this.descriptionRequest.Text = ( e.DataObject as PersonalRequest ).Description;
+				this.periodRequest.Text = ( e.DataObject as PersonalRequest ).Period;
 			}
 		}
 		

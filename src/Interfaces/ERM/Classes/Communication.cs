@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using ZTUtilities.WebServiceHandling;
 using ZTUtilities.Utility;
 
-using IxmeTia.Interfaces.ERM.Classes.Models;
 
 using ZTTransactions.Classes;
 

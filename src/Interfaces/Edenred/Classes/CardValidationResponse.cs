@@ -256,6 +256,14 @@ namespace IxmeTia.Interfaces.Edenred.Classes
             }
         }
 
+        /// <summary>
+        /// The card-validation answer is only received, never sent, so it cannot be serialized.
+        /// </summary>
+        public string WSSerialize()
+        {
+            throw new NotSupportedException();
+        }
+
         #endregion
 
         public override string ToString()

@@ -10,7 +10,7 @@ using CommonUtilities.ExtensionMethods;
 using CommonUtilities.Localization;
 
 using IxmeTia.WBSClientJson;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using ZTConfiguration;
 using ZTGraphicLib;
 using ZTTransactions.Classes;

@@ -2,7 +2,7 @@ using CommonUtilities;
 using CommonUtilities.ExtensionMethods;
 using CommonUtilities.Localization;
 using Newtonsoft.Json;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using ZTUtilities.Database.ClientDatabaseManager;
 using ZTUtilities.WebServiceHandling;
 

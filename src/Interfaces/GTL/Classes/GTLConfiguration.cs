@@ -5,7 +5,7 @@ using ZTUtilities.WebServiceHandling;
 using IxmeTia.WBSClientJson;
 
 using Newtonsoft.Json;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using ZTConfiguration;
 
 namespace IxmeTia.Interfaces.GTL.Classes {

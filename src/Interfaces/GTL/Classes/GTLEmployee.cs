@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using IxmeTia.Interfaces.GTL.Classes;
 using IxmeTia.WBSClientJson;
 using Newtonsoft.Json;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using ZTConfiguration;
 using ZTUtilities.WebServiceHandling;
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using IxmeTia.WBSClientJson;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using ZTConfiguration;
 using ZTUtilities.WebServiceHandling;
 

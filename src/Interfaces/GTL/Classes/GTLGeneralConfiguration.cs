@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using ZTConfiguration;
 using IxmeTia.WBSClientJson;
 using Newtonsoft.Json;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 
 namespace IxmeTia.Interfaces.GTL.Classes
 {

@@ -4,7 +4,7 @@ using IxmeTia.WBSClientJson;
 using ZTTransactions.Classes;
 using ZTUtilities.WebServiceHandling;
 using Newtonsoft.Json;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 
 
 namespace IxmeTia.Interfaces.HCF.Classes

@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
 using ZTUtilities.WebServiceHandling;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using IxmeTia.WBSClientJson;
 using CommonUtilities.Localization;
 using ZTTransactions.Classes;

@@ -8,7 +8,8 @@ namespace IxmeTia.Interfaces.HM3.Classes
     {
         Open = 0,
         Close = 1,
-        Download = 2
+        Download = 2,
+        Init = 3
     }   // TimeIntervalFunction
 
     public class HM3TimeInterval

@@ -10,6 +10,16 @@ namespace IxmeTia.Interfaces.HM3.Classes
     public class MonthlyQuantity
     {
         /// <summary>
+        /// Warning codes of the monthly totals service that mean the service has no monthly
+        /// closing to report; they are not shown to the user.
+        /// </summary>
+        public enum WebServiceMessageErrorCode
+        {
+            NO_CLOSING_MONTH_SERVICE = 1,
+            NO_CLOSING_MONTH_SERVICE_ON_SERVER = 2
+        }
+
+        /// <summary>
         /// Fetches the per-employee monthly totals for one canteen and subject. A null canteen or
         /// subject throws before any call is made.
         /// </summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using IxmeTia.WBSClientJson;
 using Newtonsoft.Json;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using IxmeTia.Interfaces.HM3.Classes;
 using ZTTransactions.Classes;
 using ZTUtilities.WebServiceHandling;

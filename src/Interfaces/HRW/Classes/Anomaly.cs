@@ -4,7 +4,7 @@ using CommonUtilities.Localization;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using ZTTransactions.Classes;
 using ZTUtilities.WebServiceHandling;
 

@@ -2,7 +2,7 @@ using CommonUtilities.Localization;
 using Newtonsoft.Json;
 using System;
 using IxmeTia.WBSClientJson;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using ZTTransactions.Classes;
 using ZTUtilities.WebServiceHandling;
 

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System.Drawing;
 using System.Collections.Generic;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 
 namespace IxmeTia.Interfaces.HUT.Classes
 {
