@@ -99,7 +99,7 @@ namespace IxmeTia.Applications.ERM
 				ZTWBSResponse<Interfaces.ERM.Classes.Document> wbdDownload = selectedDocument.Download(loggedUser.LoginData, loggedUser.Pin.Value);
 				// Any status above OK clears the PIN check; error code 36 is shown as a wrong PIN
 				// and 35 locks the PIN in the login data.
-				if (wbdDownload.Status > ZTWBSStatus.OK)
+				if (wbdDownload.Status > StatusValues.OK)
 				{
 					loggedUser.Pin.Checked = false;
 					bool action;
@@ -177,7 +177,7 @@ namespace IxmeTia.Applications.ERM
 				return;
 
 			ZTWBSResponse<object> wbdMark = selectedDocument.MarkAsRead(loggedUser.LoginData);
-			if (wbdMark.Status > ZTWBSStatus.OK)
+			if (wbdMark.Status > StatusValues.OK)
 			{
 				bool action;
 				ShowMsgBoxError(wbdMark.FormattedErrorMessage, out action);

@@ -39,7 +39,7 @@ namespace IxmeTia.Applications.ERM
                 this.lblPostItTitle.Text = postItDetail.Title;
                 webBrowser.DocumentText = BuildNotificationHtml();
                 var markAsReadResult = postItDetail.MarkAsRead(this.loggedUser.LoginData);
-                if (markAsReadResult.Status > ZTUtilities.WebServiceHandling.ZTWBSAnswerStatus.SUCCESS)
+                if (markAsReadResult.Status > ZTUtilities.WebServiceHandling.StatusValues.SUCCESS)
                     ShowMsgBoxErrorWBS(markAsReadResult.FormattedErrorMessage, out bool showOnlyOnce);
                 else
                     notifications.Notes.Remove(postItDetail);

@@ -3,7 +3,6 @@ using ZTGraphicLib.Graphics;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
 using ZTGraphicLib.Graphics.Matrix;
-using IxmeTia.Controls;
 using ZTGraphicLib.Controls;
 using System.Windows.Forms;
 using IxmeTia.HostApplication;
@@ -50,7 +49,7 @@ namespace IxmeTia.Applications.ERM
                 // The current notifications are passed to the service, and on success the response
                 // replaces them, so the detail view gets the latest copy.
                 ZTWBSResponse<NotificationJson> resp = Notification.GetAllNotifications(notifications, loggedUser.LoginData);
-                if (resp.Status != ZTWBSResponse<NotificationJson>.WBSStatusEnum.OK)
+                if (resp.Status != StatusValues.OK)
                 {
                     // On a failed call the list and the stored notifications are left as they
                     // were, and false is returned.

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using IxmeTia.Interfaces.GTL;
 using IxmeTia.Interfaces.GTL.Classes;
-using IxmeTia.Interfaces.GTL.Enums;
 
 using ZTConfiguration;
 using System.Drawing;

@@ -1,9 +1,7 @@
 using CommonUtilities.Localization;
 using System;
 using System.Windows.Forms;
-using IxmeTia.Applications.Authentication;
 using IxmeTia.Applications.GTL;
-using IxmeTia.Applications.TandAXFile;
 using IxmeTia.HostApplication;
 using IxmeTia.Interfaces.GTL.Classes;
 using IxmeTia.Interfaces.GTL.ClassDBWrappers;

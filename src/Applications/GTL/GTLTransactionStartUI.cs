@@ -283,7 +283,7 @@ namespace IxmeTia.Applications.GTL
 
                     // Any status above NoError counts as failure, and the screen does not prepare
                     // its buttons.
-                    if (res.Status > ZTWBSStatus.NoError)
+                    if (res.Status > StatusValues.OK)
                     {
                         ShowMsgBoxErrorWBS(res.FormattedErrorMessage, out processed);
                         return false;
@@ -371,7 +371,7 @@ namespace IxmeTia.Applications.GTL
                     if (transaction.Type == "F" || transaction.Type == "G")
                     {
                         ZTWBSResponse<GTLTransaction> Last_activityResponse = transaction.GetLastActivity();
-                        if (Last_activityResponse.Status > ZTWBSStatus.NoError)
+                        if (Last_activityResponse.Status > StatusValues.OK)
                         {
                             ShowMsgBoxError(Last_activityResponse.FormattedRawErrorMessage, out processed);
                             return;
@@ -428,7 +428,7 @@ namespace IxmeTia.Applications.GTL
             {
                 ZTWBSResponse<GTLTransaction> Last_activityResponse = transaction.GetLastActivity();
                 bool processed;
-                if (Last_activityResponse.Status > ZTWBSStatus.NoError)
+                if (Last_activityResponse.Status > StatusValues.OK)
                 {
                     // Here a service error is shown as information, whereas in button_Click it is
                     // shown as an error.

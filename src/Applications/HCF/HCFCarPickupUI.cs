@@ -4,18 +4,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using com.galmenia.sqlite;
-using com.galmenia.ui;
 using ZTGraphicLib.Controls;
 
-using com.galmenia.sharedlib;
-using com.galmenia.sharedlib.__testing;
-using com.galmenia.transactions;
-using com.galmenia.hostapplicationlib.HCF;
 
-using com.galmenia.webservice.HCF;
-using com.galmenia.hostapplicationlib.HCF.WebService;
-using com.galmenia.transactions.Classes;
 using IxmeTia.HostApplication;
 using IxmeTia.Interfaces.HCF.Classes;
 using ZTGraphicLib.GraphicsObjects;

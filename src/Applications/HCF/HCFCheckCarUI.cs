@@ -218,7 +218,7 @@ namespace IxmeTia.Applications.HCF
 
                 // On any non-OK status the window stays open and shows the service's formatted
                 // error.
-                if (response.Status != WBSResponseStatus.OK)
+                if (response.Status != StatusValues.OK)
                 {
                     this.lblNotifications.Text = response.FormattedErrorMessage;
                     Sounds.SystemBeep((BeepType)Configuration.GetValueAsEnum(SectionDef.HCF, ParamDef.BeepsType, typeof(BeepType)));

@@ -1,6 +1,5 @@
 using System;
 
-using IxmeTia.Globals;
 using ZTGraphicLib.GraphicsObjects;
 
 using CommonUtilities.Localization;

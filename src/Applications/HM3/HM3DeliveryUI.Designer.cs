@@ -7,9 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxmeTia.Applications.Config;
 using IxmeTia.BadgeReader;
-using IxmeTia.EventManager.Messages;
 using IxmeTia.Interfaces.HM3.Classes;
-using IxmeTia.Printers.ESCPOS;
 using ZTConfiguration;
 using ZTConfiguration.Printers;
 using ZTGraphicLib;
@@ -22,8 +20,6 @@ using CommonUtilities.ExtensionMethods;
 using CommonUtilities.FormItems.Formatters;
 using CommonUtilities.Logging;
 using CommonUtilities.Utilities;
-using IxmeTia.Applications.Barellapp;
-using IxmeTia.BadgeReader.BadgeEmulators;
 using IxmeTia.HostApplication;
 using ZTConfiguration.InputType;
 using ZTConfiguration.POSMcAfee;
@@ -34,7 +30,6 @@ using ZTTransactions.Delivery;
 using ZTTransactions.Delivery.Configuration;
 using ZTUtilities.Timers;
 using ZTUtilities.WebServiceHandling;
-using ZTwebservices.com;
 using ZTUtilities.Logging;
 
 

@@ -8,9 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using IxmeTia.Applications.Config;
 using IxmeTia.BadgeReader;
-using IxmeTia.EventManager.Messages;
 using IxmeTia.Interfaces.HM3.Classes;
-using IxmeTia.Printers.ESCPOS;
 using ZTConfiguration;
 using ZTConfiguration.Printers;
 using ZTGraphicLib;
@@ -24,8 +22,6 @@ using CommonUtilities.ExtensionMethods;
 using CommonUtilities.FormItems.Formatters;
 using CommonUtilities.Logging;
 using CommonUtilities.Utilities;
-using IxmeTia.Applications.Barellapp;
-using IxmeTia.BadgeReader.BadgeEmulators;
 using IxmeTia.HostApplication;
 using ZTConfiguration.InputType;
 using ZTConfiguration.POSMcAfee;
@@ -36,7 +32,6 @@ using ZTTransactions.Delivery;
 using ZTTransactions.Delivery.Configuration;
 using ZTUtilities.Timers;
 using ZTUtilities.WebServiceHandling;
-using ZTwebservices.com;
 
 namespace IxmeTia.Applications.HM3
 {
@@ -263,8 +258,8 @@ namespace IxmeTia.Applications.HM3
                 {
                     LogWriter.WriteLogEntry("Canteen \"" + trans.Canteen.Description + "\" date " + trans.Date.ToString("yyyy-MM-dd") +
                         " status has changed to " +
-                        (trans.IsCanteenReady ? "OPEN " + trans.CanteenTimeStart.ToString("HH:mm") + " - " +
-                            trans.CanteenTimeEnd.ToString("HH:mm") + " (data downloaded " +
+                        (trans.IsCanteenReady ? "OPEN " + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(trans.CanteenTimeStart, "HH:mm") + " - " +
+                            CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(trans.CanteenTimeEnd, "HH:mm") + " (data downloaded " +
                             trans.DataDownloadTimestamp.ToString("yyyy-MM-dd HH:mm") + ")"
                             : "CLOSE"));
                 }

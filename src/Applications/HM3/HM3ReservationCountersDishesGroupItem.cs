@@ -4,7 +4,6 @@ using ZTGraphicLib.GraphicsObjects;
 using ZTGraphicLib.Controls;
 using IxmeTia.Interfaces.HM3.Classes;
 using static ZTGraphicLib.Controls.ZTControlText;
-using IxmeTia.Interfaces.HM3.Methods;
 
 namespace IxmeTia.Applications.HM3
 {

@@ -8,7 +8,6 @@ using ZTGraphicLib.GraphicsObjects;
 using ZTTransactions.Classes;
 using IxmeTia.HostApplication;
 using CommonUtilities.Localization;
-using IxmeTia.Interfaces.HM3.WebService;
 using IxmeTia.Interfaces.HM3.Classes;
 
 

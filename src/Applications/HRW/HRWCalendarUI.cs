@@ -77,7 +77,7 @@ namespace IxmeTia.Applications.HRW
 				this.breadcrumbsPanel.ShowBreadcrumbs(1,6);
 				
 				ZTWBSResponse<HRWTransaction> rsp = Anomaly.GetAnomalies(transaction,loggedUser.LoginData,this.yearMonth);
-				if (rsp.Status != ZTWBSStatus.Success) {
+				if (rsp.Status != StatusValues.Success) {
 					ShowMsgBoxErrorWBS(rsp.FormattedErrorMessage, out _);
 					// On failure the previous transaction and calendar marks are left unchanged.
 					return false;

@@ -63,7 +63,7 @@ namespace IxmeTia.Applications.HRW
                 ZTWBSResponse<TotalizersJson> response = Totalizer.GetTotalizers(countersJson, loggedUser.LoginData);
                 // Status values above OK are errors. On failure the caller gets false and the list
                 // keeps whatever it showed before.
-                if (response.Status > Enum_HRW_WorkingErrors.OK)
+                if (response.Status > StatusValues.OK)
                 {
                     ShowMsgBoxErrorWBS(response.FormattedErrorMessage, out bOk);
                     return false;

@@ -67,7 +67,7 @@ namespace IxmeTia.Applications.HRW
 
         // On any non-OK status the list is left as it was and false is returned; the skipUIClosing
         // flag from the message box is ignored.
-        if (response.Status != ZTUtilities.WebServiceHandling.WBSExitStatus.OK)
+        if (response.Status != ZTUtilities.WebServiceHandling.StatusValues.OK)
         {
           bool skipUIClosing;
 

@@ -845,7 +845,7 @@ namespace IxmeTia.Applications.HRW
 				if (behaviour.TimeStart == 2)
 					((ZTControlText)GetLabelByTypeIndex(false, index)).Text = GetApplicationStringLocalized("schedule", "Schedule");
 
-				((ZTControlText)GetLabelByTypeIndex(true, index)).Text = transaction.DataEntry.TimeStart.ToString(Localize.GetLocalizedFormat(CommonUtilities.Localization.DateTimeFormat.TIME));
+				((ZTControlText)GetLabelByTypeIndex(true, index)).Text = CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(transaction.DataEntry.TimeStart, Localize.GetLocalizedFormat(CommonUtilities.Localization.DateTimeFormat.TIME));
 			}
 			if (behaviour.TimeEnd > 0)
 			{
@@ -853,7 +853,7 @@ namespace IxmeTia.Applications.HRW
 				if (behaviour.TimeEnd == 1)
 					((ZTControlText)GetLabelByTypeIndex(false, index)).Text = GetApplicationStringLocalized("hoursTo", "To");
 
-				((ZTControlText)GetLabelByTypeIndex(true, index)).Text = transaction.DataEntry.TimeEnd.ToString(Localize.GetLocalizedFormat(CommonUtilities.Localization.DateTimeFormat.TIME));
+				((ZTControlText)GetLabelByTypeIndex(true, index)).Text = CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(transaction.DataEntry.TimeEnd, Localize.GetLocalizedFormat(CommonUtilities.Localization.DateTimeFormat.TIME));
 			}
 			if (behaviour.Qty > 0)
 			{
@@ -864,7 +864,7 @@ namespace IxmeTia.Applications.HRW
 				if (behaviour.Qty == 1)
 				{
 					((ZTControlText)GetLabelByTypeIndex(false, index)).Text = GetApplicationStringLocalized("qtyHours", "Hours quantity");
-					((ZTControlText)GetLabelByTypeIndex(true, index)).Text = transaction.DataEntry.HoursQuantity.ToString(Localize.GetLocalizedFormat(CommonUtilities.Localization.DateTimeFormat.TIME));
+					((ZTControlText)GetLabelByTypeIndex(true, index)).Text = CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(transaction.DataEntry.HoursQuantity, Localize.GetLocalizedFormat(CommonUtilities.Localization.DateTimeFormat.TIME));
 				}
 				if (behaviour.Qty == 2)
 				{
@@ -938,7 +938,7 @@ namespace IxmeTia.Applications.HRW
 				// A missing anomaly is sent as an empty identifier rather than null.
 				ZTWBSResponse<object> result = SendData.SendRequest(loggedUser.LoginData, transaction.SelectedJustification.IdJustification, transaction.SelectedJustification.IdType, transaction.DataEntry, transaction.SelectedAnomaly == null ? String.Empty : transaction.SelectedAnomaly.IdAnomaly);
 
-				if (result.Status != ZTWBSResponse<object>.WBSResponseStatus.Success)
+				if (result.Status != StatusValues.Success)
 				{
 					bool showHomeMenu;
 					ShowMsgBoxErrorWBS(result.FormattedErrorMessage, out showHomeMenu);

@@ -109,7 +109,7 @@ namespace IxmeTia.Applications.HRW
                     {
                         // Each stamp is appended with a trailing space, so 08:00 and 12:30 display
                         // as "08:00 12:30 ".
-                        this.lblStamps.Text = this.lblStamps.Text + (stamp.Time.ToString("HH:mm").Trim() + " ");
+                        this.lblStamps.Text = this.lblStamps.Text + (CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(stamp.Time, "HH:mm").Trim() + " ");
                     }
                 }
                 // A value made only of whitespace hides the label, but the text is still assigned.

@@ -94,7 +94,7 @@ namespace IxmeTia.Applications.HRW
                 ZTWBSResponse<HRWTransaction> resp =
                     TimeCard.GetTimeCard(transaction, loggedUser.LoginData, yearMonth);
 
-                if (resp.Status != WBSResponseStatus.Success)
+                if (resp.Status != StatusValues.Success)
                 {
                     ShowMsgBoxErrorWBS(resp.FormattedErrorMessage, out dummy);
                     return false;

@@ -138,7 +138,7 @@ namespace IxmeTia.Applications.HRW
                 // error is shown and the window stays open on the request.
                 ZTWBSResponse<object> coBrand = currentRequest.DeleteRequest(loggedUser.LoginData);
 
-                if (coBrand.Status > ZTWBSResponse<object>.ResponseStatus.Ok)
+                if (coBrand.Status > StatusValues.OK)
                 {
                     bool shownMessage;
 

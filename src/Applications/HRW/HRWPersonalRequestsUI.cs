@@ -64,7 +64,7 @@ namespace IxmeTia.Applications.HRW
                     
                     // Any status above OK counts as a failure: the error is shown and the window
                     // is not loaded.
-                    if (result.Status > ZTWBSResponse.WBSStatus.OK)
+                    if (result.Status > StatusValues.OK)
                     {
                         ShowMsgBoxErrorWBS (result.FormattedErrorMessage, out bool error);
                         return false;

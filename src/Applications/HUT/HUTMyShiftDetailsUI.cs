@@ -5,7 +5,6 @@ using System.Drawing;
 using CommonUtilities.Helpers;
 using CommonUtilities.Localization;
 using CommonUtilities.Security.Cryptography;
-using IxmeTia.Applications.HUT.Classes;
 using IxmeTia.BadgeReader;
 using IxmeTia.HostApplication;
 using IxmeTia.Interfaces.HUT.Classes;

@@ -102,7 +102,7 @@ namespace IxmeTia.Applications.HUT
                 bool success;
                 // On a failed call shifts and offset stay unchanged, so an arrow click that fails
                 // leaves offset at prev or next and a retry moves again from the same period.
-                if (responseWBS.Status != ZTWBSResponse.ResponseCodes.Ok)
+                if (responseWBS.Status != StatusValues.OK)
                 {
                     ShowMsgBoxErrorWBS(responseWBS.FormattedErrorMessage, out success);
                     return false;

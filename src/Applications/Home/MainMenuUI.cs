@@ -182,7 +182,7 @@ namespace IxmeTia.Applications.Home
         {
             ZTModule m = GetModule(moduleId);
             ApplicationModuleLicenseCheckResult res = m.CheckEnabled(this.loggedUser, appData.OnlineKeepAlive);
-            if (res != ApplicationModuleLicenseCheckResult.Allowed)
+            if (res != ApplicationModuleLicenseCheckResult.OK)
             {
                 return;
             }

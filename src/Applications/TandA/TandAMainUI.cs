@@ -860,9 +860,9 @@ namespace IxmeTia.Applications.TandA
                 ZTModule modul = base.GetModule((GenericModuleID)module);
                 ApplicationModuleLicenseCheckResult result = modul.CheckEnabled(user, onlineKeepAlive);
                 
-                // Only NO_LICENSE lets the module open. Every other check result shows a refusal
+                // Only OK lets the module open. Every other check result shows a refusal
                 // and returns.
-                if (result != ApplicationModuleLicenseCheckResult.NO_LICENSE)
+                if (result != ApplicationModuleLicenseCheckResult.OK)
                 {
                     string informazione = string.Empty;
                     // BADGE_NOT_ENABLED_FOR_USAGE gets the generic badge message. Other results

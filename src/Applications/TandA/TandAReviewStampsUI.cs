@@ -10,7 +10,6 @@ using ZTConfiguration;
 using CommonUtilities.Helpers;
 using ZTTransactions.Classes;
 using ZTTransactions.ClassDbWrappers;
-using IxmeTia.Applications.TandA.Classes;
 using IxmeTia.BadgeReader;
 using IxmeTia.HostApplication;
 

@@ -71,7 +71,7 @@ namespace IxmeTia.Applications.VELTALIX
                 // y mostrando la cantidad de cada carnet:
                 List<AggregatedCarnetItem> aggregatedCarnets = AggregatedCarnetItem.GetAggregatedFromCarnetList(this.SmartCard.F0602_Carnet);                
                 // Lo devuelvo convertido a Object[] (cada elemento es del tipo AggregatedCarnetItem):
-                this.carnetBalanceScrollableList.LoadData(typeof(EDENREDCarnetBalanceItem), aggregatedCarnets.ToArray());
+                this.carnetBalanceScrollableList.LoadData(typeof(VELTALIXCarnetBalanceItem), aggregatedCarnets.ToArray());
                 return true;
             }
             finally

@@ -171,7 +171,7 @@ namespace IxmeTia.Applications.VELTALIX
 
         private void btnStoricoPagamenti_Click(object sender, EventArgs e)
         {
-            RequestNewHRAppWindow(typeof(EDENREDPaymentHistoryUI), this._language, SmartCard);
+            RequestNewHRAppWindow(typeof(VELTALIXPaymentHistoryUI), this._language, SmartCard);
         }
 
         private void btnSaldoCarnet_Click(object sender, EventArgs e)

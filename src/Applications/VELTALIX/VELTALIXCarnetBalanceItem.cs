@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms.VisualStyles;
-using IxmeTia.Interfaces.Veltalix.Classes;
+using IxmeTia.Interfaces.Edenred.Classes;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.Dialogs;

@@ -8,7 +8,7 @@ using System.IO.Ports;
 using ZTGraphicLib.Controls;
 using ZTTransactions.Classes;
 using IxmeTia.HostApplication;
-using ZTGraphicLib.Controls.ZTControlText;
+using static ZTGraphicLib.Controls.ZTControlText;
 using ZTGraphicLib.GraphicsObjects;
 using CommonUtilities.Debug;
 using CommonUtilities.Converters;
@@ -19,7 +19,7 @@ namespace IxmeTia.Applications.VELTALIX
 {
     public partial class VELTALIXPaymentHistoryUI : HRAppWindow
     {
-        private SmartCard_VELTALIX SmartCard;
+        private SmartCard_EDENRED SmartCard;
         private List<PaymentHistory> payments;
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace IxmeTia.Applications.VELTALIX
             InitializeComponent();
         }
 
-        public VELTALIXPaymentHistoryUI(string language, HRUser user, HRAppData appData, SmartCard_VELTALIX smartcard)
+        public VELTALIXPaymentHistoryUI(string language, HRUser user, HRAppData appData, SmartCard_EDENRED smartcard)
             : base(language, user, appData)
         {
             InitializeComponent();
@@ -74,7 +74,7 @@ namespace IxmeTia.Applications.VELTALIX
                 payments = SmartCard.F0015_Payments;
                 // The list receives an array copy, so later changes to the card's list do not
                 // reach the rows shown.
-                paymentHistoryScrollableList.LoadData(typeof(VELTALIXPaymentHistoryItem), payments.ToArray());
+                paymentHistoryScrollableList.LoadData(typeof(EDENREDPaymentHistoryItem), payments.ToArray());
 
                 return true;
             }
@@ -87,7 +87,7 @@ namespace IxmeTia.Applications.VELTALIX
         private void btnHeaderDx2_Click(object sender, EventArgs e)
         {
             // Hands the same card object to the main screen, so it is not read again.
-            RequestNewHRAppWindow(typeof(VELTALIXMainUI), _language, SmartCard);
+            RequestNewHRAppWindow(typeof(EDENREDMainUI), _language, SmartCard);
         }
 
         private void btnHeaderSx_Click(object sender, EventArgs e)

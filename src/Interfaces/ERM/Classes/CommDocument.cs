@@ -43,7 +43,7 @@ namespace IxmeTia.Interfaces.ERM.Classes
             // Any status above NO_ERROR is returned unchanged, so DataContent is never read and no
             // file is written when the call fails.
             ZTWBSResponse<CommDocument> response = client.RunOtherWbs(loginData, id, string.Empty, 0);
-            if (response.Status > RETURN_CODES.NO_ERROR)
+            if (response.Status > StatusValues.OK)
             {
                 return response;
             }

@@ -1,6 +1,6 @@
 using System;
 using IxmeTia.Interfaces.Edenred.Classes;
-using CommonUtilities.SmartCard.SmartCard_EDENRED;
+using static CommonUtilities.SmartCard.SmartCard_EDENRED;
 using ZTUtilities.WebServiceHandling;
 
 namespace IxmeTia.Interfaces.Edenred.Operations

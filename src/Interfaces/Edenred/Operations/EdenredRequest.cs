@@ -1,6 +1,5 @@
 using CommonUtilities.SmartCard;
-using CommonUtilities.SmartCard.SmartCard_EDENRED.Interfaces;
-using CommonUtilities.SmartCard.SmartCard_EDENRED;
+using static CommonUtilities.SmartCard.SmartCard_EDENRED;
 
 using CommonUtilities.Device.Common;
 

@@ -5,7 +5,6 @@ using CommonUtilities.Utilities;
 using CommonUtilities.Utilities.Extensions;
 using ZTConfiguration;
 using ZTUtilities.Logging;
-using IxmeTia.Resources;
 using ZTUtilities.WebServiceHandling;
 using IxmeTia.Interfaces.GTL.ClassDBWrappers;
 using CommonUtilities.Localization;

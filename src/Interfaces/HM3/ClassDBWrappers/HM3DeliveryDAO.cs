@@ -100,7 +100,7 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
 					 deliv.IdCanteen,
 					 deliv.IdSubComp,
 					 deliv.IdSubject,
-					 deliv.Time.ToString("HHmm"),
+					 CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(deliv.Time, "HHmm"),
 					 deliv.TransactionCode,
 					 deliv.DeliveryTS,
 					 0, // flag di inviato in false
@@ -148,7 +148,7 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
 				+ "' AND IDCANTEEN = '" + EscapeValue(deliv.IdCanteen)
 				+ "' AND IDSUBCOMP = '" + EscapeValue(deliv.IdSubComp)
 				+ "' AND IDSUBJECT = '" + EscapeValue(deliv.IdSubject)
-				+ "' AND TIME_MEAL = '" + deliv.Time.ToString("HHmm") + "'";
+				+ "' AND TIME_MEAL = '" + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(deliv.Time, "HHmm") + "'";
 
 			// This runs outside a transaction and reports nothing if no row matches.
 			SQLiteDatabase.ExecuteNonQuery(updateStatement);
@@ -225,9 +225,9 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
 
 				// se la transazione era stata trovata allora l'orario di erogazione dovrà rienttare all'interno della fascia orario dell'erogazione
 				// altrimenti, senza transazione, l'orario dell'erogazione dovrà essere l'orario "non riservazione".
-				+ "AND ( TIME_MEAL BETWEEN '" + trans.CanteenTimeStart.ToString("HHmm") 
-				+ "' AND '" + trans.CanteenTimeEnd.ToString("HHmm") + "' "				
-				+ "OR IDTRANS = '' AND TIME_MEAL = '" + HM3DeliveryTransactionItem.NotReservedTime.ToString("HHmm") + "' " 
+				+ "AND ( TIME_MEAL BETWEEN '" + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(trans.CanteenTimeStart, "HHmm") 
+				+ "' AND '" + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(trans.CanteenTimeEnd, "HHmm") + "' "				
+				+ "OR IDTRANS = '' AND TIME_MEAL = '" + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(HM3DeliveryTransactionItem.NotReservedTime, "HHmm") + "' " 
 				+ " )";
 			
 			SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd);

@@ -76,7 +76,7 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
                         canteen,
                         r.IdCompany,
                         r.IdSubject,
-                        r.Time.ToString("HHmm"),
+                        CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(r.Time, "HHmm"),
                         r.TransactionCode,
                         r.MenuCode
                         );

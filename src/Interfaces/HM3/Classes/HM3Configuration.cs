@@ -103,7 +103,7 @@ namespace IxmeTia.Interfaces.HM3.Classes
 
             ZTWBSResponse<HM3Configuration> wbsResponse = wbsClientJsonTotem.RunWbsHM3Totem(Configuration.GetValue(SectionDef.APP_LANGUAGES, ParamDef.BASELANG));
             // On error the status, code and message are passed on without configuration data.
-            if (wbsResponse.Status > StatusValues.OK)
+            if (wbsResponse.Status > ZTUtilities.WebServiceHandling.StatusValues.OK)
             {
                 return new ZTWBSResponse<HM3Configuration>(wbsResponse.Status, wbsResponse.ErrorCode, wbsResponse.Message);
             }

@@ -262,8 +262,8 @@ namespace IxmeTia.Interfaces.HM3.Classes
                             "R.IDCANTEEN='" + EscapeSqlValue(trans.Canteen.Code) + "' AND " +
                             "R.IDSUBCOMP='" + EscapeSqlValue(subject.IdSubcomp) + "' AND " +
                             "R.IDSUBJECT='" + EscapeSqlValue(subject.IdSubject) + "' AND " +
-                            "( R.TIME_MEAL BETWEEN '" + trans.CanteenTimeStart.ToString("HHmm") + "' AND '" + trans.CanteenTimeEnd.ToString("HHmm") + "' OR " +
-                            " R.IDTRANS = '' AND R.TIME_MEAL = '"+ NotReservedTime.ToString("HHmm") + "' )";
+                            "( R.TIME_MEAL BETWEEN '" + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(trans.CanteenTimeStart, "HHmm") + "' AND '" + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(trans.CanteenTimeEnd, "HHmm") + "' OR " +
+                            " R.IDTRANS = '' AND R.TIME_MEAL = '"+ CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(NotReservedTime, "HHmm") + "' )";
             string where = " WHERE " + filter;
 
             string selectCmd = "SELECT R.IDSUBCOMP,R.IDSUBJECT,R.TIME_MEAL,R.IDTRANS,R.IDMENU,M.DSMENU" +

@@ -16,7 +16,6 @@ using ZTUtilities.WebServiceHandling;
 using ZTUtilities.VersioningControl;
 using ZTTransactions.ClassDBWrappers;
 using IxmeTia.Prints;
-using IxmeTia.WBSClientJson.HRSpecific;
 using Newtonsoft.Json;
 
 namespace IxmeTia.Interfaces.HM3.Classes

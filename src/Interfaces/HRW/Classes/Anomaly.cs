@@ -78,7 +78,7 @@ namespace IxmeTia.Interfaces.HRW.Classes
             // The time range is appended only when the start or end has a non-zero hour or minute,
             // so an anomaly at 00:00 to 00:00 shows just its type; seconds are ignored, so
             // 00:00:30 still counts as no range.
-            get { return (TimeStart.Hours != 0 || TimeStart.Minutes != 0 || TimeEnd.Hours != 0 || TimeEnd.Minutes != 0) ? Type + " " + Localize.GetStringLocalized("GLOBAL", "from", "from") + " " + TimeStart.ToString(Localize.GetFormatToString(DateTimeFormat.LONG_TIME_FORMAT_HH_MM)) + " " + Localize.GetStringLocalized("GLOBAL", "to", "to") + " " + TimeEnd.ToString(Localize.GetFormatToString(DateTimeFormat.LONG_TIME_FORMAT_HH_MM)) : Type; }
+            get { return (TimeStart.Hours != 0 || TimeStart.Minutes != 0 || TimeEnd.Hours != 0 || TimeEnd.Minutes != 0) ? Type + " " + Localize.GetStringLocalized("GLOBAL", "from", "from") + " " + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(TimeStart, Localize.GetFormatToString(DateTimeFormat.LONG_TIME_FORMAT_HH_MM)) + " " + Localize.GetStringLocalized("GLOBAL", "to", "to") + " " + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(TimeEnd, Localize.GetFormatToString(DateTimeFormat.LONG_TIME_FORMAT_HH_MM)) : Type; }
         }
 
         /// <summary>
