@@ -7,7 +7,6 @@ using ZTGraphicLib.GraphicsObjects;
 using ZTUtilities;
 using ZTUtilities.Queues;
 using ZTUtilities.Logging;
-using ZTOptions;
 using ZTConfiguration;
 using ZTTransactions;
 using ZTTransactions.Classes.SQLiteClasses;

@@ -4,7 +4,6 @@ using static CommonUtilities.SmartCard.SmartCard_EDENRED;
 using CommonUtilities.Device.Common;
 
 using System.IO.Ports;
-using ZTConfiguration.Managers;
 
 using IxmeTia.Interfaces.Edenred.Classes;
 using ZTUtilities.WebServiceHandling;
