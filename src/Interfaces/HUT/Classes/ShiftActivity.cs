@@ -93,7 +93,7 @@ namespace IxmeTia.Interfaces.HUT.Classes
         /// straight onto System.Drawing.Color.
         /// </summary>
         [JsonProperty("color"),
-        JsonConverter(typeof(ColorConverter))]
+        JsonConverter(typeof(IxmeTia.WBSClientJson.WBSClientJsonConverters.ColorConverter))]
         public Color Color
         {
             get
