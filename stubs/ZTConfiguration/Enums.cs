@@ -130,26 +130,6 @@ namespace ZTConfiguration
         Study,
     }
 
-    public enum GTLViewMode
-    {
-        CodAndDescription,
-        Code,
-        Description,
-
-        Both = CodAndDescription,
-        CodeOnly = Code,
-        DescriptionOnly = Description,
-    }
-
-    public enum GTLSearchMode
-    {
-        None,
-        SearchString,
-        SearchNumericString,
-
-        Disabled = None,
-    }
-
     public enum HM3ServiceType
     {
         NOT_ACTIVE,
@@ -167,13 +147,6 @@ namespace ZTConfiguration
         DINNER,
         SNACK,
         MIDNIGHT,
-    }
-
-    public enum HM3OpenOnMissingMenu
-    {
-        NO,
-        FIRST_MENU,
-        CREATE_NEW_ONE,
     }
 
     /// <summary>Serial port of a printer.</summary>
