@@ -1,0 +1,309 @@
+// Stand-in for the maker's scrollable list: holds one item control per data object (optionally
+// under group headers), stacks and scrolls them, and raises click events with the data object.
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonUtilities.Localization;
+using ZTGraphicLib.GraphicsObjects;
+
+namespace ZTGraphicLib.Controls
+{
+    public class DataObjectEventArgs : EventArgs
+    {
+        public DataObjectEventArgs(object dataObject)
+        {
+            DataObject = dataObject;
+        }
+
+        public object DataObject { get; private set; }
+    }
+
+    /// <summary>Base of list data objects that have no row of their own.</summary>
+    public class ZTInvisibleListItem
+    {
+    }
+
+    /// <summary>A row of the list; the derived rows fill themselves in OnLoadData.</summary>
+    public class ZTScrollableListItem : ZTUserControlBase
+    {
+        public delegate void LoadDataEventHandler(ZTScrollableListItem sender, DataObjectEventArgs e);
+
+        public event LoadDataEventHandler OnLoadData;
+        public event EventHandler OnClearData;
+
+        public object DataObject { get; private set; }
+
+        public void LoadData(object dataObject)
+        {
+            DataObject = dataObject;
+            OnLoadData?.Invoke(this, new DataObjectEventArgs(dataObject));
+        }
+
+        public void ClearData()
+        {
+            DataObject = null;
+            OnClearData?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>A group header of the list, loaded with the first data object of its group.</summary>
+    public class ZTScrollableListGroup : ZTUserControlBase
+    {
+        public delegate void LoadDataEventHandler(ZTScrollableListGroup sender, DataObjectEventArgs e);
+
+        public event LoadDataEventHandler OnLoadData;
+        public event EventHandler OnClearData;
+
+        public object DataObject { get; private set; }
+
+        public void LoadData(object dataObject)
+        {
+            DataObject = dataObject;
+            OnLoadData?.Invoke(this, new DataObjectEventArgs(dataObject));
+        }
+
+        public void ClearData()
+        {
+            DataObject = null;
+            OnClearData?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public class ZTScrollableList : ZTUserControlBase
+    {
+        public enum ScrollType
+        {
+            Automatic,
+            BothScrollBarAlwaysVisible,
+            ByFixedPages,
+            Dragging,
+            EntireItem,
+            HighOnTopLowOnEnd,
+            NO_SCROLL,
+            OneRow,
+            PAGE_BY_ITEM,
+            Page,
+            Paged,
+            Picture,
+            SingleItemMode,
+            Smooth,
+            TouchUpDown,
+            VERTICAL,
+            Vertical,
+            VerticalScroll,
+            VerticalScrollBarOnQuarters,
+            WholeItem,
+        }
+
+        public delegate void ItemClickEventHandler(ZTScrollableList sender, DataObjectEventArgs e);
+        public delegate void GroupClickEventHandler(ZTScrollableList sender, DataObjectEventArgs e);
+
+        public event ItemClickEventHandler ItemClicked;
+        public event GroupClickEventHandler GroupClicked;
+
+        private ScrollType scrollMode = ScrollType.Automatic;
+        private readonly Panel header = new Panel();
+        private readonly Panel rows = new Panel();
+
+        public ZTScrollableList()
+        {
+            header.Dock = DockStyle.Top;
+            header.Height = 30;
+            header.Visible = false;
+            header.Paint += Header_Paint;
+            rows.Dock = DockStyle.Fill;
+            rows.AutoScroll = true;
+            rows.BackColor = Color.Transparent;
+            Controls.Add(rows);
+            Controls.Add(header);
+        }
+
+        public ScrollType ScrollMode
+        {
+            get { return scrollMode; }
+            set { scrollMode = value; rows.AutoScroll = value != ScrollType.NO_SCROLL; }
+        }
+
+        /// <summary>Name of the data objects' property whose value changes start a new group.</summary>
+        public string GroupByField { get; set; }
+
+        /// <summary>Format of a default group header: "{0}" is the field value, or its "|"-separated parts.</summary>
+        public string DefaultGroupFieldFormat { get; set; }
+
+        public DateTimeFormat DefaultGroupDateFormat { get; set; }
+
+        public ZTControlText.ContentAlignment DefaultGroupContentAlignment { get; set; } = ZTControlText.ContentAlignment.MiddleLeft;
+
+        public FontDimension DefaultGroupFontDimension { get; set; } = FontDimension.Medium;
+
+        public ZTControlText.FontName DefaultGroupFontName { get; set; } = ZTControlText.FontName.Arial;
+
+        public bool ShowHeader
+        {
+            get { return header.Visible; }
+            set { header.Visible = value; }
+        }
+
+        public string[] ColumnLabels { get; set; }
+
+        public FontDimension HeaderFontDimension { get; set; } = FontDimension.Medium;
+
+        public ZTControlText.FontName HeaderFontName { get; set; } = ZTControlText.FontName.Arial;
+
+        public string HeaderHexForeColor { get; set; }
+
+        public void LoadData(Type itemType, object[] data)
+        {
+            LoadData(itemType, null, data);
+        }
+
+        /// <summary>Replaces the rows with one itemType row per data object; with GroupByField set, a
+        /// groupType header (or a default text header) comes before each run of equal field values.</summary>
+        public void LoadData(Type itemType, Type groupType, object[] data)
+        {
+            ClearData();
+            if (data == null)
+            {
+                return;
+            }
+            rows.SuspendLayout();
+            int top = 0;
+            bool first = true;
+            object lastGroup = null;
+            foreach (object dataObject in data)
+            {
+                if (!string.IsNullOrEmpty(GroupByField))
+                {
+                    object group = GroupValue(dataObject);
+                    if (first || !Equals(group, lastGroup))
+                    {
+                        top += AddRow(CreateGroup(groupType, dataObject, group), dataObject, top, false);
+                    }
+                    lastGroup = group;
+                }
+                first = false;
+                ZTScrollableListItem item = (ZTScrollableListItem)Activator.CreateInstance(itemType);
+                item.LoadData(dataObject);
+                top += AddRow(item, dataObject, top, true);
+            }
+            rows.ResumeLayout();
+        }
+
+        public void ClearData()
+        {
+            rows.AutoScrollPosition = Point.Empty;
+            while (rows.Controls.Count > 0)
+            {
+                Control row = rows.Controls[0];
+                (row as ZTScrollableListItem)?.ClearData();
+                (row as ZTScrollableListGroup)?.ClearData();
+                rows.Controls.RemoveAt(0);
+                row.Dispose();
+            }
+        }
+
+        /// <summary>Up and Down scroll the list by a row; Page keys by a page.</summary>
+        public void HandleKeyDown(KeyEventArgs e)
+        {
+            int step = rows.Controls.Count > 0 ? rows.Controls[0].Height : 40;
+            int y = -rows.AutoScrollPosition.Y;
+            switch (e.KeyCode)
+            {
+                case Keys.Up: y -= step; break;
+                case Keys.Down: y += step; break;
+                case Keys.PageUp: y -= rows.ClientSize.Height; break;
+                case Keys.PageDown: y += rows.ClientSize.Height; break;
+                default: return;
+            }
+            rows.AutoScrollPosition = new Point(0, Math.Max(0, y));
+            e.Handled = true;
+        }
+
+        private int AddRow(Control row, object dataObject, int top, bool isItem)
+        {
+            row.Location = new Point(0, top + rows.AutoScrollPosition.Y);
+            row.Width = rows.ClientSize.Width;
+            row.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+            HookClicks(row, isItem ? (EventHandler)((s, e) => ItemClicked?.Invoke(this, new DataObjectEventArgs(dataObject)))
+                : (s, e) => GroupClicked?.Invoke(this, new DataObjectEventArgs(dataObject)));
+            rows.Controls.Add(row);
+            return row.Height;
+        }
+
+        private static void HookClicks(Control control, EventHandler handler)
+        {
+            control.Click += handler;
+            foreach (Control child in control.Controls)
+            {
+                HookClicks(child, handler);
+            }
+        }
+
+        private object GroupValue(object dataObject)
+        {
+            PropertyInfo property = dataObject?.GetType().GetProperty(GroupByField);
+            if (property != null)
+            {
+                return property.GetValue(dataObject, null);
+            }
+            FieldInfo field = dataObject?.GetType().GetField(GroupByField);
+            return field?.GetValue(dataObject);
+        }
+
+        private Control CreateGroup(Type groupType, object dataObject, object group)
+        {
+            if (groupType != null)
+            {
+                ZTScrollableListGroup custom = (ZTScrollableListGroup)Activator.CreateInstance(groupType);
+                custom.LoadData(dataObject);
+                return custom;
+            }
+            ZTControlText label = new ZTControlText();
+            label.Height = (int)(FormFactor.GetLabelFontSize(DefaultGroupFontDimension) * 2.5f);
+            label.Transparent = true;
+            label.TextAlign = DefaultGroupContentAlignment;
+            label.TextFontName = DefaultGroupFontName;
+            label.TextDimension = DefaultGroupFontDimension;
+            label.Text = GroupText(group);
+            return label;
+        }
+
+        private string GroupText(object group)
+        {
+            if (!string.IsNullOrEmpty(DefaultGroupFieldFormat))
+            {
+                object[] parts = group is string ? ((string)group).Split('|') : new[] { group };
+                object[] args = new object[Math.Max(parts.Length, 10)];
+                for (int i = 0; i < args.Length; i++)
+                {
+                    args[i] = i < parts.Length ? parts[i] : string.Empty;
+                }
+                return string.Format(DefaultGroupFieldFormat, args);
+            }
+            if (group is DateTime)
+            {
+                return Localize.GetLocalizedDateTime((DateTime)group, DefaultGroupDateFormat);
+            }
+            return Convert.ToString(group);
+        }
+
+        private void Header_Paint(object sender, PaintEventArgs e)
+        {
+            if (ColumnLabels == null || ColumnLabels.Length == 0)
+            {
+                return;
+            }
+            int width = header.Width / ColumnLabels.Length;
+            using (Font font = ZTControlText.MakeFont(HeaderFontName, HeaderFontDimension))
+            using (Brush brush = new SolidBrush(ZTControl.FromHex(HeaderHexForeColor, ForeColor)))
+            {
+                for (int i = 0; i < ColumnLabels.Length; i++)
+                {
+                    e.Graphics.DrawString(ColumnLabels[i], font, brush, new RectangleF(i * width, 0, width, header.Height));
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,186 @@
+// Stand-in for the maker's base graphic control: a Windows Forms control with hex colours,
+// borders, a transparent mode and a stored image drawn over its background.
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using ZTGraphicLib.GraphicsObjects;
+
+namespace ZTGraphicLib.Controls
+{
+    public class ZTControl : Control
+    {
+        private Color backColor = Color.FromArgb(0xC0, 0xC0, 0xC0);
+        private Color borderColor = Color.FromArgb(0xA0, 0xA0, 0xA0);
+        private Color disabledColor = Color.FromArgb(0xA9, 0xA9, 0xA9);
+        private bool transparent;
+        private int[] borderThickness = new int[4];
+        private ZTStoredImage image;
+        private string imageFromPathFile = string.Empty;
+
+        public ZTControl()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer
+                | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            base.BackColor = backColor;
+        }
+
+        public bool AllowScrolling { get; set; }
+
+        public bool AutoSizeToImage { get; set; }
+
+        public Color ImageNullColor { get; set; } = Color.White;
+
+        /// <summary>Left, top, right, bottom border widths in pixels.</summary>
+        public int[] BorderThickness
+        {
+            get { return borderThickness; }
+            set { borderThickness = value ?? new int[4]; Invalidate(); }
+        }
+
+        public string HexBackColor
+        {
+            get { return ToHex(backColor); }
+            set { backColor = FromHex(value, backColor); ApplyBackColor(); }
+        }
+
+        public string HexBorderColor
+        {
+            get { return ToHex(borderColor); }
+            set { borderColor = FromHex(value, borderColor); Invalidate(); }
+        }
+
+        public string HexDisabledColor
+        {
+            get { return ToHex(disabledColor); }
+            set { disabledColor = FromHex(value, disabledColor); Invalidate(); }
+        }
+
+        public Color BorderColor
+        {
+            get { return borderColor; }
+            set { borderColor = value; Invalidate(); }
+        }
+
+        public Color DisabledColor
+        {
+            get { return disabledColor; }
+            set { disabledColor = value; Invalidate(); }
+        }
+
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set
+            {
+                if (value != Color.Transparent)
+                {
+                    backColor = value;
+                }
+                ApplyBackColor();
+            }
+        }
+
+        public bool Transparent
+        {
+            get { return transparent; }
+            set { transparent = value; ApplyBackColor(); }
+        }
+
+        public new ZTStoredImage Image
+        {
+            get { return image; }
+            set { image = value; OnImageChanged(); }
+        }
+
+        /// <summary>An image file shown instead of the stored image when it is set.</summary>
+        public string ImageFromPathFile
+        {
+            get { return imageFromPathFile; }
+            set { imageFromPathFile = value ?? string.Empty; OnImageChanged(); }
+        }
+
+        /// <summary>The bitmap drawn for the image, at the given size; null when there is no image.</summary>
+        protected Image GetDrawnImage(Size size)
+        {
+            if (imageFromPathFile.Length > 0)
+            {
+                return StoredImages.GetImage(imageFromPathFile, size);
+            }
+            return StoredImages.GetImage(image, size);
+        }
+
+        protected bool HasImage
+        {
+            get { return image != ZTStoredImage.None || imageFromPathFile.Length > 0; }
+        }
+
+        protected virtual void OnImageChanged()
+        {
+            Invalidate();
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (HasImage)
+            {
+                Image drawn = GetDrawnImage(ClientSize);
+                if (drawn != null)
+                {
+                    e.Graphics.DrawImage(drawn, 0, 0);
+                }
+            }
+            PaintBorder(e.Graphics);
+        }
+
+        protected void PaintBorder(Graphics g)
+        {
+            int[] t = borderThickness;
+            if (t.Length < 4)
+            {
+                return;
+            }
+            using (Brush brush = new SolidBrush(borderColor))
+            {
+                g.FillRectangle(brush, 0, 0, t[0], Height);
+                g.FillRectangle(brush, 0, 0, Width, t[1]);
+                g.FillRectangle(brush, Width - t[2], 0, t[2], Height);
+                g.FillRectangle(brush, 0, Height - t[3], Width, t[3]);
+            }
+        }
+
+        private void ApplyBackColor()
+        {
+            base.BackColor = transparent ? Color.Transparent : backColor;
+            Invalidate();
+        }
+
+        /// <summary>Parses "#RR-GG-BB", "#AA-RR-GG-BB" or "#RRGGBB"; keeps the old colour when empty or bad.</summary>
+        public static Color FromHex(string hex, Color fallback)
+        {
+            if (string.IsNullOrEmpty(hex))
+            {
+                return fallback;
+            }
+            string digits = hex.Replace("#", string.Empty).Replace("-", string.Empty).Trim();
+            int value;
+            if (!int.TryParse(digits, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out value))
+            {
+                return fallback;
+            }
+            return digits.Length == 8 ? Color.FromArgb(value) : Color.FromArgb(255, Color.FromArgb(value));
+        }
+
+        public static string ToHex(Color color)
+        {
+            return string.Format("#{0:X2}-{1:X2}-{2:X2}", color.R, color.G, color.B);
+        }
+    }
+}
