@@ -152,3 +152,15 @@ namespace ZTGraphicLib.GraphicsObjects
         }
     }
 }
+
+namespace ZTGraphicLib.GraphicsObjects
+{
+    public static class Utility
+    {
+        /// <summary>True when the code runs inside a forms designer rather than the program.</summary>
+        public static bool IsDesignTime
+        {
+            get { return System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime; }
+        }
+    }
+}

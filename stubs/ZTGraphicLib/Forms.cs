@@ -21,13 +21,14 @@ namespace ZTGraphicLib.Controls
 
         public bool AllowScrolling { get; set; }
 
-        public new ZTStoredImage BackgroundImage
+        /// <summary>The stored background image; null is the same as None.</summary>
+        public new ZTStoredImage? BackgroundImage
         {
             get { return backgroundImage; }
             set
             {
-                backgroundImage = value;
-                base.BackgroundImage = value == ZTStoredImage.None ? null : StoredImages.GetImage(value, Size);
+                backgroundImage = value ?? ZTStoredImage.None;
+                base.BackgroundImage = StoredImages.GetImage(backgroundImage, Size);
             }
         }
 
@@ -71,9 +72,15 @@ namespace ZTGraphicLib.Controls
             }
         }
 
+        /// <summary>Draws the content over the background, before the border; derived controls add to it.</summary>
+        protected virtual void FillBackgroundSecondaryBuffer(Graphics graphics)
+        {
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            FillBackgroundSecondaryBuffer(e.Graphics);
             int[] t = borderThickness;
             if (t.Length >= 4)
             {
@@ -92,13 +99,14 @@ namespace ZTGraphicLib.Controls
     {
         private ZTStoredImage backgroundImage;
 
-        public new ZTStoredImage BackgroundImage
+        /// <summary>The stored background image; null is the same as None.</summary>
+        public new ZTStoredImage? BackgroundImage
         {
             get { return backgroundImage; }
             set
             {
-                backgroundImage = value;
-                base.BackgroundImage = value == ZTStoredImage.None ? null : StoredImages.GetImage(value, ClientSize);
+                backgroundImage = value ?? ZTStoredImage.None;
+                base.BackgroundImage = StoredImages.GetImage(backgroundImage, ClientSize);
             }
         }
 

@@ -151,7 +151,9 @@ namespace ZTGraphicLib.Controls
     {
         private int[] borderThickness = new int[4];
 
-        public event EventHandler SelectionChanged;
+        public delegate void SelectionEventHandler(Control sender, EventArgs e);
+
+        public event SelectionEventHandler SelectionChanged;
 
         public ZTCustomComboBox()
         {
@@ -162,9 +164,9 @@ namespace ZTGraphicLib.Controls
 
         public bool Transparent { get; set; }
 
-        public ZTStoredImage ControlImage { get; set; }
+        public ZTStoredImage? ControlImage { get; set; }
 
-        public new ZTStoredImage BackgroundImage { get; set; }
+        public new ZTStoredImage? BackgroundImage { get; set; }
 
         public int[] BorderThickness
         {

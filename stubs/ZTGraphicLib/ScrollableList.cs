@@ -35,6 +35,9 @@ namespace ZTGraphicLib.Controls
 
         public object DataObject { get; private set; }
 
+        /// <summary>True for the row chosen with the keys; the row is loaded again when it changes.</summary>
+        public bool isSelected { get; internal set; }
+
         public void LoadData(object dataObject)
         {
             DataObject = dataObject;
@@ -204,21 +207,58 @@ namespace ZTGraphicLib.Controls
             }
         }
 
-        /// <summary>Up and Down scroll the list by a row; Page keys by a page.</summary>
+        /// <summary>Up and Down move the selected row (scrolled into view), Enter clicks it; Page keys scroll a page.</summary>
         public void HandleKeyDown(KeyEventArgs e)
         {
-            int step = rows.Controls.Count > 0 ? rows.Controls[0].Height : 40;
-            int y = -rows.AutoScrollPosition.Y;
+            System.Collections.Generic.List<ZTScrollableListItem> items = new System.Collections.Generic.List<ZTScrollableListItem>();
+            foreach (Control row in rows.Controls)
+            {
+                if (row is ZTScrollableListItem)
+                {
+                    items.Add((ZTScrollableListItem)row);
+                }
+            }
+            int selected = items.FindIndex(i => i.isSelected);
             switch (e.KeyCode)
             {
-                case Keys.Up: y -= step; break;
-                case Keys.Down: y += step; break;
-                case Keys.PageUp: y -= rows.ClientSize.Height; break;
-                case Keys.PageDown: y += rows.ClientSize.Height; break;
-                default: return;
+                case Keys.Up:
+                    Select(items, selected, Math.Max(0, selected - 1));
+                    break;
+                case Keys.Down:
+                    Select(items, selected, Math.Min(items.Count - 1, selected + 1));
+                    break;
+                case Keys.Enter:
+                    if (selected >= 0)
+                    {
+                        ItemClicked?.Invoke(this, new DataObjectEventArgs(items[selected].DataObject));
+                    }
+                    break;
+                case Keys.PageUp:
+                    rows.AutoScrollPosition = new Point(0, Math.Max(0, -rows.AutoScrollPosition.Y - rows.ClientSize.Height));
+                    break;
+                case Keys.PageDown:
+                    rows.AutoScrollPosition = new Point(0, -rows.AutoScrollPosition.Y + rows.ClientSize.Height);
+                    break;
+                default:
+                    return;
             }
-            rows.AutoScrollPosition = new Point(0, Math.Max(0, y));
             e.Handled = true;
+        }
+
+        private void Select(System.Collections.Generic.List<ZTScrollableListItem> items, int from, int to)
+        {
+            if (to < 0 || to == from)
+            {
+                return;
+            }
+            if (from >= 0)
+            {
+                items[from].isSelected = false;
+                items[from].LoadData(items[from].DataObject);
+            }
+            items[to].isSelected = true;
+            items[to].LoadData(items[to].DataObject);
+            rows.ScrollControlIntoView(items[to]);
         }
 
         private int AddRow(Control row, object dataObject, int top, bool isItem)

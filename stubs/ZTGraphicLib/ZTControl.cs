@@ -29,6 +29,15 @@ namespace ZTGraphicLib.Controls
 
         public bool AutoSizeToImage { get; set; }
 
+        public AutoValidate AutoValidate { get; set; }
+
+        /// <summary>Redraws the whole control.</summary>
+        public void InvalidateControlArea()
+        {
+            Invalidate();
+            Update();
+        }
+
         public Color ImageNullColor { get; set; } = Color.White;
 
         /// <summary>Left, top, right, bottom border widths in pixels.</summary>
@@ -87,10 +96,11 @@ namespace ZTGraphicLib.Controls
             set { transparent = value; ApplyBackColor(); }
         }
 
-        public new ZTStoredImage Image
+        /// <summary>The stored image; null is the same as None.</summary>
+        public new ZTStoredImage? Image
         {
             get { return image; }
-            set { image = value; OnImageChanged(); }
+            set { image = value ?? ZTStoredImage.None; OnImageChanged(); }
         }
 
         /// <summary>An image file shown instead of the stored image when it is set.</summary>

@@ -236,6 +236,28 @@ namespace ZTGraphicLib.Controls
 
         public bool AutosizeHeightToText { get; set; }
 
+        /// <summary>Most lines drawn (0: no limit).</summary>
+        public int MaxNumberOfLines { get; set; }
+
+        /// <summary>Lines the text takes at the control's width with the current font and wrap mode.</summary>
+        public int NumberOfLines
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(Text))
+                {
+                    return 0;
+                }
+                using (Graphics g = CreateGraphics())
+                using (StringFormat format = MakeFormat())
+                {
+                    int chars, lines;
+                    g.MeasureString(Text, Font, new SizeF(Math.Max(1, Width), 100000f), format, out chars, out lines);
+                    return lines;
+                }
+            }
+        }
+
         public bool AutosizeWidthToText { get; set; }
 
         public string HexForeColor
@@ -328,6 +350,11 @@ namespace ZTGraphicLib.Controls
                 using (Brush brush = new SolidBrush(color))
                 using (StringFormat format = MakeFormat())
                 {
+                    if (MaxNumberOfLines > 0)
+                    {
+                        int maxHeight = (int)Math.Ceiling(Font.GetHeight(e.Graphics) * MaxNumberOfLines);
+                        area = Align(new Size(area.Width, Math.Min(area.Height, maxHeight)), area, textAlign);
+                    }
                     e.Graphics.DrawString(Text, Font, brush, area, format);
                 }
             }
