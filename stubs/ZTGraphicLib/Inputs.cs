@@ -1,6 +1,7 @@
 // Stand-in for the maker's input controls: text boxes (with the on-screen keyboard and regex
 // validation), combo boxes, check box and date/time picker, as Windows Forms controls.
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -204,6 +205,46 @@ namespace ZTGraphicLib.Controls
 
     public class ZTCheckBox : CheckBox
     {
+    }
+
+    /// <summary>A list of check boxes: Items are the choices, SelectedItems the checked ones.</summary>
+    public class ZTCheckBoxList : CheckedListBox
+    {
+        public ZTCheckBoxList()
+        {
+            CheckOnClick = true;
+        }
+
+        public string HexBackColor
+        {
+            get { return ZTControl.ToHex(BackColor); }
+            set { BackColor = ZTControl.FromHex(value, BackColor); }
+        }
+
+        public new System.Collections.Generic.List<object> Items
+        {
+            get { return new System.Collections.Generic.List<object>(base.Items.Cast<object>()); }
+            set
+            {
+                base.Items.Clear();
+                if (value != null)
+                {
+                    base.Items.AddRange(value.ToArray());
+                }
+            }
+        }
+
+        public System.Collections.Generic.List<object> SelectedItems
+        {
+            get { return new System.Collections.Generic.List<object>(CheckedItems.Cast<object>()); }
+            set
+            {
+                for (int i = 0; i < base.Items.Count; i++)
+                {
+                    SetItemChecked(i, value != null && value.Contains(base.Items[i]));
+                }
+            }
+        }
     }
 
     public class ZTDateTimePicker : DateTimePicker
