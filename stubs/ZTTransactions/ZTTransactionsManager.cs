@@ -144,8 +144,8 @@ namespace ZTTransactions
 
         public static bool ZGateTestConnection(ref string error)
         {
-            // TODO: the gateway server is reached through the utilities' web-service client, not merged yet.
-            error = PortalLink.NOT_CONNECTED;
+            // TODO: no gateway server service is known to this stand-in; the test always reports not connected.
+            error = "Z-Gate not connected";
             return false;
         }
 
@@ -174,8 +174,8 @@ namespace ZTTransactions
         {
             foreach (Transaction transaction in TransactionDbWrapper.GetNotSent(MAX_STAMPS_PER_SEND))
             {
-                ZTWBSResponse<string> answer = PortalLink.Call(PortalLink.SERVICE_STAMP, transaction.IdTicket, (int)transaction.Direction,
-                    transaction.TimeStamp.ToString(Transaction.TIMESTAMP_FORMAT), transaction.CodReason);
+                ZTWBSResponse<object> answer = PortalLink.Call(PortalLink.SERVICE_STAMP, transaction.IdTicket, (int)transaction.Direction,
+                    transaction.TimeStamp, transaction.CodReason);
                 if (answer.Status != StatusValues.OK)
                 {
                     LogWriter.WriteLogEntry("Stamp not sent (" + answer.Message + "): " + transaction);

@@ -2,19 +2,22 @@
 // check and the calls that send stamps and download the T&A tables.
 using System;
 using System.Collections.Generic;
-using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using ZTTransactions.Classes;
 using ZTUtilities.Logging;
+using ZTUtilities.VersioningControl;
 using ZTUtilities.WebServiceHandling;
 
 namespace ZTTransactions.HRPortal
 {
     /// <summary>
-    /// The one place where the library talks to the HR portal. Every service answers a JSON text.
+    /// The one place where the library talks to the HR portal, through the web-service client: each
+    /// service of the "ZTTransactions" namespace answers {"Status":"OK"|"KO", "ErrorCode":n,
+    /// "ErrorDescription":"...", "Data":...}.
     /// </summary>
-    internal static class PortalLink
+    internal class PortalLink : WBSClient
     {
-        public const string NOT_CONNECTED = "HR portal not connected";
+        public const string NAMESPACE = "ZTTransactions";
 
         public const string SERVICE_KEEPALIVE = "ztt_keepalive";
         public const string SERVICE_REGISTER = "ztt_register";
@@ -28,33 +31,38 @@ namespace ZTTransactions.HRPortal
         public const string SERVICE_HOLIDAYS = "ztt_holidays";
         public const string SERVICE_NOTIFICATIONS = "ztt_notifications";
 
-        /// <summary>
-        /// Runs a portal service and returns its JSON answer.
-        /// </summary>
-        public static ZTWBSResponse<string> Call(string service, params object[] parameters)
+        private PortalLink(string service)
+            : base(ApplicationInfoDictionary.GetWebAppPath(WebApp.HumanResources), service, NAMESPACE)
         {
-            // TODO: send the request through ZTUtilities.WebServiceHandling.WBSClient (owned by the
-            // utilities stand-in) once it is merged; until then every call answers "not connected".
-            return new ZTWBSResponse<string>(StatusValues.ERROR, 0, NOT_CONNECTED);
         }
 
         /// <summary>
-        /// Runs a portal service and turns its JSON answer into T.
+        /// Runs a portal service (as the terminal, no user) and returns its "Data" turned into T.
         /// </summary>
         public static ZTWBSResponse<T> Call<T>(string service, params object[] parameters)
         {
-            ZTWBSResponse<string> answer = Call(service, parameters);
+            ZTWBSResponse<string> answer = new PortalLink(service).RunWbs(SPContext.HRTerminals_SPContext, parameters);
             if (answer.Status != StatusValues.OK)
                 return new ZTWBSResponse<T>(answer.Status, answer.ErrorCode, answer.Message);
             try
             {
-                return new ZTWBSResponse<T>(StatusValues.OK, 0, string.Empty, JsonConvert.DeserializeObject<T>(answer.DataContent));
+                JObject packet = JObject.Parse(answer.DataContent ?? string.Empty);
+                if (!string.Equals((string)packet["Status"], "OK", StringComparison.OrdinalIgnoreCase))
+                    return new ZTWBSResponse<T>(StatusValues.ERROR, (int?)packet["ErrorCode"] ?? 0, (string)packet["ErrorDescription"] ?? service + " failed");
+                JToken data = packet["Data"];
+                T content = data == null || data.Type == JTokenType.Null ? default(T) : data.ToObject<T>();
+                return new ZTWBSResponse<T>(StatusValues.OK, 0, string.Empty, content);
             }
             catch (Exception ex)
             {
                 LogWriter.WriteLogEntryUnexpectedException(ex, "bad answer from " + service);
                 return new ZTWBSResponse<T>(StatusValues.INCONSISTENT_DATA_FROM_WBS, 0, ex.Message);
             }
+        }
+
+        public static ZTWBSResponse<object> Call(string service, params object[] parameters)
+        {
+            return Call<object>(service, parameters);
         }
     }
 
@@ -70,9 +78,14 @@ namespace ZTTransactions.HRPortal
 
         public static bool Check(out string error)
         {
-            ZTWBSResponse<string> answer = PortalLink.Call(PortalLink.SERVICE_KEEPALIVE, ExtraMessage ?? string.Empty);
+            ZTWBSResponse<object> answer = PortalLink.Call(PortalLink.SERVICE_KEEPALIVE, ExtraMessage ?? string.Empty);
             bool online = answer.Status == StatusValues.OK;
-            ZTotemConnectionStatus.Status = online ? ConnectionStatus.online : ConnectionStatus.offline;
+            if (online)
+                ZTotemConnectionStatus.Status = ConnectionStatus.online;
+            else if (answer.Status == StatusValues.ERROR || answer.Status == StatusValues.INCONSISTENT_DATA_FROM_WBS)
+                ZTotemConnectionStatus.Status = ConnectionStatus.faulty;
+            else
+                ZTotemConnectionStatus.Status = ConnectionStatus.offline;
             error = online ? "OK" : answer.Message;
             return online;
         }
@@ -85,7 +98,7 @@ namespace ZTTransactions.HRPortal
         /// </summary>
         public static int TryTerminalRegistration(out string error)
         {
-            ZTWBSResponse<string> answer = PortalLink.Call(PortalLink.SERVICE_REGISTER, HRPortalKeepAlive.ExtraMessage ?? string.Empty);
+            ZTWBSResponse<object> answer = PortalLink.Call(PortalLink.SERVICE_REGISTER, HRPortalKeepAlive.ExtraMessage ?? string.Empty);
             if (answer.Status == StatusValues.OK)
             {
                 error = "Terminal registered";
