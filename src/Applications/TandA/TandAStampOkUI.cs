@@ -78,7 +78,6 @@ namespace IxmeTia.Applications.TandA
             switch (_record.Direction)
             {
                 case Direction.IN:
-                case Direction.START:
                     stampingText = GetApplicationStringLocalized("entry", "Entry");
                     break;
                 case Direction.OUT:

@@ -26,19 +26,6 @@ namespace ZTTransactions.Classes
     }
 
     /// <summary>
-    /// How the T&amp;A screen decides the direction of a stamp.
-    /// </summary>
-    public enum RegistrationMode
-    {
-        TOUCH_AUTO_DIRECTION = 0,
-        QRCODE_AUTO_DIRECTION = 1,
-        TOUCH_ENTERING_EXITING = 2,
-        TOUCH_EXITING_ENTERING = 3,
-        TOUCH_SELECT_ENTERING = 4,
-        TOUCH_SELECT_EXITING = 5,
-    }
-
-    /// <summary>
     /// What a module requires the badge to be enabled for; Any needs only a valid badge.
     /// </summary>
     public enum BadgeUsage
