@@ -40,8 +40,9 @@ namespace ZTUtilities.WebServiceHandling
         {
             get
             {
-                string text = string.IsNullOrEmpty(Message) ? Status.ToString() : Message;
-                return ErrorCode != 0 ? string.Format("{0} ({1}: {2})", text, Status, ErrorCode) : string.Format("{0} ({1})", text, Status);
+                string status = StatusName(Status);
+                string text = string.IsNullOrEmpty(Message) ? status : Message;
+                return ErrorCode != 0 ? string.Format("{0} ({1}: {2})", text, status, ErrorCode) : string.Format("{0} ({1})", text, status);
             }
         }
 
@@ -49,6 +50,23 @@ namespace ZTUtilities.WebServiceHandling
         public string FormattedRawErrorMessage
         {
             get { return string.Format("[{0}] {1}", ErrorCode, Message); }
+        }
+
+        /// <summary>The main name of a status (its aliases share the value).</summary>
+        public static string StatusName(StatusValues status)
+        {
+            switch (status)
+            {
+                case StatusValues.OK: return "OK";
+                case StatusValues.WARNING: return "WARNING";
+                case StatusValues.ERROR: return "ERROR";
+                case StatusValues.INCONSISTENT_DATA_FROM_WBS: return "INCONSISTENT_DATA_FROM_WBS";
+                case StatusValues.InvalidRequest: return "InvalidRequest";
+                case StatusValues.DatabaseFault: return "DatabaseFault";
+                case StatusValues.GenericWebServiceException: return "GenericWebServiceException";
+                case StatusValues.UnexpectedException: return "UnexpectedException";
+                default: return ((int)status).ToString();
+            }
         }
 
         private static int CodeOf(Exception exception)
