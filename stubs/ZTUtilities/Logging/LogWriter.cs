@@ -1,5 +1,5 @@
 // Stand-in for the maker's log writer: entries are queued and written by a background thread
-// to a daily text file under \Flash Disk\Logs\.
+// to the configured log file under \Flash Disk\Logs\.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,14 +19,47 @@ namespace ZTUtilities.Logging
         private static readonly object sync = new object();
         private static Thread logThread;
         private static bool stopping;
+        private static string logFile;
 
-        /// <summary>Level the program logs at; callers use it to choose how much detail to build.</summary>
-        public static LogLevel CurrentLogLevel { get; set; } = LogLevel.DEBUG;
+        private const string DEFAULT_LOG_FILE = "IxmeTia.log";
 
-        /// <summary>File of today's entries.</summary>
+        /// <summary>Level the program logs at (configuration SYSTEM / LOG_LEVEL); callers use it to choose how much detail to build.</summary>
+        public static LogLevel CurrentLogLevel
+        {
+            get
+            {
+                try
+                {
+                    return (LogLevel)Configuration.GetValueAsEnum(ParametersSectionsName.SYSTEM, ParametersName.LOG_LEVEL, typeof(LogLevel));
+                }
+                catch (Exception)
+                {
+                    return LogLevel.DEBUG;
+                }
+            }
+        }
+
+        /// <summary>The log file: \\Flash Disk\\Logs\\ and the name in the configuration (Globals / LogFileName), read once.</summary>
         public static string CurrentLogFile
         {
-            get { return Path.Combine(LOG_DIRECTORY, "IxmeTia_" + DateTime.Now.ToString("yyyyMMdd") + ".log"); }
+            get
+            {
+                if (logFile != null)
+                    return logFile;
+                string name = null;
+                try
+                {
+                    name = Configuration.GetValue(SectionDef.Globals, ParamDef.LogFileName);
+                }
+                catch (Exception)
+                {
+                    // The configuration is not open yet: the default name is used for now.
+                }
+                if (string.IsNullOrEmpty(name))
+                    return Path.Combine(LOG_DIRECTORY, DEFAULT_LOG_FILE);
+                logFile = Path.Combine(LOG_DIRECTORY, Path.GetFileName(name));
+                return logFile;
+            }
         }
 
         public static void WriteLogEntry(string message)
