@@ -39,7 +39,7 @@ namespace ZTUtilities.Logging
             }
         }
 
-        /// <summary>The log file: \\Flash Disk\\Logs\\ and the name in the configuration (Globals / LogFileName), read once.</summary>
+        /// <summary>The log file: \Flash Disk\Logs\ and the name in the configuration (Globals / LogFileName), read once.</summary>
         public static string CurrentLogFile
         {
             get
