@@ -5,6 +5,7 @@ namespace ZTConfiguration
     public enum SectionDef
     {
         APPLICATION,
+        HR_PORTAL_CONNECTION,
         APP_BADGEREADER,
         APP_C2C,
         APP_LANGUAGES,
@@ -135,6 +136,8 @@ namespace ZTConfiguration
     public enum ParamDef
     {
         AA_KiosksExitingTimeoutMS,
+        HRP_MASTER_URL,
+        HRP_SP_COMPANY,
         ACTIVE_RELAY,
         APP_BADGEREADER_BEEP_CHALLENGE,
         APP_SMARTCARD_EDENRED_UPDATER_TID,

@@ -11,7 +11,6 @@ using IxmeTia.Interfaces.ERM.Classes;
 using ZTTransactions.Classes;
 using IxmeTia.HostApplication;
 using ZTUtilities;
-using ZTUtilities.Localization;
 
 namespace IxmeTia.Applications.ERM
 {

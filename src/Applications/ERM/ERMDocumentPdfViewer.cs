@@ -7,7 +7,6 @@ using IxmeTia.HostApplication;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
-using ZTGraphicLib.WindowsRuntime;
 using ZTTransactions.Classes;
 using ZTUtilities.WebServiceHandling;
 

@@ -1,8 +1,6 @@
 using System;
-using ZTGraphicLib.Graphics;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
-using ZTGraphicLib.Graphics.Matrix;
 using ZTGraphicLib.Controls;
 using System.Windows.Forms;
 using IxmeTia.HostApplication;

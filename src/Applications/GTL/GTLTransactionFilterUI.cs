@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CommonUtilities;
 using CommonUtilities.Localization;
 using CommonUtilities.OS;
-using CommonUtilities.Program;
 using CommonUtilities.BSP;
 
 using ZTConfiguration;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.Utilities;
 using ZTGraphicLib.GraphicsObjects;
 using ZTConfiguration;
 

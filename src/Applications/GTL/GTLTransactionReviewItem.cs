@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.Utilities;
 using ZTGraphicLib.GraphicsObjects;
 using ZTConfiguration;
 using IxmeTia.Interfaces.GTL.Classes;

@@ -10,7 +10,6 @@ using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
 using ZTTransactions.Classes;
-using ZTUtilities.SQLiteDBs.TandA;
 using ZTUtilities.WebServiceHandling;
 using System.Collections.Generic;
 using System.Drawing;

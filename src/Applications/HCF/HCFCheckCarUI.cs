@@ -13,7 +13,6 @@ using IxmeTia.Interfaces.HCF.Classes;
 using ZTTransactions.Attributes;
 using ZTTransactions.Transactions;
 using ZTUtilities.WebServiceHandling;
-using ZTGraphicLib.Utilities;
 using ZTGraphicLib.GraphicsObjects;
 using ZTTransactions.Classes.EnumExtenders;
 

@@ -11,7 +11,6 @@ using IxmeTia.Interfaces.HM3.Classes;
 using ZTTransactions.Classes;
 using IxmeTia.HostApplication;
 using CommonUtilities;
-using CommonUtilities.Date;
 
 namespace IxmeTia.Applications.HM3
 {

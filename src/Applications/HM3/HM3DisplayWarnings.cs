@@ -2,13 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using ZTGraphicLib.Controllers;
-using ZTGraphicLib.Drawings;
 using ZTGraphicLib.GraphicsObjects;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.EventsArgs;
 
-using ZTUtilities.Misc;
 
 using CommonUtilities.Localization;
 

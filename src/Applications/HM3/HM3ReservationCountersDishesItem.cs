@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using IxmeTia.Interfaces.HM3.Classes;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
-using ZTUtilities.DataConversions;
 
 namespace IxmeTia.Applications.HM3
 {

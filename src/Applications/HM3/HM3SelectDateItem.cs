@@ -5,7 +5,6 @@ namespace IxmeTia.Applications.HM3
     using IxmeTia.Interfaces.HM3.Classes;
     using CommonUtilities.Localization;
     using ZTGraphicLib.Controls;
-    using ZTGraphicLib.FormsObjects;
     using ZTGraphicLib.GraphicsObjects;
 
     /// <summary>

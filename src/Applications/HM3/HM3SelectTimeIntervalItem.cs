@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CommonUtilities.Base;
-using CommonUtilities.BusinessObjects;
 using CommonUtilities.Localization;
 using CommonUtilities.ExtensionMethods;
 using IxmeTia.Interfaces.HM3.Classes;

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using ZTGraphicLib.Controls;
-using ZTUtilities.File;
-using ZTUtilities.ObjectAccess;
 using ZTGraphicLib.GraphicsObjects;
 using IxmeTia.Interfaces.HM3.Classes;
 using System.Drawing;

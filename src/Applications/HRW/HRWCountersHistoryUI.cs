@@ -3,7 +3,6 @@ namespace IxmeTia.Applications.HRW
     #region Usings
     using System.Collections.Generic;
     using System.Linq;
-    using CommonUtilities.Classes;
     using IxmeTia.HostApplication;
     using IxmeTia.Interfaces.HRW.Classes;
     using ZTConfiguration;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxmeTia.Interfaces.HRW.Classes;
 using ZTGraphicLib.BaseControls.Controls;
-using ZTGraphicLib.BaseControls.Controls.ZTComboBox;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
 using ZTTransactions.Classes;

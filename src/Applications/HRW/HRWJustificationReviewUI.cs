@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using IxmeTia.HostApplication;
 using IxmeTia.Interfaces.HRW.Classes;
 using ZTConfiguration;
-using ZTGraphicLib.ThemeReader;
-using CommonUtilities.ThemeReader;
 using CommonUtilities.Localization;
 using CommonUtilities.ExtensionMethods;
 using ZTUtilities.WebServiceHandling;

@@ -12,9 +12,7 @@ using ZTTransactions.Classes;
 
 using CommonUtilities;
 using CommonUtilities.ExtensionMethods;
-using CommonUtilities.Logging;
 using CommonUtilities.Localization;
-using CommonUtilities.JSON;
 
 using ZTConfiguration;
 using ZTGraphicLib;

@@ -1,12 +1,8 @@
 using System;
-using ZTGraphicLib.List;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.ImageData;
 using ZTGraphicLib.GraphicsObjects;
 using System.Drawing;
-using ZTUtilities.ImageManagement;
 using ZTUtilities;
-using ZTUtilities.Resources;
 using System.Windows.Forms;
 using IxmeTia.Interfaces.HUT.Classes;
 

@@ -2,18 +2,14 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Drawing;
-using CommonUtilities.Helpers;
 using CommonUtilities.Localization;
-using CommonUtilities.Security.Cryptography;
 using IxmeTia.BadgeReader;
 using IxmeTia.HostApplication;
 using IxmeTia.Interfaces.HUT.Classes;
 using ZTConfiguration;
 using ZTGraphicLib;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.Dialogs;
 using ZTGraphicLib.GraphicsObjects;
-using ZTGraphicLib.GraphicsObjects.Processing.Operations;
 
 using ZTTransactions.Classes;
 using ZTTransactions.ClassDbWrappers;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonUtilities;
 using CommonUtilities.Localization;
-using CommonUtilities.Logging;
 using Newtonsoft.Json;
 using IxmeTia.HostApplication;
 using IxmeTia.Interfaces.HUT.Classes;
@@ -12,7 +11,6 @@ using ZTGraphicLib;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
 using ZTTransactions.Classes;
-using ZTUtilities.Interfaces;
 using ZTUtilities.WebServiceHandling;
 
 namespace IxmeTia.Applications.HUT

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data;
 using IxmeTia.Interfaces.HUT.Classes;
 using ZTGraphicLib.Controls;
-using CommonUtilities.Utilities;
 
 namespace IxmeTia.Applications.HUT
 {

@@ -14,7 +14,6 @@ using IxmeTia.Licensing;
 using IxmeTia.Prints;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.Controls.Authentication;
 using ZTTransactions;
 using ZTTransactions.HRPortal;
 using ZTTransactions.Classes;

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using ZTGraphicLib.IO;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
 
 using ZTConfiguration;
-using CommonUtilities.Helpers;
 using ZTTransactions.Classes;
 using ZTTransactions.ClassDbWrappers;
 using IxmeTia.BadgeReader;

@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CommonUtilities.Mobility;
 using CommonUtilities;
 using ZTGraphicLib;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
-using ZTGraphicLib.Utilities;
 using ZTTransactions.Classes;
 using IxmeTia.HostApplication;
 using CommonUtilities.SmartCard;

@@ -10,8 +10,6 @@ using System.Windows.Forms.VisualStyles;
 using IxmeTia.Interfaces.Edenred.Classes;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.Dialogs;
-using ZTGraphicLib.Menu;
 
 #endregion
 

@@ -10,9 +10,6 @@ using ZTTransactions.Classes;
 using IxmeTia.HostApplication;
 using static ZTGraphicLib.Controls.ZTControlText;
 using ZTGraphicLib.GraphicsObjects;
-using CommonUtilities.Debug;
-using CommonUtilities.Converters;
-using ZTExtWebServiceClient.Classes.Behavior;
 using ZTTransactions.Exceptions;
 
 namespace IxmeTia.Applications.VELTALIX

@@ -1,5 +1,4 @@
 using CommonUtilities;
-using CommonUtilities.WebServicesUtility;
 using Newtonsoft.Json;
 using System;
 using System.IO;

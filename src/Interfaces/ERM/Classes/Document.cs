@@ -3,7 +3,6 @@ using System.IO;
 using Newtonsoft.Json;
 using CommonUtilities;
 using CommonUtilities.Localization;
-using CommonUtilities.LogManager;
 using IxmeTia.WBSClientJson;
 using ZTConfiguration;
 using ZTUtilities;

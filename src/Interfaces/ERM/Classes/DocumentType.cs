@@ -5,7 +5,6 @@ using ZTTransactions.Classes;
 using ZTUtilities.Logging;
 using ZTExtWebServiceClient;
 using ZTUtilities.WebServiceHandling;
-using CommonUtilities.StringWrappers;
 using IxmeTia.WBSClientJson;
 
 namespace IxmeTia.Interfaces.ERM.Classes

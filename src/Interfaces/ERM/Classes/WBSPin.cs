@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZTTransactions.Classes;
 using CommonUtilities;
-using CommonUtilities.Permissions;
 using ZTUtilities.WebServiceHandling;
 using ZTExtWebServiceClient;
 using ZTConfiguration;

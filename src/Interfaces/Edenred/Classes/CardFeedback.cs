@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CommonUtilities.SmartCard;
-using ZTUtilities.CustomControls;
 
 namespace IxmeTia.Interfaces.Edenred.Classes {
     /// <summary>

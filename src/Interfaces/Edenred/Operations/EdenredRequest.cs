@@ -1,7 +1,6 @@
 using CommonUtilities.SmartCard;
 using static CommonUtilities.SmartCard.SmartCard_EDENRED;
 
-using CommonUtilities.Device.Common;
 
 using System.IO.Ports;
 

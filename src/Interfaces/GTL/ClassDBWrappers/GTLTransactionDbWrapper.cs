@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CommonUtilities.LogManager.Model;
 using SQLiteDBManager;
 using System.Windows.Forms;
 using IxmeTia.Interfaces.GTL.Classes;

@@ -3,7 +3,6 @@ using CommonUtilities.ExtensionMethods;
 using CommonUtilities.Localization;
 using Newtonsoft.Json;
 using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
-using ZTUtilities.Database.ClientDatabaseManager;
 using ZTUtilities.WebServiceHandling;
 
 namespace IxmeTia.Interfaces.GTL.Classes

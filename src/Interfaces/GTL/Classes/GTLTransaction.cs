@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CommonUtilities.Utilities;
-using CommonUtilities.Utilities.Extensions;
 using ZTConfiguration;
 using ZTUtilities.Logging;
 using ZTUtilities.WebServiceHandling;

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CommonUtilities.BusinessObjects;
-using CommonUtilities.Wrappers;
 using System.Data.SQLite;
 using System.Data.Common;
 using SQLiteDBManager;

@@ -8,7 +8,6 @@ using ZTConfiguration;
 using CommonUtilities.ExtensionMethods;
 using IxmeTia.WBSClientJson;
 using IxmeTia.Interfaces.HM3.ClassDBWrappers;
-using CommonUtilities.DynamicConfiguration.ExceptionConfiguration;
 
 namespace IxmeTia.Interfaces.HM3.Classes
 {

@@ -1,16 +1,13 @@
 using System;
 using ZTConfiguration;
 using CommonUtilities;
-using CommonUtilities.Badge;
 using CommonUtilities.BSP;
 using IxmeTia.WBSClientJson;
-using CommonUtilities.StringWrappers;
 using ZTUtilities.Logging;
 using SQLiteDBManager;
 using IxmeTia.Interfaces.HM3.ClassDBWrappers;
 using CommonUtilities.ExtensionMethods;
 using ZTUtilities;
-using CommonUtilities.TypeWrappers;
 using ZTTransactions.Classes;
 using ZTUtilities.WebServiceHandling;
 using ZTUtilities.VersioningControl;

@@ -5,7 +5,6 @@ using ZTUtilities.Logging;
 using ZTUtilities.Crontab;
 using SQLiteDBManager;
 using CommonUtilities.BSP;
-using ZTUtilities.ProcessManual;
 using ZTTransactions.Classes;
 using ZTUtilities;
 
