@@ -15,7 +15,8 @@ namespace IxmeTia.BadgeReader
     public enum RemoteReaderMode
     {
         Asynchronous,
-        Synchronous
+        Synchronous,
+        Batch
     }   // RemoteReaderMode
 
     //===========================================================================

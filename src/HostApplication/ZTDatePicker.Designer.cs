@@ -8,7 +8,6 @@ using CommonUtilities.BSP;
 using CommonUtilities.Fasce;
 using CommonUtilities.Localization;
 using IxmeTia.Applications;
-using IxmeTia.CommonGuiResources;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;

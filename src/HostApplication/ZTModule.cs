@@ -47,7 +47,7 @@ namespace IxmeTia.HostApplication
 
             // Module data is only filled in once the licence is granted; the custom check can
             // still turn an authorised result into a refusal.
-            if (result == Licensing.ApplicationModuleLicenseCheckResult.AUTHORIZED)
+            if (result == Licensing.ApplicationModuleLicenseCheckResult.OK)
             {
                 appData.NeedPin = needPin;
                 appData.Variant = variant;
@@ -64,7 +64,7 @@ namespace IxmeTia.HostApplication
             string moduleCode = Licensing.ApplicationModuleLicense.GetModuleCode(moduleId);
             // Variant and PIN are logged only for AUTHORIZED; the module code is shown only when
             // one exists.
-            string logMessage = "check module " + moduleId + (moduleCode != string.Empty? " ("+moduleCode + ")" : string.Empty) + ": " + result.ToString() + (result == Licensing.ApplicationModuleLicenseCheckResult.AUTHORIZED ? " (variant=" + variant + (needPin ? ", needPIN" : string.Empty) + ")" : string.Empty);
+            string logMessage = "check module " + moduleId + (moduleCode != string.Empty? " ("+moduleCode + ")" : string.Empty) + ": " + result.ToString() + (result == Licensing.ApplicationModuleLicenseCheckResult.OK ? " (variant=" + variant + (needPin ? ", needPIN" : string.Empty) + ")" : string.Empty);
             ZTUtilities.Logging.LogWriter.WriteLogEntry(logMessage, LogLevel.TRIAL); 
 
             return result;

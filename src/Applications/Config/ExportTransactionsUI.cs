@@ -7,7 +7,6 @@ using IxmeTia.HostApplication;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTTransactions.Classes;
-using IxmeTia.Applications.Maintenance;
 using CommonUtilities.ConstantValues;
 using ZTUtilities;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CommonUtilities.Localization;
-using IxmeTia.Applications.Restaurant;
 using IxmeTia.HostApplication;
 using IxmeTia.SchedulerUtils;
 using ZTConfiguration;

@@ -9,7 +9,6 @@ using ZTGraphicLib.Controls;
 using CommonUtilities.Localization;
 using ZTConfiguration;
 using IxmeTia.HostApplication;
-using IxmeTia.Properties;
 using System.Drawing.Drawing2D;
 using ZTUtilities;
 using ZTUtilities.Logging;

@@ -10,8 +10,6 @@ using CommonUtilities.Utils.Message;
 using SQLiteDBManager;
 using IxmeTia;
 using IxmeTia.Applications.Config;
-using IxmeTia.FactoryModel;
-using IxmeTia.GraphicComponent.Configuratin;
 using IxmeTia.HostApplication;
 using ZTConfiguration.Configurators;
 using ZTExtWebServiceClient;

@@ -10,16 +10,8 @@ using ZTGraphicLib.Controls;
 using ZTGraphicLib.Utils;
 using ZTGraphicLib.GraphicsObjects;
 using IxmeTia.Applications.Config;
-using IxmeTia.Applications.Config.Dialog;
 using ZTConfiguration.Connection.GPRS;
-using IxmeTia.ViewsFramework.ImageRepository;
 using IxmeTia.HostApplication;
-using IxmeTia.HostApplication.Navigation;
-using IxmeTia.API_Layer;
-using IxmeTia.API_Layer.Client;
-using IxmeTia.API_Layer.Response;
-using IxmeTia.WorkflowEngine;
-using IxmeTia.Localization;
 
 namespace IxmeTia.Applications.Config
 {

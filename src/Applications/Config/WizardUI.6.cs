@@ -15,20 +15,13 @@ namespace IxmeTia.Applications.Config {
     using System.Security.Principal;
     using ZTGraphicLib;
     using ZTGraphicLib.GraphicsObjects;
-    using IxmeTia.GraphicLib.Controls;
     using ZTUtilities;
     using ZTUtilities.GprsManager;
     using ZTUtilities.Devices;
     using ZTConfiguration;
     using ZTTransactions;
-    using IxmeTia.ExtWebServiceClient.Classes;
     using System.Web.Services.Protocols;
-    using IxmeTia.ExtWebServiceClient;
-    using IxmeTia.ExtWebServiceClient.HRPortalWS;
-    using IxmeTia.GraphicLib.Forms;
 using ZTUtilities.Hardware;
-    using IxmeTia.GraphicLib;
-    using IxmeTia.ExtWebServiceClient.SalesDepotWS;
     using IxmeTia.HostApplication;
 
     public partial class WizardUI : ZTBaseWindow {
