@@ -11,7 +11,6 @@ using IxmeTia.Applications;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
-using DialogBoxResult = IxmeTia.CommonGuiResources.DialogBoxResult;
 using CommonUtilities.ExtensionMethods;
 
 #endregion

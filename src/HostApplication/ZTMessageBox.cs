@@ -8,7 +8,6 @@ using ZTTransactions;
 using ZTGraphicLib.GraphicsObjects;
 using ZTGraphicLib.Controls;
 using CommonUtilities.Localization;
-using ZTUtilitiesLib;
 using System.Threading;
 
 namespace IxmeTia.HostApplication
