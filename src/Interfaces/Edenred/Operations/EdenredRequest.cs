@@ -1,11 +1,9 @@
 using CommonUtilities.SmartCard;
-using CommonUtilities.SmartCard.SmartCard_EDENRED.Interfaces;
-using CommonUtilities.SmartCard.SmartCard_EDENRED;
+using static CommonUtilities.SmartCard.SmartCard_EDENRED;
 
 using CommonUtilities.Device.Common;
 
 using System.IO.Ports;
-using ZTConfiguration.Managers;
 
 using IxmeTia.Interfaces.Edenred.Classes;
 using ZTUtilities.WebServiceHandling;

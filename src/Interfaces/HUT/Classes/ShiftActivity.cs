@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System.Drawing;
 using System.Collections.Generic;
-using IxmeTia.WBSClientJson.WBSClientJsonConverters;
+using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 
 namespace IxmeTia.Interfaces.HUT.Classes
 {
@@ -93,7 +93,7 @@ namespace IxmeTia.Interfaces.HUT.Classes
         /// straight onto System.Drawing.Color.
         /// </summary>
         [JsonProperty("color"),
-        JsonConverter(typeof(ColorConverter))]
+        JsonConverter(typeof(IxmeTia.WBSClientJson.WBSClientJsonConverters.ColorConverter))]
         public Color Color
         {
             get
