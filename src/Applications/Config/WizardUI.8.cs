@@ -95,7 +95,7 @@ namespace IxmeTia.Applications.Config
             return Enum.GetValues(enumType).Cast<Enum>().Select(v => v.ToString()).Distinct();
         }
 
-        private static string EnumValue(SectionDef section, ParamDef param, Type enumType)
+        private static string EnumValue(Enum section, Enum param, Type enumType)
         {
             Enum value = Configuration.GetValueAsEnum(section, param, enumType);
             return value == null ? string.Empty : value.ToString();
@@ -106,7 +106,7 @@ namespace IxmeTia.Applications.Config
             return Enum.Parse(enumType, name);
         }
 
-        private static void SetParam(SectionDef section, ParamDef param, object value)
+        private static void SetParam(Enum section, Enum param, object value)
         {
             Configuration.SetParameterValue(section, param, value, Configuration.EditSources.Application);
         }
@@ -228,10 +228,10 @@ namespace IxmeTia.Applications.Config
             if (!isZTMS)
                 LoadDeviceCombos(cmbVolume, cmbBrightness, cmbReaderTech, cmbReaderMode);
 
-            LoadCombo(cmbLanguage, LanguageDictionary.AvailableDictionaries(), Configuration.GetValue(SectionDef.Terminal, ParamDef.TERM_LANGUAGE));
+            LoadCombo(cmbLanguage, LanguageDictionary.AvailableDictionaries(), Configuration.GetValue(ParametersSectionsName.TERMINAL, ParametersName.TERM_LANGUAGE));
             LoadText(txtTerminalName, Configuration.GetValue(SectionDef.Terminal, ParamDef.TerminalName));
-            LoadText(txtIdSystem, Configuration.GetValue(SectionDef.Terminal, ParamDef.TERM_ID_SYSTEM));
-            LoadCheck(chkBypassCertificateCheck, Configuration.GetValueAsBool(SectionDef.Internet, ParamDef.BypassCertificateCheck));
+            LoadText(txtIdSystem, Configuration.GetValue(ParametersSectionsName.TERMINAL, ParametersName.TERM_ID_SYSTEM));
+            LoadCheck(chkBypassCertificateCheck, Configuration.GetValueAsBool(ParametersSectionsName.WCF_CONNECTIONS, ParametersName.WCF_BYPASS_CERTIFICATE_CHECK));
             LoadCombo(cmbBadgeFilter, EnumItems(typeof(BadgeFilterMode)), EnumValue(SectionDef.TANDA_MODE, ParamDef.BADGE_FILTER_MODE, typeof(BadgeFilterMode)));
             return true;
         }
@@ -258,10 +258,10 @@ namespace IxmeTia.Applications.Config
                 SaveDeviceCombos(cmbVolume, cmbBrightness, cmbReaderTech, cmbReaderMode);
 
             if (cmbLanguage.SelectedItem != null)
-                SetParam(SectionDef.Terminal, ParamDef.TERM_LANGUAGE, ComboValue(cmbLanguage));
+                SetParam(ParametersSectionsName.TERMINAL, ParametersName.TERM_LANGUAGE, ComboValue(cmbLanguage));
             SetParam(SectionDef.Terminal, ParamDef.TerminalName, txtTerminalName.Text);
-            SetParam(SectionDef.Terminal, ParamDef.TERM_ID_SYSTEM, txtIdSystem.Text);
-            SetParam(SectionDef.Internet, ParamDef.BypassCertificateCheck, chkBypassCertificateCheck.Checked);
+            SetParam(ParametersSectionsName.TERMINAL, ParametersName.TERM_ID_SYSTEM, txtIdSystem.Text);
+            SetParam(ParametersSectionsName.WCF_CONNECTIONS, ParametersName.WCF_BYPASS_CERTIFICATE_CHECK, chkBypassCertificateCheck.Checked);
             if (cmbBadgeFilter.SelectedItem != null)
                 SetParam(SectionDef.TANDA_MODE, ParamDef.BADGE_FILTER_MODE, ParseEnum(typeof(BadgeFilterMode), ComboValue(cmbBadgeFilter)));
 
@@ -295,8 +295,8 @@ namespace IxmeTia.Applications.Config
         /// </summary>
         private void LoadDeviceCombos(ZTComboBox volume, ZTComboBox brightness, ZTComboBox readerTech, ZTComboBox readerMode)
         {
-            LoadCombo(volume, levelItems, Configuration.GetValueAsInt(SectionDef.Terminal, ParamDef.TERM_VOLUME_LEVEL).ToString());
-            LoadCombo(brightness, levelItems, Configuration.GetValueAsInt(SectionDef.Terminal, ParamDef.TERM_BRIGHTNESS_POWER_ON).ToString());
+            LoadCombo(volume, levelItems, Configuration.GetValueAsInt(ParametersSectionsName.TERMINAL, ParametersName.TERM_VOLUME_LEVEL).ToString());
+            LoadCombo(brightness, levelItems, Configuration.GetValueAsInt(ParametersSectionsName.TERMINAL, ParametersName.TERM_BRIGHTNESS_POWER_ON).ToString());
             LoadCombo(readerTech, EnumItems(typeof(Technology)), EnumValue(SectionDef.INTERNALREADER, ParamDef.BadgeTechnology, typeof(Technology)));
             LoadCombo(readerMode, EnumItems(typeof(DirectionalMode)), EnumValue(SectionDef.INTERNALREADER, ParamDef.BadgeDirectional, typeof(DirectionalMode)));
         }
@@ -309,9 +309,9 @@ namespace IxmeTia.Applications.Config
         private void SaveDeviceCombos(ZTComboBox volume, ZTComboBox brightness, ZTComboBox readerTech, ZTComboBox readerMode)
         {
             if (volume.SelectedItem != null)
-                SetParam(SectionDef.Terminal, ParamDef.TERM_VOLUME_LEVEL, int.Parse(ComboValue(volume)));
+                SetParam(ParametersSectionsName.TERMINAL, ParametersName.TERM_VOLUME_LEVEL, int.Parse(ComboValue(volume)));
             if (brightness.SelectedItem != null)
-                SetParam(SectionDef.Terminal, ParamDef.TERM_BRIGHTNESS_POWER_ON, int.Parse(ComboValue(brightness)));
+                SetParam(ParametersSectionsName.TERMINAL, ParametersName.TERM_BRIGHTNESS_POWER_ON, int.Parse(ComboValue(brightness)));
             if (readerTech.SelectedItem != null)
                 SetParam(SectionDef.INTERNALREADER, ParamDef.BadgeTechnology, ParseEnum(typeof(Technology), ComboValue(readerTech)));
             if (readerMode.SelectedItem != null)
@@ -382,9 +382,9 @@ namespace IxmeTia.Applications.Config
         #region HR portal
         bool LoadHRPortalParam()
         {
-            LoadCheck(chkHRPortalEnabled, Configuration.GetValueAsBool(SectionDef.HR_PORTAL_CONNECTION, ParamDef.HRP_ENABLED));
-            LoadText(txtMasterUrlHRPortal, Configuration.GetValue(SectionDef.HR_PORTAL_CONNECTION, ParamDef.HRP_MASTER_URL));
-            LoadText(txtSPCompanyHRPortal, Configuration.GetValue(SectionDef.HR_PORTAL_CONNECTION, ParamDef.HRP_COMPANY));
+            LoadCheck(chkHRPortalEnabled, Configuration.GetValueAsBool(ParametersSectionsName.HR_PORTAL_CONNECTION, ParametersName.HRP_ATTENDANCE_USE_HR_PORTAL));
+            LoadText(txtMasterUrlHRPortal, Configuration.GetValue(ParametersSectionsName.HR_PORTAL_CONNECTION, ParamDef.HRP_MASTER_URL));
+            LoadText(txtSPCompanyHRPortal, Configuration.GetValue(ParametersSectionsName.HR_PORTAL_CONNECTION, ParamDef.HRP_SP_COMPANY));
             txtMasterUrlHRPortal.Enabled = chkHRPortalEnabled.Checked;
             txtSPCompanyHRPortal.Enabled = chkHRPortalEnabled.Checked;
 
@@ -408,9 +408,9 @@ namespace IxmeTia.Applications.Config
                 DisplayError();
                 return false;
             }
-            SetParam(SectionDef.HR_PORTAL_CONNECTION, ParamDef.HRP_ENABLED, chkHRPortalEnabled.Checked);
-            SetParam(SectionDef.HR_PORTAL_CONNECTION, ParamDef.HRP_MASTER_URL, txtMasterUrlHRPortal.Text);
-            SetParam(SectionDef.HR_PORTAL_CONNECTION, ParamDef.HRP_COMPANY, txtSPCompanyHRPortal.Text);
+            SetParam(ParametersSectionsName.HR_PORTAL_CONNECTION, ParametersName.HRP_ATTENDANCE_USE_HR_PORTAL, chkHRPortalEnabled.Checked);
+            SetParam(ParametersSectionsName.HR_PORTAL_CONNECTION, ParamDef.HRP_MASTER_URL, txtMasterUrlHRPortal.Text);
+            SetParam(ParametersSectionsName.HR_PORTAL_CONNECTION, ParamDef.HRP_SP_COMPANY, txtSPCompanyHRPortal.Text);
             DisplayOk();
             return true;
         }
