@@ -30,12 +30,12 @@ namespace IxmeTia.Applications.Config
         private struct WizardPanel
         {
             public string Name;
-            public Panel Panel;
+            public ZTUserControlBase Panel;
             public PanelDelegate SaveData;
             public PanelDelegate LoadData;
             public PanelDelegate CheckParametersChanged;
 
-            public WizardPanel(string _name, Panel _panel, PanelDelegate _saveData, PanelDelegate _loadData, PanelDelegate _checkParametersChanged)
+            public WizardPanel(string _name, ZTUserControlBase _panel, PanelDelegate _saveData, PanelDelegate _loadData, PanelDelegate _checkParametersChanged)
             {
                 Name = _name;
                 Panel = _panel;
