@@ -18,7 +18,6 @@ using ZTGraphicLib.GraphicsObjects;
 using ZTUtilities;
 using ZTUtilities.Crontab;
 using ZTUtilities.Logging;
-using ZTUtilities.Localization;
 using ZTUtilities.Utility;
 using ZTUtilities.VersioningControl;
 using IxmeTia.Interfaces.GTL.ClassDBWrappers;

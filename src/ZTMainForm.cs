@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ZTGraphicLib.CommonGraphicsFunctions;
 using ZTGraphicLib.Controls;
 
 using IxmeTia.BadgeReader;

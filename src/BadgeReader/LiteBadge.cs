@@ -6,8 +6,8 @@ namespace IxmeTia.BadgeReader
 {
     public class LiteBadge : LiteMessage
     {
-        private BSP.READER_ID reader;
-        public BSP.READER_ID Reader { get { return reader; } }
+        private CommonUtilities.BSP.READER_ID reader;
+        public CommonUtilities.BSP.READER_ID Reader { get { return reader; } }
         private Direction direction;
         public Direction Direction { get { return direction; } }
         private String raw_data = null;
@@ -20,7 +20,7 @@ namespace IxmeTia.BadgeReader
         /// is a failure.
         /// </summary>
         public bool Ok { get { return result == 0; } }
-        public LiteBadge(BSP.READER_ID reader, Direction direction, String raw_data, String ticket, int result) : base(MessageType.BADGE)
+        public LiteBadge(CommonUtilities.BSP.READER_ID reader, Direction direction, String raw_data, String ticket, int result) : base(MessageType.BADGE)
         {
             this.reader = reader;
             this.direction = direction;

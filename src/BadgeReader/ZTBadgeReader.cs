@@ -3,7 +3,6 @@ using System.Linq;
 using ZTTransactions.Classes;
 using ZTConfiguration;
 using ZTUtilities;
-using ZTUtilities.Crypto;
 using CommonUtilities.BSP;
 using ZTUtilities.Logging;
 using CommonUtilities.SmartCard;

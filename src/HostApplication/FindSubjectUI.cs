@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 
 using CommonUtilities.ExtensionMethods;
-using CommonUtilities.ZTWindows;
 using CommonUtilities.OS;
 
 using ZTGraphicLib.Controls;

@@ -3,9 +3,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CommonUtilities.ExtensionMethods.SyncControlsGeneric;
 using CommonUtilities.BSP;
-using CommonUtilities.Fasce;
 using CommonUtilities.Localization;
 using IxmeTia.Applications;
 using ZTConfiguration;

@@ -7,14 +7,11 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 
-using CommonUtilities.ExceptionHandling;
 using CommonUtilities.Localization;
-using CommonUtilities.Logging;
 
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
-using ZTGraphicLib.WindowsRuntime;
 
 using ZTUtilities.Logging;
 

@@ -5,7 +5,6 @@ using ZTTransactions;
 using ZTTransactions.Classes;
 using ZTConfiguration;
 using IxmeTia.Licensing.Classes;
-using ZTUtilities.Crypto;
 using ZTUtilities.VersioningControl;
 using ZTUtilities;
 using CommonUtilities.ExtensionMethods;
@@ -14,7 +13,6 @@ using ZTUtilities.Logging;
 using System.IO;
 using ZTUtilities.WebServiceHandling;
 using System.Reflection;
-using ZTUtilities.Connection;
 using IxmeTia.BadgeReader;
 using Newtonsoft.Json;
 

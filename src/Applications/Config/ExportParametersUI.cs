@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using ZTGraphicLib;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.Events;
-using ZTGraphicLib.Utilities;
 using ZTGraphicLib.GraphicsObjects;
 using ZTTransactions;
 using ZTTransactions.Classes;
@@ -12,9 +10,7 @@ using ZTConfiguration;
 using ZTConfiguration.ConfigDataObjects;
 
 using CommonUtilities;
-using CommonUtilities.Mobility;
 using CommonUtilities.Localization;
-using CommonUtilities.PeripheralDevices;
 using IxmeTia.HostApplication;
 
 namespace IxmeTia.Applications.Config

@@ -14,7 +14,6 @@ using IxmeTia.HostApplication;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
-using ZTUtilities.Transactions.MasterTable;
 
 namespace IxmeTia.Applications.Config
 {

@@ -15,7 +15,6 @@ using ZTTransactions;
 
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
-using ZTGraphicLib.UIController;
 
 using IxmeTia.HostApplication;
 using IxmeTia.Applications.HM3;

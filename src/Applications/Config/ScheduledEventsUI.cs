@@ -10,7 +10,6 @@ using IxmeTia.SchedulerUtils;
 using ZTConfiguration;
 using ZTUtilities;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.Dialogs;
 using ZTTransactions.Messages;
 
 namespace IxmeTia.Applications.Config

@@ -12,7 +12,6 @@ using IxmeTia.HostApplication;
 using System.Drawing.Drawing2D;
 using ZTUtilities;
 using ZTUtilities.Logging;
-using ZTUtilities.StringOps;
 using SQLiteDBManager;
 using System.Data.SQLite;
 using System.Data.Common;

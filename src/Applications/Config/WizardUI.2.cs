@@ -3,17 +3,11 @@ using System.Windows.Forms;
 using CommonUtilities.OS;
 using ZTGraphicLib.Controls;
 using System.Resources;
-using ZTGraphicLib.LocalizedStrings;
 using IxmeTia.HostApplication;
 using ZTGraphicLib.GraphicsObjects;
 using System.Drawing;
-using CommonUtilities.Net;
-using CommonUtilities.System;
 using ZTConfiguration;
-using ZTConfiguration.Ini;
-using ZTConfiguration.Xml;
 using ZTTransactions.Messages;
-using ZTGraphicLib.Extensions;
 
 namespace IxmeTia.Applications.Config
 {

@@ -2,15 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Dynamic;
-using CommonUtilities.Utils;
 using CommonUtilities.OS;
-using ZTUtilities.ProjectStructure;
-using ZTUtilities.Network;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.Utils;
 using ZTGraphicLib.GraphicsObjects;
 using IxmeTia.Applications.Config;
-using ZTConfiguration.Connection.GPRS;
 using IxmeTia.HostApplication;
 
 namespace IxmeTia.Applications.Config

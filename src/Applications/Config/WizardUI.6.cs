@@ -1,12 +1,7 @@
 namespace IxmeTia.Applications.Config {
     using CommonUtilities;
-    using CommonUtilities.Design;
     using Microsoft.Win32;
     using System.Configuration;
-    using CommonUtilities.Internationalization;
-    using CommonUtilities.Security;
-    using CommonUtilities.Util;
-    using CommonUtilities.Windows;
     using System.Data.SQLite;
     using System.Drawing;
     using System.Windows.Forms;
@@ -16,12 +11,9 @@ namespace IxmeTia.Applications.Config {
     using ZTGraphicLib;
     using ZTGraphicLib.GraphicsObjects;
     using ZTUtilities;
-    using ZTUtilities.GprsManager;
-    using ZTUtilities.Devices;
     using ZTConfiguration;
     using ZTTransactions;
     using System.Web.Services.Protocols;
-using ZTUtilities.Hardware;
     using IxmeTia.HostApplication;
 
     public partial class WizardUI : ZTBaseWindow {

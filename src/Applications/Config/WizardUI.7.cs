@@ -10,12 +10,9 @@ using CommonUtilities;
 using CommonUtilities.ExtensionMethods;
 using CommonUtilities.OS;
 using CommonUtilities.Localization;
-using CommonUtilities.BarCode;
-using CommonUtilities.Keyboard;
 using CommonUtilities.BSP;
 
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.EventArgs;
 using ZTGraphicLib.GraphicsObjects;
 
 using ZTTransactions;

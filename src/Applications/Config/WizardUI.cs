@@ -3,11 +3,9 @@ using System.Threading;
 using ZTConfiguration;
 using ZTGraphicLib;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.ScreenRegistration;
 using ZTUtilities;
 using CommonUtilities;
 using CommonUtilities.RAS;
-using ZTGraphicLib.MessageBox;
 using IxmeTia.HostApplication;
 
 namespace IxmeTia.Applications.Config
