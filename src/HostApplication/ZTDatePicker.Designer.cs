@@ -3,16 +3,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CommonUtilities.ExtensionMethods.SyncControlsGeneric;
 using CommonUtilities.BSP;
-using CommonUtilities.Fasce;
 using CommonUtilities.Localization;
 using IxmeTia.Applications;
-using IxmeTia.CommonGuiResources;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
-using DialogBoxResult = IxmeTia.CommonGuiResources.DialogBoxResult;
 using CommonUtilities.ExtensionMethods;
 
 #endregion

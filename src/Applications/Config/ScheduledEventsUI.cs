@@ -5,13 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CommonUtilities.Localization;
-using IxmeTia.Applications.Restaurant;
 using IxmeTia.HostApplication;
 using IxmeTia.SchedulerUtils;
 using ZTConfiguration;
 using ZTUtilities;
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.Dialogs;
 using ZTTransactions.Messages;
 
 namespace IxmeTia.Applications.Config

@@ -10,12 +10,9 @@ using CommonUtilities;
 using CommonUtilities.ExtensionMethods;
 using CommonUtilities.OS;
 using CommonUtilities.Localization;
-using CommonUtilities.BarCode;
-using CommonUtilities.Keyboard;
 using CommonUtilities.BSP;
 
 using ZTGraphicLib.Controls;
-using ZTGraphicLib.EventArgs;
 using ZTGraphicLib.GraphicsObjects;
 
 using ZTTransactions;
@@ -30,12 +27,12 @@ namespace IxmeTia.Applications.Config
         private struct WizardPanel
         {
             public string Name;
-            public Panel Panel;
+            public ZTUserControlBase Panel;
             public PanelDelegate SaveData;
             public PanelDelegate LoadData;
             public PanelDelegate CheckParametersChanged;
 
-            public WizardPanel(string _name, Panel _panel, PanelDelegate _saveData, PanelDelegate _loadData, PanelDelegate _checkParametersChanged)
+            public WizardPanel(string _name, ZTUserControlBase _panel, PanelDelegate _saveData, PanelDelegate _loadData, PanelDelegate _checkParametersChanged)
             {
                 Name = _name;
                 Panel = _panel;
