@@ -8,7 +8,7 @@ using IxmeTia.Licensing.Classes;
 using ZTUtilities.VersioningControl;
 using ZTUtilities;
 using CommonUtilities.ExtensionMethods;
-using CommonUtilities.ConstantValues;
+using static CommonUtilities.ConstantValues;
 using ZTUtilities.Logging;
 using System.IO;
 using ZTUtilities.WebServiceHandling;

@@ -3,8 +3,10 @@
 using System;
 using System.IO;
 
-namespace CommonUtilities.ConstantValues
+namespace CommonUtilities
 {
+    public static class ConstantValues
+    {
     public static class Cvd
     {
         public const string DIR_APP = "\\Flash Disk\\IxmeTia";
@@ -31,5 +33,6 @@ namespace CommonUtilities.ConstantValues
         public const string LITE_CONFIG_FILE = LITE_DIR + "\\Lite.ini";
         public const string LITE_PATCH_FILE = LITE_DIR + "\\LitePatch.ini";
         public const string LITE_DATA_PATH = LITE_DIR + "\\Data";
+    }
     }
 }

@@ -7,7 +7,7 @@ using IxmeTia.HostApplication;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
 using ZTTransactions.Classes;
-using CommonUtilities.ConstantValues;
+using static CommonUtilities.ConstantValues;
 using ZTUtilities;
 
 namespace IxmeTia.Applications.Config

@@ -14,7 +14,7 @@ using ZTTransactions.Classes;
 using ZTUtilities;
 using ZTUtilities.Utility;
 using ZTUtilities.WebServiceHandling;
-using CommonUtilities.ConstantValues;
+using static CommonUtilities.ConstantValues;
 
 namespace IxmeTia.Applications.ERM
 {

@@ -31,17 +31,4 @@ namespace ZTUtilities.Utility
             }
         }
     }
-
-    /// <summary>MD5 of a text (UTF-8) as lowercase hex.</summary>
-    public static class HashMD5
-    {
-        public static string GetHashMD5(string text)
-        {
-            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
-            {
-                byte[] hash = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty));
-                return BitConverter.ToString(hash).Replace("-", string.Empty).ToLowerInvariant();
-            }
-        }
-    }
 }

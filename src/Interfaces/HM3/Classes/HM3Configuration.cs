@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using ZTUtilities;
+using ZTUtilities.WebServiceHandling;
 using ZTTransactions.Classes;
 using ZTConfiguration;
 using CommonUtilities.ExtensionMethods;
