@@ -18,7 +18,7 @@ namespace IxmeTia.BadgeReader
         private string _rawData = string.Empty;
         private DateTime _dateTimeStamp = DateTime.MinValue;
         private Direction _direction = Direction.DESCONOCIDA;
-        private Codify _codify = null;
+        private Codify _codify;
         private string _decodedData = string.Empty;
 
         //For Log Insert
@@ -76,19 +76,19 @@ namespace IxmeTia.BadgeReader
             // throwing.
             switch (message.Reader)
             {
-                case BSP.READER_ID.RES_DIGITAL_READER:
+                case CommonUtilities.BSP.READER_ID.RES_DIGITAL_READER:
                     _reader = SectionDef.BADGE_READER_RES_DIGITAL;
                     break;
-                case BSP.READER_ID.ITRES:
+                case CommonUtilities.BSP.READER_ID.ITRES:
                     _reader = SectionDef.BADGE_READER_ITRES;
                     break;
-                case BSP.READER_ID.LEAF:
+                case CommonUtilities.BSP.READER_ID.LEAF:
                     _reader = SectionDef.BADGE_READER_LEAF;
                     break;
-                case BSP.READER_ID.SMARTWATCH:
+                case CommonUtilities.BSP.READER_ID.SMARTWATCH:
                     _reader = SectionDef.BADGE_READER_SMARTWATCH;
                     break;
-                case BSP.READER_ID.QRREADER:
+                case CommonUtilities.BSP.READER_ID.QRREADER:
                     _reader = SectionDef.BADGE_READER_QR;
                     break;
             }

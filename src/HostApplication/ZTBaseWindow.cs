@@ -87,6 +87,12 @@ namespace IxmeTia.HostApplication
         public int Timeout { get { return _timeout; } }
 
         public bool NeedThreadsSuspended { get { return _needThreadsSuspended; } }
+
+        /// <summary>
+        /// Name of the screen layout the window uses; a window sharing another window's layout
+        /// sets that window's name.
+        /// </summary>
+        public string XmlName { get; set; }
         #endregion
 
         #region Constructors
@@ -105,6 +111,7 @@ namespace IxmeTia.HostApplication
         {
             _applicationName = appName ?? string.Empty;
             _language = language ?? string.Empty;
+            XmlName = GetType().Name;
 
             CreateHeader();
 

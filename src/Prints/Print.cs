@@ -23,7 +23,7 @@ namespace IxmeTia.Prints
         /// </summary>
         protected Print(string templateFile)
         {
-            string path = Path.IsPathRooted(templateFile) ? templateFile : Path.Combine(ConstantValues.Cvd.DIR_DEV_TEMPLATES, templateFile);
+            string path = Path.IsPathRooted(templateFile) ? templateFile : Path.Combine(CommonUtilities.ConstantValues.Cvd.DIR_DEV_TEMPLATES, templateFile);
             template = File.ReadAllText(path);
         }
 

@@ -57,7 +57,7 @@ namespace IxmeTia.Applications.Config {
             // The file is overwritten each time, so it always holds exactly one version line; it
             // must be closed before the reboot or the line may not reach storage.
             using (StreamWriter sw = new StreamWriter(CommonUtilities.ConstantValues.Cvd.DATABASE_BACKUP_INFO_FILE_NAME, false)) {
-                sw.WriteLine(VersioningControl.AssemblyInformation.MainApplicationVersion);
+                sw.WriteLine(ZTUtilities.VersioningControl.AssemblyInformation.MainApplicationVersion);
             }
 
             // Rebooting is the step that starts the export, so it must come after the info file is

@@ -63,7 +63,7 @@ namespace IxmeTia.Applications.Config
 
             // Set key
             bool result;
-            if (!License.SetLicenseKey(this.txtKey.Text))
+            if (!IxmeTia.Licensing.License.SetLicenseKey(this.txtKey.Text))
             {
                 // License not valid
                 ShowMsgBoxError(GetApplicationStringLocalized("KeyNotValid", "License key is not valid."), out result);
@@ -82,7 +82,7 @@ namespace IxmeTia.Applications.Config
             // Every value of the enum is kept only if the current license enables it, so the list
             // follows the enum's order and is empty when no module is licensed.
             List<GenericModuleID> modules = EnumHelper.GetValues(typeof(GenericModuleID)).ConvertAll(
-                mod => ((GenericModuleID)mod)).Where(mod => License.CheckModuleLicensed(mod)).ToList();
+                mod => ((GenericModuleID)mod)).Where(mod => IxmeTia.Licensing.License.CheckModuleLicensed(mod)).ToList();
             lblModules.Text = string.Empty;
             foreach (GenericModuleID module in modules)
             {

@@ -62,10 +62,10 @@ namespace IxmeTia.Applications.Config
         /// </summary>
         public override void Translate()
         {                        
-            BSP.FormFactors formFactor = BSP.BspFormFactor.GetFormFactor();
+            CommonUtilities.BSP.FormFactors formFactor = CommonUtilities.BSP.BspFormFactor.GetFormFactor();
             // Tools marked with isAdvanced are hidden on the FX form factor and shown on every
             // other one.
-            bool isAdvanced = formFactor != BSP.FormFactors.FX ? true : false;
+            bool isAdvanced = formFactor != CommonUtilities.BSP.FormFactors.FX ? true : false;
             buttonList.Add(new MaintenanceMenuButton("do-not-localize", GetApplicationStringLocalized("Wizard", "Configuration wizard"), ZTStoredImage.Caption_Ediit, typeof(WizardUI), 3, true, true));
             buttonList.Add(new MaintenanceMenuButton(_language, GetApplicationStringLocalized("System", "System maintenance"), ZTStoredImage.Ico_Settings, typeof(SystemMaintenanceUI), 1, true));
             buttonList.Add(new MaintenanceMenuButton(_language, GetApplicationStringLocalized("License", "Licenses"), ZTStoredImage.Ico_Key, typeof(LicensesUI), 1, true));            
@@ -170,7 +170,7 @@ namespace IxmeTia.Applications.Config
         private void btn_OpenLiteBiometrics(MaintenanceMenuButton sender, EventArgs ea)
         {
             DisableWindow();
-            if (File.Exists(ConstantValues.Cvd.LITE_BIOX_PRG))
+            if (File.Exists(CommonUtilities.ConstantValues.Cvd.LITE_BIOX_PRG))
             {
                 OpenLiteBiometricsApp();
             }
@@ -183,7 +183,7 @@ namespace IxmeTia.Applications.Config
             // 5000.
             int exitingTimeout = Configuration.GetValueAsInt(SectionDef.AdvancedOptions, ParamDef.AA_KiosksExitingTimeoutMS) * 1000;
 
-            return AppsLoader.RunExternalApplication(ConstantValues.Cvd.LITE_BIOX_PRG, "", true, exitingTimeout, true);
+            return AppsLoader.RunExternalApplication(CommonUtilities.ConstantValues.Cvd.LITE_BIOX_PRG, "", true, exitingTimeout, true);
         }
         #endregion
 

@@ -249,7 +249,7 @@ namespace IxmeTia.Applications.Config
             bool b;
             // Only the event code is queued, so unsaved timing edits on screen do not affect the
             // posted run.
-            if (MessagesTable.EnqueueMessage(Message.AutoPosted(selectedEvent.Event)))
+            if (MessagesTable.EnqueueMessage(ZTTransactions.Messages.Message.AutoPosted(selectedEvent.Event)))
             {
                 ShowMsgBoxInfo(GetApplicationStringLocalized("eventPosted", "Event successfully posted !"), out b);
             }

@@ -30,7 +30,7 @@ namespace IxmeTia.Applications.Config
             rightArrowImage.HexBorderColor = "#A0-A0-A0";
             rightArrowImage.HexDisabledColor = "#C0-C0-C0";
             rightArrowImage.HexForeColor = "#00-00-00";
-            rightArrowImage.Image = ZTImageRepository.HOSTIMAGES_HOSTSTANDARD_GIF_RIGHTARROW;
+            rightArrowImage.Image = ZTStoredImage.HOSTIMAGES_HOSTSTANDARD_GIF_RIGHTARROW;
             rightArrowImage.ImageAlign = ZTControlText.ContentAlignment.MiddleCenter;
             rightArrowImage.ImageFromPathFile = "";
             rightArrowImage.ImageNullColor = System.Drawing.Color.White;
