@@ -13,6 +13,11 @@ namespace CommonUtilities.ExtensionMethods
 {
     public static class ExtensionMethods
     {
+        public static bool Contains(this string text, string value, StringComparison comparison)
+        {
+            return text.IndexOf(value, comparison) >= 0;
+        }
+
         /// <summary>
         /// Formats a time span with the tokens HH/hh (total hours), H/h, mm/m (minutes) and
         /// ss/s (seconds); other characters are copied. A negative span gets a leading '-'.
@@ -153,42 +158,11 @@ namespace CommonUtilities.ExtensionMethods
         {
             return date.AddDays(-(((int)date.DayOfWeek - (int)day + 7) % 7));
         }
-
-        public static void BringControlHorizontallyToScreenCenter(this Control control)
-        {
-            BaseControlsUtility.BringControlHorizontallyToScreenCenter(control);
-        }
-
-        public static void BringControlHorizontallyToCenterOfOtherControl(this Control control, Control other)
-        {
-            BaseControlsUtility.BringControlHorizontallyToCenterOfOtherControl(control, other);
-        }
     }
 }
 
 namespace CommonUtilities
 {
-
-    public static class BaseControlsUtility
-    {
-        public static void BringControlHorizontallyToScreenCenter(Control control)
-        {
-            int width = control.Parent != null ? control.Parent.ClientSize.Width : Screen.PrimaryScreen.Bounds.Width;
-            control.Left = (width - control.Width) / 2;
-        }
-
-        public static void BringControlHorizontallyToCenterOfOtherControl(Control control, Control other)
-        {
-            if (other == null)
-            {
-                BringControlHorizontallyToScreenCenter(control);
-                return;
-            }
-            Point otherCenter = other.PointToScreen(new Point(other.Width / 2, 0));
-            Point origin = control.Parent != null ? control.Parent.PointToClient(otherCenter) : otherCenter;
-            control.Left = origin.X - control.Width / 2;
-        }
-    }
 
     public static class DataParser
     {

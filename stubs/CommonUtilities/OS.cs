@@ -178,3 +178,24 @@ namespace CommonUtilities.OS
         }
     }
 }
+
+namespace CommonUtilities.OS
+{
+    /// <summary>The terminal's beeps; a configuration parameter chooses one for each event.</summary>
+    public enum BeepType
+    {
+        NoBeep,
+        MBICONASTERISK,
+        HR_2200Hz_250ms,
+    }
+
+    /// <summary>Stand-in for the buzzer: each beep is written to the device log.</summary>
+    public static class Sounds
+    {
+        public static void SystemBeep(BeepType beep)
+        {
+            if (beep != BeepType.NoBeep)
+                DeviceLog.Write("Beep " + beep);
+        }
+    }
+}

@@ -1,6 +1,8 @@
 // Stand-in for the maker's dial-up (GPRS/RAS) connections: the plain device has no modem, so a
 // dial reports a failed connection at once.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace CommonUtilities.RAS
 {
@@ -37,6 +39,12 @@ namespace CommonUtilities.RAS
         {
             Name = name;
             Asynchronous = asynchronous;
+        }
+
+        /// <summary>The dial-up entries the device knows: the RasEntries line of device.settings.</summary>
+        public static List<string> GetEntryNames()
+        {
+            return DeviceSettings.Get("RasEntries", string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(n => n.Trim()).ToList();
         }
 
         public RasResult TryDial()

@@ -241,12 +241,12 @@ namespace CommonUtilities.SmartCard
         /// <summary>
         /// Fields of file 0x0601: id -> { offset, length }.
         /// </summary>
-        public static readonly Dictionary<string, int[]> F0601Parameters_Coordinates = new Dictionary<string, int[]>
+        public static readonly Dictionary<string, ushort[]> F0601Parameters_Coordinates = new Dictionary<string, ushort[]>
         {
-            { "DSV", new[] { 0, 8 } },
-            { "DEV", new[] { 8, 8 } },
-            { "DTR", new[] { 16, 8 } },
-            { "PRO", new[] { 24, 6 } },
+            { "DSV", new ushort[] { 0, 8 } },
+            { "DEV", new ushort[] { 8, 8 } },
+            { "DTR", new ushort[] { 16, 8 } },
+            { "PRO", new ushort[] { 24, 6 } },
         };
 
         private const int F0601_LENGTH = 30;
@@ -550,7 +550,7 @@ namespace CommonUtilities.SmartCard
 
         private static string Field(string content, string id)
         {
-            int[] coordinates = F0601Parameters_Coordinates[id];
+            ushort[] coordinates = F0601Parameters_Coordinates[id];
             return content.Substring(coordinates[0], coordinates[1]);
         }
 

@@ -4,6 +4,8 @@ namespace ZTConfiguration
 {
     public enum SectionDef
     {
+        GPRS,
+        ZGATE_CONNECTION,
         APPLICATION,
         HR_PORTAL_CONNECTION,
         APP_BADGEREADER,
@@ -135,6 +137,9 @@ namespace ZTConfiguration
 
     public enum ParamDef
     {
+        GPRS_ENTRY,
+        ZG_ENABLED,
+        ZG_MASTER_URL,
         AA_KiosksExitingTimeoutMS,
         HRP_MASTER_URL,
         HRP_SP_COMPANY,
@@ -354,6 +359,8 @@ namespace ZTConfiguration
 
     public enum ParametersName
     {
+        TERM_ID_SYSTEM,
+        WCF_BYPASS_CERTIFICATE_CHECK,
         HM3D_DELIVERY_SERVICES_TYPE,
         HRP_ATTENDANCE_USE_HR_PORTAL,
         LOG_LEVEL,

@@ -99,6 +99,13 @@ namespace ZTGraphicLib.Controls
     {
         private ZTStoredImage backgroundImage;
 
+        public int[] BorderThickness { get; set; } = new int[4];
+
+        public void SetTopMost(bool topMost)
+        {
+            TopMost = topMost;
+        }
+
         /// <summary>The stored background image; null is the same as None.</summary>
         public new ZTStoredImage? BackgroundImage
         {

@@ -142,6 +142,7 @@ namespace ZTGraphicLib.GraphicsObjects
         Report,
         Resource45,
         RightArrow,
+        HOSTIMAGES_HOSTSTANDARD_GIF_RIGHTARROW = RightArrow,
         Save,
         Save2,
         SaveGreen48,

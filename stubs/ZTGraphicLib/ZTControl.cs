@@ -27,6 +27,11 @@ namespace ZTGraphicLib.Controls
 
         public bool AllowScrolling { get; set; }
 
+        /// <summary>Kept for the designer files; a plain control does not scale its children.</summary>
+        public AutoScaleMode AutoScaleMode { get; set; }
+
+        public BorderStyle BorderStyle { get; set; }
+
         public bool AutoSizeToImage { get; set; }
 
         public AutoValidate AutoValidate { get; set; }

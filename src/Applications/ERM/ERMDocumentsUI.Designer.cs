@@ -55,7 +55,7 @@ namespace IxmeTia.Applications.ERM
             try
             {
                 ZTUtilities.WebServiceHandling.ZTWBSResponse<DocumentJson> wbsResult = Document.GetAllDocuments(documents, loggedUser.LoginData);
-                if (wbsResult.Status != ZTUtilities.WebServiceHandling.Enums.StatusCode.Successful)
+                if (wbsResult.Status != ZTUtilities.WebServiceHandling.StatusValues.OK)
                 {
                     bool retry;
                     this.ShowMsgBoxErrorWBS(wbsResult.FormattedErrorMessage, out retry);

@@ -534,7 +534,7 @@ namespace IxmeTia.Applications.HM3
 
         private void SetLabels()
         {
-            lblTitle.Text = ZTConfiguration.Configuration.GetValue(SectionDef.GENERAL, ParamDef.GENERAL_CompanyName);
+            lblWindowTitle.Text = ZTConfiguration.Configuration.GetValue(SectionDef.GENERAL, ParamDef.GENERAL_CompanyName);
             lblCanteen.Text = trans.Canteen.Description;
         }
 

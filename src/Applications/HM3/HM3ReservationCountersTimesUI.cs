@@ -49,7 +49,7 @@ namespace IxmeTia.Applications.HM3
 					{
 						HM3Configuration configuration = HM3Configuration.GetConfigurationFromLocalValues();
 						ZTWBSResponse<ReservationCountersJSON> reservationCountersResponse = ReservationCounters.GetReservationCounters(Language, configuration.DefaultCanteen, date);
-						if (reservationCountersResponse.Status != ZTWBSErrorCodes.OK)
+						if (reservationCountersResponse.Status != StatusValues.OK)
 						{
 							bool result = false;
 							ShowMsgBoxErrorWBS(reservationCountersResponse.FormattedErrorMessage, out result);

@@ -195,7 +195,7 @@ namespace IxmeTia.Applications.HRW
                     .OrderByDescending(c => c.YearMonth.FirstDay).Take(MAX_BARS_TO_DISPLAY).Reverse())
                 {
                     BarData bar = new BarData();
-                    bar.Value = c.Value;
+                    bar.Value = (double)c.Value;
                     bar.Description = c.YearMonth.ToString("MM/YYYY");
                     bar.DescriptionFontDimension = ZTGraphicLib.GraphicsObjects.FontDimension.Dimension10;
                     //Mark clicked counter different from all others in the chart

@@ -239,7 +239,7 @@ namespace IxmeTia.Applications.VELTALIX
                     fdc_F0013_ProgressiveCounter,
                     SmartCard.fdc_UpdateTimestamp,
                     Configuration.GetValueAsInt(SectionDef.APP_SMARTCARD_EDENRED, ParamDef.APP_SMARTCARD_EDENRED_UPDATER_TID),
-                    VersioningControl.AssemblyInformation.MainApplicationVersionNumeric);
+                    ZTUtilities.VersioningControl.AssemblyInformation.MainApplicationVersionNumeric);
                 ContentToWrite = Encoding.ASCII.GetBytes(ContentString);
                 // Offset 0 means the record replaces the start of file 0x0013.
                 APDURes = SmartCard.UpdateFile(0, ContentToWrite);

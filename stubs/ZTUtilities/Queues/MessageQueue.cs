@@ -47,6 +47,19 @@ namespace ZTUtilities.Queues
             }
         }
 
+        /// <summary>Messages waiting in the queue.</summary>
+        public int CurrentMessages
+        {
+            get
+            {
+                Channel c = channel;
+                if (c == null)
+                    return 0;
+                lock (c)
+                    return c.Messages.Count;
+            }
+        }
+
         public void Close()
         {
             channel = null;

@@ -10,6 +10,12 @@ namespace ZTUtilities.WebServiceHandling
         /// <summary>HTTP status of the reply, or -1 when no reply arrived.</summary>
         public int Code { get; private set; }
 
+        /// <summary>The message with the HTTP status when a reply arrived.</summary>
+        public string FormattedMessage
+        {
+            get { return Code > 0 ? string.Format("[{0}] {1}", Code, Message) : Message; }
+        }
+
         public ZTWebServiceException(Exception inner)
             : base(inner == null ? "web service error" : inner.Message, inner)
         {

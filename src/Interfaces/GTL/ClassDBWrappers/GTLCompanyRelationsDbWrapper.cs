@@ -28,9 +28,9 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
 
             List<SQLiteColumn> columns = new List<SQLiteColumn>();
 
-            SQLiteColumn columnIdCompany = new SQLiteColumn("IDCOMPANY", SQLiteTypeEnum.String);
+            SQLiteColumn columnIdCompany = new SQLiteColumn("IDCOMPANY", SQLiteDBType.String);
             columnIdCompany.PrimaryKey = true;
-            SQLiteColumn columnTpRelation = new SQLiteColumn("TPRELATION", SQLiteTypeEnum.Char);
+            SQLiteColumn columnTpRelation = new SQLiteColumn("TPRELATION", SQLiteDBType.Char);
 
             columns.Add(columnIdCompany);
             columns.Add(columnTpRelation);

@@ -27,7 +27,7 @@ namespace IxmeTia.Interfaces.HM3.Classes
             ZTWBSResponse<HM3ReservationDishListJson> response = wbsClientDishList.RunWbsHM3Totem(language, new object[] { selectedCanteen.Code });
             // On any status other than NO_ERROR, status, error code and message are passed on with
             // no dish list.
-            if (response.Status != ZTWBSResponse<HM3ReservationDishListJson>.ResponseStatus.NO_ERROR)
+            if (response.Status != StatusValues.OK)
                 return new ZTWBSResponse<List<HM3ReservationDish>>(response.Status, response.ErrorCode, response.Message);
             // On success the error code is 0, the message is empty and the data is the unwrapped
             // DishList.
