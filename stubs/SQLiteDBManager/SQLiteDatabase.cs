@@ -266,6 +266,9 @@ namespace SQLiteDBManager
         {
             StringBuilder sb = new StringBuilder();
             sb.Append('"').Append(Name).Append("\" ");
+            // SQLite numbers the rows only of an INTEGER key, whatever type the column names.
+            if (AutoIncrement)
+                return sb.Append("INTEGER PRIMARY KEY AUTOINCREMENT").ToString();
             switch (Type)
             {
                 case SQLiteDBType.NVarChar:
@@ -302,8 +305,6 @@ namespace SQLiteDBManager
                     sb.Append("DATETIME");
                     break;
             }
-            if (AutoIncrement)
-                sb.Append(" PRIMARY KEY AUTOINCREMENT");
             if (DefaultValue != null)
                 sb.Append(" DEFAULT ").Append(DBUtils.ToSqlLiteral(DefaultValue));
             return sb.ToString();
