@@ -201,6 +201,21 @@ namespace ZTGraphicLib.Controls
             base.OnSelectedIndexChanged(e);
             SelectionChanged?.Invoke(this, e);
         }
+
+        /// <summary>The ValueMember property of the selected item, also for items added one by one (no DataSource).</summary>
+        public new object SelectedValue
+        {
+            get
+            {
+                if (DataSource != null || SelectedItem == null || string.IsNullOrEmpty(ValueMember))
+                {
+                    return base.SelectedValue;
+                }
+                System.Reflection.PropertyInfo property = SelectedItem.GetType().GetProperty(ValueMember);
+                return property != null ? property.GetValue(SelectedItem, null) : SelectedItem;
+            }
+            set { base.SelectedValue = value; }
+        }
     }
 
     public class ZTCheckBox : CheckBox

@@ -1,0 +1,199 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CommonUtilities;
+using IxmeTia.Applications.HRW;
+using IxmeTia.Interfaces.HRW.Classes;
+using ZTConfiguration;
+using ZTGraphicLib.Controls;
+using Xunit;
+using static IxmeTia.Tests.HrSelfService;
+
+namespace IxmeTia.Tests
+{
+    public class HrwTests
+    {
+        private static string Month(int offset)
+        {
+            return YearMonth.Current.AddMonths(offset).ToString("YYYY-MM");
+        }
+
+        [Fact]
+        public void CountersShowTheMonthAndARowOpensItsHistory()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_ftotalizers", new
+            {
+                status = "OK",
+                totalizers = new[]
+                {
+                    new { month = Month(0), desc = "Overtime", formattedValue = "10:30", value = 10.5, unit = "h" },
+                    new { month = Month(0), desc = "Holidays", formattedValue = "3", value = 3.0, unit = "d" },
+                    new { month = Month(-1), desc = "Overtime", formattedValue = "8:00", value = 8.0, unit = "h" },
+                },
+            });
+            using (WindowHost host = new WindowHost())
+            {
+                Assert.True(Open(host, typeof(HRWCountersUI), GenericModuleID.Totalizers));
+                var rows = Rows(host.Current, "countersScrollableList");
+                Assert.Equal(new[] { "Overtime", "Holidays" }, rows.Select(r => ((Totalizer)r.DataObject).Description));
+                Click(rows[0]);
+                Assert.IsType<HRWCountersHistoryUI>(host.Current);
+            }
+        }
+
+        private static string Day(int day)
+        {
+            return YearMonth.Current.FirstDay.AddDays(day - 1).ToString("yyyy-MM-dd");
+        }
+
+        /// <summary>A tap on a day of the calendar control, at the middle of its cell.</summary>
+        private static void TapDay(ZTCalendar calendar, int day)
+        {
+            int offset = ((int)calendar.CurrentYearMonth.FirstDay.DayOfWeek + 6) % 7;
+            int cell = offset + day - 1;
+            int width = calendar.Width / 7, height = calendar.Height / 6;
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(calendar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell % 7 * width + width / 2, cell / 7 * height + height / 2, 0) });
+        }
+
+        private static object AnomaliesReply()
+        {
+            return new
+            {
+                anomalies = new[]
+                {
+                    new { idanomaly = "A1", date = Day(3), type = "Missing exit", timestart = "08:00", timeend = "17:00", prenot = "N", postnot = "S" },
+                    new { idanomaly = "A2", date = Day(3), type = "Late entry", timestart = "00:00", timeend = "00:00", prenot = "N", postnot = "N" },
+                    new { idanomaly = "A3", date = Day(10), type = "Absence", timestart = "00:00", timeend = "00:00", prenot = "N", postnot = "N" },
+                },
+            };
+        }
+
+        [Fact]
+        public void CalendarMarksAnomalyDaysAndADayListsItsAnomalies()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_fgetanomalies", AnomaliesReply());
+            using (WindowHost host = new WindowHost())
+            {
+                Assert.True(Open(host, typeof(HRWCalendarUI), GenericModuleID.Anomalies));
+                ZTCalendar calendar = Get<ZTCalendar>(host.Current, "ztCalendar");
+                Assert.Equal(new[] { YearMonth.Current.FirstDay.AddDays(2), YearMonth.Current.FirstDay.AddDays(9) },
+                    Get<System.Collections.Generic.HashSet<DateTime>>(calendar, "markedDays").OrderBy(d => d));
+                Assert.Equal(YearMonth.Current.ToString(), PortalStandIn.Calls("hfws_fgetanomalies").Single()[0]);
+
+                TapDay(calendar, 3);
+                Assert.IsType<HRWAnomaliesUI>(host.Current);
+                Assert.Equal(new[] { "A1", "A2" }, Rows(host.Current, "anomaliesScrollableList").Select(r => ((Anomaly)r.DataObject).IdAnomaly));
+
+                Click(Get<Control>(host.Current, "btnHeaderDx2"));
+                Assert.IsType<HRWCalendarUI>(host.Current);
+                Assert.Single(PortalStandIn.Calls("hfws_fgetanomalies"));
+            }
+        }
+
+        [Fact]
+        public void MonthlyCardHasARowPerDayLineAndARowOpensTheDaysAnomalies()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_fgettimecard", new
+            {
+                days = new object[]
+                {
+                    new
+                    {
+                        date = Day(2), status = "*", status_nv = "", shift = "T1",
+                        requests = new { att = 1, app = 2, res = 0, can = 0 },
+                        stamps = new[] { new { time = "08:01", direction = "E" }, new { time = "12:00", direction = "U" }, new { time = "13:00", direction = "E" }, new { time = "17:30", direction = "U" }, new { time = "18:00", direction = "E" } },
+                        justifications = new[] { new { code = "FE", desc = "Holiday", formatted_value = "4:00", value = "4", unit = "h" } },
+                        anomalies = new[] { new { idanomaly = "A9", type = "Missing exit", timestart = "18:00", timeend = "19:00", prenot = "N", postnot = "N" } },
+                    },
+                    new
+                    {
+                        date = Day(3), status = "", status_nv = "",
+                        requests = new { att = 0, app = 0, res = 0, can = 0 },
+                        stamps = new object[0], justifications = new object[0], anomalies = new object[0],
+                    },
+                },
+            });
+            using (WindowHost host = new WindowHost())
+            {
+                Assert.True(Open(host, typeof(HRWMonthlyCardUI), GenericModuleID.TEMPOSTIMBR));
+                Assert.Equal(new[] { Day(1), YearMonth.Current.LastDay.ToString("yyyy-MM-dd") }, PortalStandIn.Calls("hfws_fgettimecard").Single());
+                var rows = Rows(host.Current, "monthlyCardScrollableList");
+                Assert.Equal(3, rows.Count);
+                Assert.Equal("08:01 12:00 13:00 17:30 ", Get<ZTControlText>(rows[0], "lblStamps").Text);
+                Assert.Equal("18:00 ", Get<ZTControlText>(rows[1], "lblStamps").Text);
+                Assert.True(Get<ZTControl>(rows[0], "mandatoryAnomaly").Visible);
+                Assert.StartsWith("Missing exit", Get<ZTControlText>(rows[0], "lblJustificationDescription").Text);
+                Assert.Equal("Holiday", Get<ZTControlText>(rows[1], "lblJustificationDescription").Text);
+                Assert.Equal("4:00", Get<ZTControlText>(rows[1], "lblJustificationFormattedValue").Text);
+                Assert.Equal(new[] { "2", "1" }, rows.Take(2).Select(r => Get<ZTControlText>(r, "lblRequestNumber").Text));
+
+                Click(rows[0]);
+                Assert.IsType<HRWAnomaliesUI>(host.Current);
+                Assert.Equal("A9", ((Anomaly)Rows(host.Current, "anomaliesScrollableList").Single().DataObject).IdAnomaly);
+                Click(Get<Control>(host.Current, "btnHeaderDx2"));
+                Assert.IsType<HRWMonthlyCardUI>(host.Current);
+            }
+        }
+
+        private static object JustificationsReply()
+        {
+            return new
+            {
+                justifications = new[]
+                {
+                    new { idcode = "PE", desc = "Permit", idtype = "100", annotation = "Up to 8 &quot;hours&quot;" },
+                    new { idcode = "TM", desc = "Forgotten stamp", idtype = "900", annotation = "" },
+                },
+            };
+        }
+
+        /// <summary>From the calendar to the justification data of an anomaly of day 3.</summary>
+        private static void OpenJustificationData(WindowHost host, string anomaly, int justification)
+        {
+            Assert.True(Open(host, typeof(HRWCalendarUI), GenericModuleID.Anomalies));
+            TapDay(Get<ZTCalendar>(host.Current, "ztCalendar"), 3);
+            Click(Rows(host.Current, "anomaliesScrollableList").Single(r => ((Anomaly)r.DataObject).IdAnomaly == anomaly));
+            Assert.IsType<HRWJustificationListUI>(host.Current);
+            Click(Rows(host.Current, "justificationsScrollableList")[justification]);
+            Assert.IsType<HRWJustificationDataUI>(host.Current);
+        }
+
+        [Fact]
+        public void AJustificationIsSentWithTheEnteredValuesAndReturnsToTheCalendar()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_fgetanomalies", AnomaliesReply());
+            PortalStandIn.Reply("HRWMobile", "hfws_fjustifications", JustificationsReply());
+            PortalStandIn.Reply("HRWMobile", "hfws_fsendjustify", new { status = "OK" });
+            using (WindowHost host = new WindowHost())
+            {
+                OpenJustificationData(host, "A1", 0);
+                Assert.Equal("Up to 8 \"hours\"", Get<ZTControlText>(host.Current, "lblJustifyAnnotation").Text);
+                ZTCustomComboBox types = Get<ZTCustomComboBox>(host.Current, "ztComboBoxTypes");
+                Assert.Equal(new[] { HRWTypeID.HRWtype_PostNot, HRWTypeID.HRWtype_PeriodHours_PostNot },
+                    types.Items.Cast<HRWJustificationDataUI.HRWTypesComboStruct>().Select(t => t.TypeId).ToArray());
+                var block = Get<IxmeTia.Applications.HRW.Anomalies.HRWPeriodDataBlock>(host.Current, "PeriodDataBlock");
+                Assert.Equal(new TimeSpan(8, 0, 0), Get<IxmeTia.HostApplication.ZTTimeMaskedTextBox>(block, "dtpTimeStart").CurrentTime);
+                Get<IxmeTia.HostApplication.ZTTimeMaskedTextBox>(block, "dtpTimeEnd").CurrentTime = new TimeSpan(16, 30, 0);
+                Click(host.Current, "btnNext");
+
+                Assert.IsType<HRWJustificationReasonUI>(host.Current);
+                Get<ZTTextBox>(host.Current, "txtReasons").Text = "  Client visit ";
+                Click(host.Current, "btnNext");
+
+                Assert.IsType<HRWJustificationReviewUI>(host.Current);
+                Assert.Equal("Client visit", Get<ZTControlText>(host.Current, "lblReason").Text);
+                var messages = Answering(DialogResult.OK, () => Click(host.Current, "btnConfirm"));
+
+                Assert.Equal(new[] { "The request was successfully sent!" }, messages);
+                Assert.Equal(new[] { "PE", Day(3), Day(3), "08:00", "16:30", "0", "Client visit", "N", "S", "False", "False", "False", "False", "A1" },
+                    PortalStandIn.Calls("hfws_fsendjustify").Single());
+                Assert.IsType<HRWCalendarUI>(host.Current);
+            }
+        }
+    }
+}
