@@ -195,5 +195,65 @@ namespace IxmeTia.Tests
                 Assert.IsType<HRWCalendarUI>(host.Current);
             }
         }
+
+        private static object Request(int id, string status, string desc, bool deletable)
+        {
+            return new { idreq = id.ToString(), status = status, desc = desc, datestart = Day(1), dateend = Day(2), period = "01-02", reason = "Family", noteapp = "", flcan = deletable ? "S" : "N" };
+        }
+
+        [Fact]
+        public void RequestsAreCountedByStatusListedAndOneIsDeleted()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_fviewpersonalreq", new
+            {
+                request = new[] { Request(11, "att", "Holiday", true), Request(12, "APP", "Permit", true), Request(13, "app", "Sick leave", false), Request(14, "can", "Permit", false) },
+            });
+            PortalStandIn.Reply("HRWMobile", "hfws_fdeletepersonalreq", new { status = "OK" });
+            using (WindowHost host = new WindowHost())
+            {
+                Assert.True(Open(host, typeof(HRWRequestStatusFilterUI), GenericModuleID.PersonalRequests));
+                Assert.Equal(new[] { "Pending  (1)", "Approved  (2)", "Denied  (0)", "Deleted  (1)" },
+                    new[] { "lblWaitingRequests", "lblApprovedRequests", "lblRejectedRequests", "lblDeletedRequests" }.Select(l => Get<ZTControlText>(host.Current, l).Text));
+
+                Click(host.Current, "approvedRequestsImage");
+                Assert.IsType<HRWPersonalRequestsUI>(host.Current);
+                var rows = Rows(host.Current, "requestsScrollableList");
+                Assert.Equal(new[] { 12.0, 13.0 }, rows.Select(r => ((PersonalRequest)r.DataObject).IdRequest));
+
+                Click(rows[1]);
+                Assert.False(Get<Control>(host.Current, "btnDelete").Visible);
+                Click(host.Current, "btnHeaderDx2");
+                Click(Rows(host.Current, "requestsScrollableList")[0]);
+                Assert.IsType<HRWPersonalRequestDetailUI>(host.Current);
+                Assert.Equal("Family", Get<ZTControlText>(host.Current, "lblDescriptionReason").Text);
+                var messages = Answering(DialogResult.OK, () => Click(host.Current, "btnDelete"));
+
+                Assert.Equal(new[] { "Request correctly deleted" }, messages);
+                Assert.Equal(new[] { "12" }, PortalStandIn.Calls("hfws_fdeletepersonalreq").Single());
+                Assert.Single(PortalStandIn.Calls("hfws_fviewpersonalreq"));
+            }
+        }
+
+        [Fact]
+        public void WithTheReloadVariantAFullListIsFetchedAgainByStatusAndMergedById()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_fviewpersonalreq", new { request = Enumerable.Range(100, 50).Select(id => Request(id, "att", "Holiday", true)) });
+            using (WindowHost host = new WindowHost())
+            {
+                Assert.True(host.Manager.ShowWindow(typeof(HRWRequestStatusFilterUI), string.Empty, new object[] { User(), AppData(GenericModuleID.PersonalRequests, 1) }));
+                Assert.Equal("Approved  (?)", Get<ZTControlText>(host.Current, "lblApprovedRequests").Text);
+                PortalStandIn.Reply("HRWMobile", "hfws_fviewpersonalreq", new { request = new[] { Request(149, "app", "Holiday", true), Request(150, "app", "Training", false) } });
+                Click(host.Current, "lblApprovedRequests");
+
+                Assert.Equal(new[] { "", "", "app" }, PortalStandIn.Calls("hfws_fviewpersonalreq").Last());
+                Assert.Equal(new[] { 149.0, 150.0 }, Rows(host.Current, "requestsScrollableList").Select(r => ((PersonalRequest)r.DataObject).IdRequest));
+                Click(host.Current, "btnHeaderDx2");
+                Assert.Equal("Approved  (2)", Get<ZTControlText>(host.Current, "lblApprovedRequests").Text);
+                Assert.Equal("Pending  (?)", Get<ZTControlText>(host.Current, "lblWaitingRequests").Text);
+                Assert.Equal(2, PortalStandIn.Calls("hfws_fviewpersonalreq").Count);
+            }
+        }
     }
 }
