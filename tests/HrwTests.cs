@@ -255,5 +255,100 @@ namespace IxmeTia.Tests
                 Assert.Equal(2, PortalStandIn.Calls("hfws_fviewpersonalreq").Count);
             }
         }
+
+        [Fact]
+        public void ACounterMonthOutsideTheDataHeldIsRefusedByBothArrows()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_ftotalizers", new
+            {
+                totalizers = new[] { new { month = Month(0), desc = "Overtime", formattedValue = "1:00", value = 1.0, unit = "h" }, new { month = Month(-2), desc = "Overtime", formattedValue = "2:00", value = 2.0, unit = "h" } },
+            });
+            using (WindowHost host = new WindowHost())
+            {
+                Assert.True(Open(host, typeof(HRWCountersUI), GenericModuleID.Totalizers));
+                Assert.Equal(new[] { "Month is out of valid range" }, Answering(DialogResult.OK, () => Click(host.Current, "rightArrowImage")));
+                Assert.Empty(Answering(DialogResult.OK, () => Click(host.Current, "leftArrowImage")));
+                Assert.Empty(Rows(host.Current, "countersScrollableList"));
+                Click(host.Current, "leftArrowImage");
+                Assert.Equal("2:00", ((Totalizer)Rows(host.Current, "countersScrollableList").Single().DataObject).FormattedValue);
+                Assert.Equal(new[] { "Month is out of valid range" }, Answering(DialogResult.OK, () => Click(host.Current, "leftArrowImage")));
+
+                Click(Rows(host.Current, "countersScrollableList").Single());
+                Assert.Equal(new[] { 2.0, 1.0 }, Get<IxmeTia.HostApplication.ZTBarChart>(host.Current, "barChart").Data.Select(b => b.Value));
+                Click(host.Current, "btnHeaderDx2");
+                Assert.Equal(YearMonth.Current.AddMonths(-2), Get<YearMonth>(host.Current, "yearMonth"));
+                Assert.Single(PortalStandIn.Calls("hfws_ftotalizers"));
+
+                PortalStandIn.Reply("HRWMobile", "hfws_ftotalizers", new { totalizers = new object[0] });
+                Assert.Equal(new[] { "Month is out of valid range" }, Answering(DialogResult.OK, () => Assert.False(Open(host, typeof(HRWCountersUI), GenericModuleID.Totalizers))));
+            }
+        }
+
+        [Fact]
+        public void AClockTimeRequestNeedsAReasonAndANamedErrorGoesBackToTheReason()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_fgetanomalies", AnomaliesReply());
+            PortalStandIn.Reply("HRWMobile", "hfws_fjustifications", JustificationsReply());
+            PortalStandIn.Reply("HRWMobile", "hfws_fsendtime", new { status = "KO", errorCode = "747", errorDescription = "Reason not accepted" });
+            using (WindowHost host = new WindowHost())
+            {
+                Assert.True(Open(host, typeof(HRWCalendarUI), GenericModuleID.Anomalies));
+                TapDay(Get<ZTCalendar>(host.Current, "ztCalendar"), 10);
+                Click(host.Current, "buttonJustify");
+                Click(Rows(host.Current, "justificationsScrollableList")[1]);
+                ZTCustomComboBox types = Get<ZTCustomComboBox>(host.Current, "ztComboBoxTypes");
+                Assert.Equal(HRWTypeID.HRWtype_Entry, ((HRWJustificationDataUI.HRWTypesComboStruct)types.SelectedItem).TypeId);
+                types.SelectedIndex = 1;
+                var block = Get<IxmeTia.Applications.HRW.Anomalies.HRWPeriodDataBlock>(host.Current, "PeriodDataBlock");
+                Assert.False(Get<Control>(block, "dtpTimeEnd").Visible);
+                Get<IxmeTia.HostApplication.ZTTimeMaskedTextBox>(block, "dtpTimeStart").CurrentTime = new TimeSpan(17, 45, 0);
+                Click(host.Current, "btnNext");
+
+                Assert.Equal(new[] { "Mandatory reason!" }, Answering(DialogResult.OK, () => Click(host.Current, "btnNext")));
+                Assert.IsType<HRWJustificationReasonUI>(host.Current);
+                Get<ZTTextBox>(host.Current, "txtReasons").Text = "Badge forgotten";
+                Click(host.Current, "btnNext");
+                Assert.StartsWith("Reason not accepted", Answering(DialogResult.OK, () => Click(host.Current, "btnConfirm")).Single());
+                Assert.IsType<HRWJustificationReasonUI>(host.Current);
+                Assert.Equal(new[] { "U", Day(10), "17:45", "Badge forgotten", "N", "N" }, PortalStandIn.Calls("hfws_fsendtime").Single());
+
+                PortalStandIn.Reply("HRWMobile", "hfws_fsendtime", new { status = "KO", errorCode = "12", errorDescription = "Closed period" });
+                Click(host.Current, "btnNext");
+                Answering(DialogResult.OK, () => Click(host.Current, "btnConfirm"));
+                Assert.IsType<HRWJustificationReviewUI>(host.Current);
+                Click(host.Current, "btnHeaderDx2");
+                Assert.IsType<HRWJustificationReasonUI>(host.Current);
+            }
+        }
+
+        [Fact]
+        public void RequestTypesFollowTheJustificationTypeAndTheAnomalysNotice()
+        {
+            Assert.Equal(HRWTypeID.HRWtype_Entry, HRWRequestTypes.GetAllAllowedRequestTypesByJustificationType("950").First());
+            Assert.DoesNotContain(HRWTypeID.HRWtype_Entry, HRWRequestTypes.GetAllAllowedRequestTypesByJustificationType("100"));
+            Assert.Equal(new[] { HRWTypeID.HRWtype_PreNot, HRWTypeID.HRWtype_PeriodHours_PreNot },
+                HRWRequestTypes.GetAllAllowedRequestTypesByJustificationTypeAndAnomaly("100", new Anomaly { Prenot = true }).ToArray());
+            Assert.DoesNotContain(HRWRequestTypes.GetAllAllowedRequestTypesByJustificationTypeAndAnomaly("100", new Anomaly()),
+                t => HRWRequestTypes.GetFlagsByRequestType(t).PreNot || HRWRequestTypes.GetFlagsByRequestType(t).PostNot);
+
+            RequestWebserviceFlags exit = HRWRequestTypes.GetFlagsByRequestType(HRWTypeID.HRWtype_Exit_PostNot);
+            Assert.Equal(new object[] { "U", false, true }, new object[] { exit.Towards, exit.PreNot, exit.PostNot });
+            Assert.Equal(string.Empty, HRWRequestTypes.GetFlagsByRequestType(HRWTypeID.HRWtype_Stamp).Towards);
+            Assert.True(HRWRequestTypes.GetFlagsByRequestType(HRWTypeID.HRWtype_PeriodHours_PreNot).PeriodHours);
+            Assert.Equal(HRWRequestBehaviourReason.Mandatory, HRWRequestTypes.GetBehaviourByRequestType(HRWTypeID.HRWtype_Stamp_PreNot).Reason);
+            Assert.Equal(2, HRWRequestTypes.GetBehaviourByRequestType(HRWTypeID.HRWtype_EventQty).Qty);
+        }
+
+        [Fact]
+        public void RequestStatusesAreReadFromTheirCodes()
+        {
+            PersonalRequestJson json = Newtonsoft.Json.JsonConvert.DeserializeObject<PersonalRequestJson>(
+                "{\"request\":[{\"idreq\":\"1\",\"status\":\" ATT\"},{\"idreq\":\"2\",\"status\":\"res\"},{\"idreq\":\"3\",\"status\":\"Can\"},{\"idreq\":\"4\",\"status\":\"xyz\"},{\"idreq\":\"5\",\"status\":null}]}");
+            Assert.Equal(new[] { HRWRequestStatus.att, HRWRequestStatus.res, HRWRequestStatus.can, HRWRequestStatus.none, HRWRequestStatus.none },
+                json.Requests.Select(r => r.HRWRequestStatus).ToArray());
+            Assert.Equal("0", json.GetNumberDescriptionByType(HRWRequestStatus.app, 1));
+        }
     }
 }
