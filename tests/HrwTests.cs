@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using CommonUtilities;
+using CommonUtilities.Localization;
 using IxmeTia.Applications.HRW;
 using IxmeTia.Interfaces.HRW.Classes;
 using ZTConfiguration;
@@ -271,6 +272,7 @@ namespace IxmeTia.Tests
                 Assert.Empty(Answering(DialogResult.OK, () => Click(host.Current, "leftArrowImage")));
                 Assert.Empty(Rows(host.Current, "countersScrollableList"));
                 Click(host.Current, "leftArrowImage");
+                Assert.Equal(YearMonth.Current.AddMonths(-2).FirstDay.GetLocalizedDateTime(CommonUtilities.Localization.DateTimeFormat.YearMonth), Get<ZTControlText>(host.Current, "lblPeriod").Text);
                 Assert.Equal("2:00", ((Totalizer)Rows(host.Current, "countersScrollableList").Single().DataObject).FormattedValue);
                 Assert.Equal(new[] { "Month is out of valid range" }, Answering(DialogResult.OK, () => Click(host.Current, "leftArrowImage")));
 

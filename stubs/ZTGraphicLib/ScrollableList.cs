@@ -264,6 +264,11 @@ namespace ZTGraphicLib.Controls
         private int AddRow(Control row, object dataObject, int top, bool isItem)
         {
             row.Location = new Point(0, top + rows.AutoScrollPosition.Y);
+            if (row.Width > rows.ClientSize.Width && rows.ClientSize.Width > 0)
+            {
+                // A row laid out wider than the list is fitted to it, its parts scaled across.
+                row.Scale(new SizeF((float)rows.ClientSize.Width / row.Width, 1f));
+            }
             row.Width = rows.ClientSize.Width;
             row.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
             HookClicks(row, isItem ? (EventHandler)((s, e) => ItemClicked?.Invoke(this, new DataObjectEventArgs(dataObject)))

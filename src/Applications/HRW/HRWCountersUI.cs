@@ -141,7 +141,7 @@ namespace IxmeTia.Applications.HRW
 
         private void SetMonthText()
         {
-            lblPeriod.Text = CommonUtilities.Localization.Localize.GetLocalizedDateTime(this.yearMonth.FirstDay, CommonUtilities.Localization.DateTimeFormat.WeekDay);
+            lblPeriod.Text = CommonUtilities.Localization.Localize.GetLocalizedDateTime(this.yearMonth.FirstDay, CommonUtilities.Localization.DateTimeFormat.YearMonth);
         }
     }
 }
