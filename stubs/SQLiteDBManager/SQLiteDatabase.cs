@@ -431,7 +431,7 @@ namespace SQLiteDBManager
             if (value == null || value is DBNull)
                 return string.Empty;
             if (value is DateTime)
-                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             if (value is bool)
                 return (bool)value ? "1" : "0";
             return Convert.ToString(value, CultureInfo.InvariantCulture);

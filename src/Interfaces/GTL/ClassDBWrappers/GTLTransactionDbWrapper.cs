@@ -31,9 +31,9 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
 
             var fieldSent = new SQLiteColumn("SENT", SQLiteDBType.DBText);
 
-            var fieldIdCompany = new SQLiteColumn("IDCOMPANY", SQLiteDBType.DBInteger);
+            var fieldIdCompany = new SQLiteColumn("IDCOMPANY", SQLiteDBType.DBVarchar);
 
-            var fieldIdEmploy = new SQLiteColumn("IDEMPLOY", SQLiteDBType.DBBigInt);
+            var fieldIdEmploy = new SQLiteColumn("IDEMPLOY", SQLiteDBType.DBVarchar);
 
             var fieldTsTransaction = new SQLiteColumn("TSTRANSACTION", SQLiteDBType.DBVarchar);
             var fieldTpMode = new SQLiteColumn("TPMODE", SQLiteDBType.DBVarchar);
