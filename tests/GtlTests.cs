@@ -354,5 +354,68 @@ namespace IxmeTia.Tests
             }
             Assert.Equal(new[] { "N", "1", "G", "12.5", "2" }, PortalStandIn.Calls("htws_fsendtransaction2").Single().Skip(6).Take(5));
         }
+        [Fact]
+        public void StopTakesTheLastStartFromTheLocalTable()
+        {
+            Download();
+            using (WindowHost host = new WindowHost())
+            {
+                Open(host, false);
+                Click(host, "buttonStart");
+                Pick(host, 0);
+                Pick(host, 1);
+                Click(host, "buttonConfirm");
+
+                Click(host, "buttonStop");
+                GTLTransactionReviewUI review = Assert.IsType<GTLTransactionReviewUI>(host.Current);
+                Assert.Equal("Stop", Terminal.Private<ZTControlText>(review, "lblWindowTitle").Text);
+                Click(host, "buttonConfirm");
+            }
+            Assert.Equal(1, Count("OPERATION='F' AND TPCODCOM='C1' AND TPCODATTI='A1'"));
+        }
+
+        [Fact]
+        public void CurrentActivityShowsTheLastOneFromThePortal()
+        {
+            Download();
+            PortalStandIn.Reply(Ns, "htws_fgetentityonline", new { status = "OK" });
+            PortalStandIn.Reply(Ns, "htws_fgetlastactivity", new
+            {
+                activities = new[] { new { DATE = Today, TIME = "08:30:00", TP_OPERA = "I", TPQTALAV = 0, TPQTASCA = 0, TPCODCOM = "C2", TPDESCOM = "Order C2", TPCODATTI = "A3", TPDESATTI = "Activity A3" } }
+            });
+            using (WindowHost host = new WindowHost())
+            {
+                Open(host, true);
+                Click(host, "buttonCurrentActivity");
+                GTLTransactionReviewUI review = Assert.IsType<GTLTransactionReviewUI>(host.Current);
+                GTLTransaction activity = Terminal.Private<GTLTransaction>(review, "transaction");
+                Assert.Equal(new[] { "C2 - Order C2", "A3 - Activity A3" }, activity.CompletedSteps.Select(s => s.FormattedDescEntity));
+                Assert.False(Terminal.Private<Control>(review, "buttonConfirm").Visible);
+                Assert.True(Terminal.Private<Control>(review, "lblSubTitle").Visible);
+            }
+            Assert.Equal(new[] { Company, Employ, Today }, PortalStandIn.Calls("htws_fgetlastactivity").Single().Skip(3).Take(3));
+        }
+
+        [Fact]
+        public void CombinedRowsAreStoredTogether()
+        {
+            Download();
+            using (WindowHost host = new WindowHost())
+            {
+                Open(host, false);
+                Click(host, "buttonStart");
+                Pick(host, 0);
+                Pick(host, 1);
+                Click(host, "buttonAdd");
+                Assert.Equal(new[] { "C1", "C2" }, Listed(host));
+                Pick(host, 1);
+                Pick(host, 0);
+                GTLTransactionReviewUI review = Assert.IsType<GTLTransactionReviewUI>(host.Current);
+                Assert.Equal("Start - 2 Combined", Terminal.Private<ZTControlText>(review, "lblWindowTitle").Text);
+                Click(host, "buttonConfirm");
+            }
+            Assert.Equal(1, Count("TPMODE='A' AND TPCODCOM='C1' AND TPCODATTI='A1'"));
+            Assert.Equal(1, Count("TPMODE='A' AND TPCODCOM='C2' AND TPCODATTI=''"));
+        }
     }
 }
