@@ -430,8 +430,10 @@ namespace SQLiteDBManager
         {
             if (value == null || value is DBNull)
                 return string.Empty;
+            // Whole seconds (dates) as callers compare them ('yyyy-MM-dd HH:mm:ss'); milliseconds
+            // kept when there are any, so timestamps still order.
             if (value is DateTime)
-                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                return ((DateTime)value).ToString(((DateTime)value).Millisecond == 0 ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
             if (value is bool)
                 return (bool)value ? "1" : "0";
             return Convert.ToString(value, CultureInfo.InvariantCulture);
