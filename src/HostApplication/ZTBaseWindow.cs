@@ -64,9 +64,10 @@ namespace IxmeTia.HostApplication
 
         #region Private members
         /// <summary>
-        /// Module registry read by GetModule. It is empty until the registry is written.
+        /// Module registry read by GetModule, built for windows created with loadModules: its
+        /// modules open their windows from this window.
         /// </summary>
-        private static readonly Dictionary<GenericModuleID, ZTModule> modules = new Dictionary<GenericModuleID, ZTModule>();
+        private readonly Dictionary<GenericModuleID, ZTModule> modules = new Dictionary<GenericModuleID, ZTModule>();
 
         private readonly Timer timeoutTimer = new Timer();
         private bool closed = false;
@@ -105,13 +106,15 @@ namespace IxmeTia.HostApplication
         { }
 
         /// <summary>
-        /// loadModules asks for the module registry; the registry is still empty.
+        /// loadModules builds the module registry (ZTModulesRegistry) for this window.
         /// </summary>
         public ZTBaseWindow(string appName, string language, bool loadModules)
         {
             _applicationName = appName ?? string.Empty;
             _language = language ?? string.Empty;
             XmlName = GetType().Name;
+            if (loadModules)
+                modules = ZTModulesRegistry.Load(this);
 
             CreateHeader();
 

@@ -62,7 +62,7 @@ namespace IxmeTia.HostApplication
             }
 
             string moduleCode = Licensing.ApplicationModuleLicense.GetModuleCode(moduleId);
-            // Variant and PIN are logged only for AUTHORIZED; the module code is shown only when
+            // Variant and PIN are logged only for OK; the module code is shown only when
             // one exists.
             string logMessage = "check module " + moduleId + (moduleCode != string.Empty? " ("+moduleCode + ")" : string.Empty) + ": " + result.ToString() + (result == Licensing.ApplicationModuleLicenseCheckResult.OK ? " (variant=" + variant + (needPin ? ", needPIN" : string.Empty) + ")" : string.Empty);
             ZTUtilities.Logging.LogWriter.WriteLogEntry(logMessage, LogLevel.TRIAL); 

@@ -124,12 +124,16 @@ namespace ZTConfiguration
         }
 
         /// <summary>
-        /// The value as a member of the given enum type (by name or number); an empty or unknown
-        /// value gives the enum's first value.
+        /// The value as a member of the given enum type (by name or number); an empty value gives
+        /// the enum's first value, a value that is no member of the type gives null (callers read
+        /// one setting as a submenu or as a module and test which it is).
         /// </summary>
         public static Enum GetValueAsEnum(Enum section, Enum key, Type enumType)
         {
-            Enum result = ParseEnum(enumType, GetValue(section, key));
+            string text = GetValue(section, key);
+            Enum result = ParseEnum(enumType, text);
+            if (result == null && text.Trim().Length > 0)
+                return null;
             return result ?? (Enum)Enum.GetValues(enumType).GetValue(0);
         }
 

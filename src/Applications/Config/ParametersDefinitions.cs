@@ -40,6 +40,10 @@ namespace IxmeTia.Applications.Config
             Limits(Configuration.AddParameter(SectionDef.TIMEOUTS, ParamDef.WINDOWS_TIMEOUT, ParameterType.INTEGER, 60), 5, 3600, "s");
             Limits(Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.TIMEOUT_RUP, ParameterType.INTEGER, 5), 1, 300, "s");
             Limits(Configuration.AddParameter(SectionDef.SHOW_MESSAGE, ParamDef.MSG_MAX_TIMEOUT, ParameterType.INTEGER, 10), 1, 300, "s");
+
+            // Personal PIN length (the keypad takes up to 10 digits)
+            Limits(Configuration.AddParameter(SectionDef._API_Web_Server_ERM, ParamDef._CHN_PersonalCodeMinLength, ParameterType.INTEGER, 4), 1, 10, string.Empty);
+            Limits(Configuration.AddParameter(SectionDef._API_Web_Server_ERM, ParamDef._CHN_PersonalCodeMaxLength, ParameterType.INTEGER, 10), 1, 10, string.Empty);
         }
 
         private static void Limits(Parameter par, double min, double max, string measure)

@@ -116,7 +116,7 @@ namespace IxmeTia.Applications.ERM
                 }
                 else
                 {
-                    RequestNewWindow(typeof(IxmeTia.Applications.Home.MainMenuUI), string.Empty);
+                    RequestNewWindow(typeof(IxmeTia.Applications.Home.MainMenuUI), string.Empty, loggedUser, appData);
                 }
             }
             else

@@ -157,7 +157,7 @@ namespace IxmeTia.Applications.ERM
 				if ((loggedUser != null) && (loggedUser.LoginData != null) && CommonUtilities.Localization.LanguageDictionary.AvailableDictionaries().Contains(loggedUser.LoginData.Language))
 					RequestNewWindow(typeof(IxmeTia.Applications.Home.MainMenuUI), loggedUser.LoginData.Language, loggedUser, appData);
 				else
-					RequestNewWindow(typeof(IxmeTia.Applications.Home.MainMenuUI), string.Empty);
+					RequestNewWindow(typeof(IxmeTia.Applications.Home.MainMenuUI), string.Empty, loggedUser, appData);
 			}
 			else
 				RequestNewWindow(typeof(Applications.TandA.TandAMainUI), string.Empty);

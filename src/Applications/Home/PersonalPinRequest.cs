@@ -219,14 +219,14 @@ namespace IxmeTia.Applications.Home
             if (_menu != null)
             {
                 // The user's language is used only if a dictionary exists for it; otherwise the
-                // main menu opens with an empty language and no user.
+                // main menu opens with an empty language.
                 if (loggedUser != null && loggedUser.LoginData != null && LanguageDictionary.AvailableDictionaries().Contains(loggedUser.LoginData.Language))
                 {
                     RequestNewWindow(typeof(MainMenuUI), loggedUser.LoginData.Language, new object[] { loggedUser, appData });
                 }
                 else
                 {
-                    RequestNewWindow(typeof(MainMenuUI), string.Empty);
+                    RequestNewWindow(typeof(MainMenuUI), string.Empty, new object[] { loggedUser, appData });
                 }
             }
             else
