@@ -81,7 +81,7 @@ namespace IxmeTia.Applications.ERM
 
             this.communications = communications;
 
-            var u = new Uri(htmlPath);
+            var u = new Uri(new System.IO.FileInfo(htmlPath).FullName);
             webBrowser.Navigate(u);
 
         }
