@@ -243,12 +243,12 @@ namespace IxmeTia
                         // in the GTL branch, this is persisted before the failure status is
                         // returned.
                         if (configurationResponse.Status == StatusValues.ServerError && (configurationResponse.ErrorCode == 2131 || configurationResponse.ErrorCode == 2132))
-                            Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3ServiceType, HM3ServiceType.Standard, Configuration.EditSources.Interactive);
+                            Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_SERVICE_TYPE, HM3ServiceType.Standard, Configuration.EditSources.Interactive);
                         if (configurationResponse.Status > StatusValues.Ok)
                             return configurationResponse.Status;
                         var configuration = configurationResponse.DataContent;
                         //Salvo la configurazione generale
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3ServiceType, configuration.ServiceType, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_SERVICE_TYPE, configuration.ServiceType, Configuration.EditSources.Interactive);
 
                         /*canteen list*/
                         configuration.CanteensList.Insert(0,new HM3Canteen() {
@@ -260,18 +260,18 @@ namespace IxmeTia
                         /*time intervals*/
                         HM3TimeIntervalDbWrapper.Insert(configuration.TimeTable, true);
 
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3AllowModifyDelivery, configuration.AllowConsuptionModification, Configuration.EditSources.Interactive);
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3AllowReprintDelivery, configuration.AllowReprintConsuption, Configuration.EditSources.Interactive);
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3OpenOnMissingMenu, configuration.OpenOnMissingMenu, Configuration.EditSources.Interactive);
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3AllowDeleteReservation, configuration.AllowDeleteReservation, Configuration.EditSources.Interactive);
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3AllowMultipleQuantity, configuration.AllowMultipleQuantity, Configuration.EditSources.Interactive);
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3ShowPrices, configuration.ShowPrices, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_ALLOW_CONSUMPTION_MODIFICATION, configuration.AllowConsuptionModification, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_ALLOW_REPRINT_CONSUMPTION, configuration.AllowReprintConsuption, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_OPEN_MENU_ON_MISSING_SERVICETYPE, configuration.OpenOnMissingMenu, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_ALLOW_DELETE_RESERVATION, configuration.AllowDeleteReservation, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_ALLOW_MUTLIPLE_QUANTITY, configuration.AllowMultipleQuantity, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_SHOW_PRICES, configuration.ShowPrices, Configuration.EditSources.Interactive);
 
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3IdFakeDish, configuration.IdFakeDish, Configuration.EditSources.Interactive);
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3CheckConsume, configuration.CheckConsumeBeforeUniqueMenu, Configuration.EditSources.Interactive);
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3AccumulationMode, configuration.AccumulationMode, Configuration.EditSources.Interactive);
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3CompressedView, configuration.CompressedView, Configuration.EditSources.Interactive);
-                        Configuration.SetParameterValue(SectionDef.HM3Section, ParamDef.HM3ShowMonthlyCost, configuration.ShowMonthlyCost, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_ID_FAKE_DISH, configuration.IdFakeDish, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_CHECK_MEAL_BEFORE_UNIQUE_MENU, configuration.CheckConsumeBeforeUniqueMenu, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_ACCUMULATION_MODE, configuration.AccumulationMode, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_COMPRESSED_VIEW, configuration.CompressedView, Configuration.EditSources.Interactive);
+                        Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_SHOW_MONTHLY_COST, configuration.ShowMonthlyCost, Configuration.EditSources.Interactive);
                         return StatusValues.Ok;
                     case "run HM3 delivery data download":
                         // With no default canteen stored, for example before any configuration

@@ -142,11 +142,15 @@ namespace ZTConfiguration
         OnlyBuffet,
         CoveredTables,
         NutrimealMinimalistic,
-        BREAKFAST,
-        LUNCH,
-        DINNER,
         SNACK,
-        MIDNIGHT,
+
+        // The server's service codes as ServiceTypeConverter names them: P (first) is the menu
+        // reservation, C consumption with no reservation, A anonymous reservation, M (service 5)
+        // the single-service quick reservation.
+        BREAKFAST = RESTAURANT,
+        LUNCH = NO_RESERVATION,
+        DINNER = ANONIMOUS_RESERVATION,
+        MIDNIGHT = QUICK,
     }
 
     /// <summary>Serial port of a printer.</summary>

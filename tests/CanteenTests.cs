@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using CommonUtilities;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using IxmeTia.Applications.HM3;
+using IxmeTia.HostApplication;
+using IxmeTia.Interfaces.HM3.ClassDBWrappers;
+using IxmeTia.Interfaces.HM3.Classes;
+using ZTConfiguration;
+using ZTGraphicLib.Controls;
+using ZTTransactions.Classes;
+using ZTTransactions.Messages;
+using ZTUtilities.WebServiceHandling;
+using Xunit;
+
+namespace IxmeTia.Tests
+{
+    /// <summary>Canteen helpers: portal replies for the canteen services and messages run to their end.</summary>
+    public static class Canteen
+    {
+        public const string Ns = "HM3Totem";
+
+        public static readonly HRUser User = new HRUser(new Badge { IdTicket = "00C0FFEE", IdSubcomp = "1", IdSubject = "77" },
+            new Subject { IdSubcomp = "1", IdSubject = "77", Surname = "Bianchi", Name = "Luca" }, null);
+
+        /// <summary>Starts the reservation as the module registry does: from the window on screen, with the user and app data.</summary>
+        public static HM3Transaction StartReservation(WindowHost host)
+        {
+            Assert.True(host.Manager.ShowWindow(typeof(IxmeTia.Applications.TandA.TandAMainUI), string.Empty, new object[0]));
+            HM3Transaction transaction = new HM3Transaction(string.Empty, User, new HRAppData(true) { ApplicationName = "HM3" });
+            transaction.StartTransaction(host.Current);
+            return transaction;
+        }
+
+        /// <summary>A tap on a control of the current window (a button, or a row found by its data).</summary>
+        public static void Tap(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public static void Tap(WindowHost host, string control)
+        {
+            Tap(Terminal.Private<Control>(host.Current, control));
+        }
+
+        public static void TapRow(WindowHost host, string list, Func<object, bool> row)
+        {
+            Tap(Rows(host, list).First(r => row(r.DataObject)));
+        }
+
+        public static List<ZTScrollableListItem> Rows(WindowHost host, string list)
+        {
+            return All(Terminal.Private<Control>(host.Current, list)).OfType<ZTScrollableListItem>().ToList();
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
+        public static object Menu(string code, string time, string reservation)
+        {
+            return new { mnuCode = code, mnuDesc = "Menu " + code, reservationDate = DateTime.Today.ToString("yyyy-MM-dd"), reservationTime = time, hasRule = "S", transactionCode = reservation, ruleCode = reservation == "" ? "" : "R1" };
+        }
+
+        public static object Dish(string type, string code, string desc, decimal price)
+        {
+            return new { typeCode = type, typeDesc = "Type " + type, dishCode = code, dishDesc = desc, dishPrice = price, dishQty = 0 };
+        }
+
+        /// <summary>Posts a message to the terminal's queue and waits until its table download ends.</summary>
+        public static StatusValues Post(string message, string table)
+        {
+            StatusValues result = StatusValues.UnexpectedException;
+            ManualResetEvent done = new ManualResetEvent(false);
+            MessagesEventNotifiers.TableDownloadedNotifyResponse handler = (status, name) =>
+            {
+                if (name == table)
+                {
+                    result = status;
+                    done.Set();
+                }
+            };
+            MessagesEventNotifiers.OnTableDownloadedNotifyResponse += handler;
+            try
+            {
+                MessagesTable.EnqueueMessage(ZTTransactions.Messages.Message.AutoPosted(message));
+                Assert.True(done.WaitOne(30000), message + " not handled");
+                return result;
+            }
+            finally
+            {
+                MessagesEventNotifiers.OnTableDownloadedNotifyResponse -= handler;
+            }
+        }
+
+        /// <summary>The portal's configuration reply (service code, default canteen A1 and one more, time table) downloaded.</summary>
+        public static void DownloadConfiguration(string serviceCode, params object[] timetables)
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply(Ns, "hptm_fwsgetconfiguration", new
+            {
+                status = "OK",
+                serviceType = serviceCode,
+                gmnCode = "A1",
+                gmnDesc = "Main canteen",
+                gmnList = new[] { new { code = "B2", desc = "Second canteen" } },
+                timetables = timetables.Length > 0 ? timetables : new object[] { new { timeStart = "00:00:00", timeEnd = "23:59:59", function = "0" } },
+                FLEDITLIST = true,
+                FLREPRNRIT = false,
+                FLOPENCANT = "G",
+                FLDELRESERV = true,
+                FLMULTIQTY = false,
+                FLSHOWPRICE = true,
+                IDFAKEDISH = "X",
+                FLCHECKCONS = false,
+                FLACCUMULO = false,
+                FLVISCOMPR = false,
+                FLVISTOTMEN = false,
+            });
+            Assert.Equal(StatusValues.OK, Post("HM3configurationchanged", "run HM3 configuration download"));
+        }
+    }
+
+    public class CanteenTests
+    {
+        [Fact]
+        public void ConfigurationDownloadStoresCanteensIntervalsAndFlags()
+        {
+            Canteen.DownloadConfiguration("P", new { timeStart = "11:30:00", timeEnd = "14:00:00", function = "0" }, new { timeStart = "14:00:01", timeEnd = "23:00:00", function = "2" });
+
+            Assert.Single(PortalStandIn.Calls("hptm_fwsgetconfiguration"));
+            HM3Configuration conf = HM3Configuration.GetConfigurationFromLocalValues();
+            Assert.Equal(HM3ServiceType.RESTAURANT, conf.ServiceType);
+            Assert.Equal("A1", conf.DefaultCanteen.Code);
+            Assert.Equal(new[] { "A1", "B2" }, conf.CanteensList.Select(c => c.Code).OrderBy(c => c).ToArray());
+            Assert.Equal(2, conf.TimeTable.Count);
+            Assert.Equal(new TimeSpan(11, 30, 0), conf.TimeTable[0].TimeStart);
+            Assert.Equal(TimeIntervalFunction.Download, conf.TimeTable[1].Function);
+            Assert.True(conf.AllowConsuptionModification);
+            Assert.True(conf.AllowDeleteReservation);
+            Assert.True(conf.ShowPrices);
+            Assert.False(conf.ShowMonthlyCost);
+            Assert.Equal(HM3OpenOnMissingMenu.FIRST_MENU, conf.OpenOnMissingMenu);
+            Assert.Equal("X", conf.IdFakeDish);
+        }
+
+        [Fact]
+        public void ReservationWalksMenuRuleDishesToConfirmAndPrintsTheTicket()
+        {
+            Canteen.DownloadConfiguration("P");
+            string template = Path.Combine(Path.GetTempPath(), "hm3-ticket.txt");
+            File.WriteAllText(template, "%gmn|%mnu|%cnv|%s %n|%c\n%courselist\n%totalprice\n");
+            string ticket = SerialPrinter.GetOutputFile(Port.COM2).Replace('\\', '/');
+            if (File.Exists(ticket))
+                File.Delete(ticket);
+            Configuration.SetParameterValue(SectionDef.HM3, ParamDef.PRINTER_TEMPLATE_PATH, template, Configuration.EditSources.Application);
+            Configuration.SetParameterValue(SectionDef.FISCAL_PRINTER, ParamDef.RECEIPT_PRINTING_NUM_COPIES, 1, Configuration.EditSources.Application);
+            Configuration.SetParameterValue(SectionDef.FISCAL_PRINTER_COM_SETTINGS, ParamDef.RECEIPT_PRINTER_COM_PORT, Port.COM2, Configuration.EditSources.Application);
+            Configuration.SetParameterValue(SectionDef.APP_RUNNING_SETTINGS, ParamDef.HM3_CURRENCY_CAPTION, "EUR", Configuration.EditSources.Application);
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsgetmenulist", new { mnuList = new[] { Canteen.Menu("M1", "12:30", ""), Canteen.Menu("M2", "12:30", "") } });
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsgetrules", new { mandatoryRule = "N", rulesList = new[] { new { ruleCode = "R1", ruleDesc = "Full meal" } } });
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsgetdishlist", new { dishList = new[] { Canteen.Dish("T1", "D1", "Pasta", 3.5m), Canteen.Dish("T1", "D2", "Soup", 2m), Canteen.Dish("T2", "D3", "Steak", 6m) } });
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsreserve", new { status = "WARNING", warningsList = new[] { "Over the daily budget" } });
+            try
+            {
+                using (WindowHost host = new WindowHost())
+                {
+                    Canteen.StartReservation(host);
+                    Assert.IsType<HM3SelectMenu>(host.Current);
+                    Assert.Equal(2, Canteen.Rows(host, "menuScrollableList").Count);
+
+                    Canteen.TapRow(host, "menuScrollableList", m => ((HM3Menu)m).Code == "M1");
+                    Assert.IsType<HM3SelectRule>(host.Current);
+                    Canteen.TapRow(host, "rulesScrollableList", r => ((HM3Rule)r).Code == "R1");
+                    Assert.IsType<HM3SelectType>(host.Current);
+
+                    Canteen.TapRow(host, "typesScrollableList", i => ((HM3MealDishItem)i).type.Code == "T1");
+                    Assert.IsType<HM3SelectDish>(host.Current);
+                    Canteen.TapRow(host, "dishesScrollableList", d => ((HM3Dish)d).DishCode == "D2");
+                    Canteen.TapRow(host, "typesScrollableList", i => ((HM3MealDishItem)i).type.Code == "T2");
+                    Canteen.TapRow(host, "dishesScrollableList", d => ((HM3Dish)d).DishCode == "D3");
+                    Assert.IsType<HM3SelectType>(host.Current);
+                    Canteen.Tap(host, "btnConfirm");
+
+                    Assert.IsType<HM3DisplayWarnings>(host.Current);
+                    Assert.True(Terminal.Private<Control>(host.Current, "btnIgnore").Visible);
+                    PortalStandIn.Reply(Canteen.Ns, "hptm_fwsreserve", new { status = "OK", message = "Booked" });
+                    Canteen.Tap(host, "btnIgnore");
+                    Assert.IsType<HM3DisplayWarnings>(host.Current);
+                }
+                List<string[]> sent = PortalStandIn.Calls("hptm_fwsreserve");
+                Assert.Equal(2, sent.Count);
+                Assert.Equal(new[] { "A1", "M1", "R1", "False", "S", "1", "77", DateTime.Today.ToString("yyyy-MM-dd") }, sent[0].Skip(3).Take(8).ToArray());
+                Assert.Equal("True", sent[1][6]);
+                Assert.Contains("\"D2\"", sent[1][11]);
+                Assert.Contains("\"D3\"", sent[1][11]);
+                Assert.DoesNotContain("\"D1\"", sent[1][11]);
+                string printed = File.ReadAllText(ticket);
+                Assert.Contains("Main canteen|Menu M1|Full meal|Bianchi Luca|00C0FFEE", printed);
+                Assert.Contains("Soup", printed);
+                Assert.Contains("EUR   8.00", printed);
+            }
+            finally
+            {
+                Configuration.SetParameterValue(SectionDef.FISCAL_PRINTER, ParamDef.RECEIPT_PRINTING_NUM_COPIES, 0, Configuration.EditSources.Application);
+            }
+        }
+    }
+}
