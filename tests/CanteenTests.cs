@@ -106,6 +106,11 @@ namespace IxmeTia.Tests
         /// <summary>The portal's configuration reply (service code, default canteen A1 and one more, time table) downloaded.</summary>
         public static void DownloadConfiguration(string serviceCode, params object[] timetables)
         {
+            DownloadConfiguration(serviceCode, false, timetables);
+        }
+
+        public static void DownloadConfiguration(string serviceCode, bool checkConsume, params object[] timetables)
+        {
             PortalStandIn.Reset();
             PortalStandIn.Reply(Ns, "hptm_fwsgetconfiguration", new
             {
@@ -122,10 +127,10 @@ namespace IxmeTia.Tests
                 FLMULTIQTY = false,
                 FLSHOWPRICE = true,
                 IDFAKEDISH = "X",
-                FLCHECKCONS = false,
+                FLCHECKCONS = checkConsume,
                 FLACCUMULO = false,
                 FLVISCOMPR = false,
-                FLVISTOTMEN = false,
+                FLVISTOTMEN = checkConsume,
             });
             Assert.Equal(StatusValues.OK, Post("HM3configurationchanged", "run HM3 configuration download"));
         }
@@ -150,6 +155,7 @@ namespace IxmeTia.Tests
             Assert.True(conf.AllowDeleteReservation);
             Assert.True(conf.ShowPrices);
             Assert.False(conf.ShowMonthlyCost);
+            Assert.False(conf.CheckConsumeBeforeUniqueMenu);
             Assert.Equal(HM3OpenOnMissingMenu.FIRST_MENU, conf.OpenOnMissingMenu);
             Assert.Equal("X", conf.IdFakeDish);
         }
@@ -214,6 +220,82 @@ namespace IxmeTia.Tests
             {
                 Configuration.SetParameterValue(SectionDef.FISCAL_PRINTER, ParamDef.RECEIPT_PRINTING_NUM_COPIES, 0, Configuration.EditSources.Application);
             }
+        }
+
+        [Fact]
+        public void DeleteReservationFromTheMenuScreen()
+        {
+            Canteen.DownloadConfiguration("P");
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsgetmenulist", new { mnuList = new[] { Canteen.Menu("M1", "12:30", "T9"), Canteen.Menu("M2", "12:30", "") } });
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsdelreserve", new { status = "OK" });
+            using (WindowHost host = new WindowHost())
+            {
+                Canteen.StartReservation(host);
+                Assert.IsType<HM3SelectMenu>(host.Current);
+                Canteen.Tap(host, "btnDeleteReservation");
+
+                Assert.IsType<HM3DisplayWarnings>(host.Current);
+                HM3Message shown = (HM3Message)Canteen.Rows(host, "warningsScrollableList").Single().DataObject;
+                Assert.Equal(HM3Message.Status.OK_DELETED, shown.status);
+            }
+            Assert.Equal("T9", PortalStandIn.Calls("hptm_fwsdelreserve").Single()[3]);
+        }
+
+        [Fact]
+        public void ReservationCountersListTimesThenDishes()
+        {
+            Canteen.DownloadConfiguration("P");
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsgetreservecounters", new
+            {
+                reservationList = new object[]
+                {
+                    new { mnuHour = "12:00", dishList = new[] { new { dishType = "T1", typeDesc = "First", menuCode = "M1", dishCode = "D1", dishDesc = "Pasta", dishQty = 12 } } },
+                    new { mnuHour = "13:00", dishList = new[] { new { dishType = "T2", typeDesc = "Second", menuCode = "M1", dishCode = "D3", dishDesc = "Steak", dishQty = 4 } } },
+                }
+            });
+            using (WindowHost host = new WindowHost())
+            {
+                Assert.True(host.Manager.ShowWindow(typeof(HM3ReservationCountersTimesUI), string.Empty, new object[] { Canteen.User, new HRAppData(true) { ApplicationName = "HM3" } }));
+                Assert.Equal(new[] { DateTime.Today.AddHours(12), DateTime.Today.AddHours(13) }, Canteen.Rows(host, "countersTimesScrollableList").Select(r => (DateTime)r.DataObject).ToArray());
+
+                Canteen.TapRow(host, "countersTimesScrollableList", t => (DateTime)t == DateTime.Today.AddHours(13));
+                Assert.IsType<HM3ReservationCountersDishesUI>(host.Current);
+                ReservationCountersDishJSON dish = Canteen.Rows(host, "countersDishesScrollableList").Select(r => r.DataObject).OfType<ReservationCountersDishJSON>().Single();
+                Assert.Equal("Steak", dish.DishDesc);
+            }
+            Assert.Equal(new[] { "A1", DateTime.Today.ToString("yyyyMMdd") }, PortalStandIn.Calls("hptm_fwsgetreservecounters").Single().Skip(3).ToArray());
+        }
+
+        [Fact]
+        public void QuickReservationChecksConsumptionAndShowsTheMonthlyCost()
+        {
+            Canteen.DownloadConfiguration("M", true);
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwscheckconsume", new { status = "OK" });
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsgettotalvox", new { employeeList = new[] { new { IDCOMPANY = "1", IDEMPLOY = "77", voxList = new[] { new { voxCode = "V1", voxDesc = "Meals", qty = 40m } } } } });
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsgetdishlist", new { dishList = new[] { Canteen.Dish("T1", "D1", "Pasta", 3.5m), Canteen.Dish("T2", "D3", "Steak", 6m) } });
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsreserve", new { status = "OK", message = "Booked" });
+            using (WindowHost host = new WindowHost())
+            {
+                Assert.True(host.Manager.ShowWindow(typeof(IxmeTia.Applications.TandA.TandAMainUI), string.Empty, new object[0]));
+                HRUser employee = new HRUser(Canteen.User.Badge, Canteen.User.Subject, new Employee { IdSubcomp = "1", IdSubject = "77" });
+                HM3Transaction transaction = new HM3Transaction(string.Empty, employee, new HRAppData(true) { ApplicationName = "HM3", Variant = 1 });
+                transaction.StartTransaction(host.Current);
+
+                Assert.IsType<HM3SelectType>(host.Current);
+                Assert.True(transaction.QuickMode);
+                Canteen.TapRow(host, "typesScrollableList", i => ((HM3MealDishItem)i).dish.DishCode == "D3");
+                Assert.Equal(46m, transaction.MonthlyPrice);
+                Canteen.Tap(host, "btnConfirm");
+
+                Assert.IsType<HM3DisplayWarnings>(host.Current);
+                Assert.True(Terminal.Private<Control>(host.Current, "lblMonthlyPriceValue").Visible);
+                Assert.Equal("46.00", Terminal.Private<Control>(host.Current, "lblMonthlyPriceValue").Text);
+            }
+            Assert.Single(PortalStandIn.Calls("hptm_fwscheckconsume"));
+            Assert.Equal(new[] { "A1", "", "" }, PortalStandIn.Calls("hptm_fwsgetdishlist").Single().Skip(3).Take(3).ToArray());
+            string[] reserve = PortalStandIn.Calls("hptm_fwsreserve").Single();
+            Assert.Equal("", reserve[4]);
+            Assert.Contains("\"D3\"", reserve[11]);
         }
     }
 }
