@@ -27,6 +27,61 @@ namespace IxmeTia.Tests
         public static readonly HRUser User = new HRUser(new Badge { IdTicket = "00C0FFEE", IdSubcomp = "1", IdSubject = "77" },
             new Subject { IdSubcomp = "1", IdSubject = "77", Surname = "Bianchi", Name = "Luca" }, null);
 
+
+        private static bool peopleStored;
+
+        /// <summary>Luca (badge 00C0FFEE, canteen enabled), Marta (00BEEF, not enabled for the canteen), Piero (00FACE, no reservation).</summary>
+        public static void StorePeople()
+        {
+            if (peopleStored)
+                return;
+            peopleStored = true;
+            IxmeTia.Interfaces.TandA.ClassDBWrappers.SubjectDbWrapper.Insert(new[]
+            {
+                new Subject { IdSubcomp = "1", IdSubject = "77", Surname = "Bianchi", Name = "Luca" },
+                new Subject { IdSubcomp = "1", IdSubject = "78", Surname = "Neri", Name = "Marta" },
+                new Subject { IdSubcomp = "1", IdSubject = "79", Surname = "Verdi", Name = "Piero" },
+            }, false);
+            IxmeTia.Interfaces.TandA.ClassDBWrappers.BadgeDbWrapper.Insert(new[]
+            {
+                new Badge { IdTicket = "00C0FFEE", IdSubcomp = "1", IdSubject = "77", Ok = true, OkMens = true },
+                new Badge { IdTicket = "00BEEF", IdSubcomp = "1", IdSubject = "78", Ok = true, OkMens = false },
+                new Badge { IdTicket = "00FACE", IdSubcomp = "1", IdSubject = "79", Ok = true, OkMens = true },
+            }, false);
+        }
+
+        /// <summary>Today's delivery data (Luca booked menu M1 at 12:30: 2 Pasta, 1 Steak) downloaded through the message.</summary>
+        public static void DownloadDeliveryData()
+        {
+            StorePeople();
+            PortalStandIn.Reply(Ns, "hptm_fwsgetreserve_d", new { transactionsList = new[] { new { transactionCode = "TR1", dishList = new[] { new { dishCode = "D1", dishQty = 2 }, new { dishCode = "D3", dishQty = 1 } } } } });
+            PortalStandIn.Reply(Ns, "hptm_fwsgetreserve_m", new { transactionsList = new[] { new { transactionCode = "TR1", IDSUBCOMP = "1", IDSUBJECT = "77", mnuCode = "M1", mnuHour = "12:30" } } });
+            PortalStandIn.Reply(Ns, "hptm_fwsgmnmenulist", new { mnuList = new[] { new { mnuCode = "M1", mnuDesc = "Lunch menu" } } });
+            PortalStandIn.Reply(Ns, "hptm_fwsgmndishlist", new { dishList = new[] { new { mnuCode = "M1", dishCode = "D1", dishDesc = "Pasta" }, new { mnuCode = "M1", dishCode = "D3", dishDesc = "Steak" } } });
+            Assert.Equal(StatusValues.OK, Post("HM3deliverydownload", "run HM3 delivery data download"));
+        }
+
+        /// <summary>Lets the window's timers run until the condition holds.</summary>
+        public static void Until(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(condition());
+        }
+
+        /// <summary>A badge typed on the window's own keyboard entry: Ctrl+Shift+B, hex digits, Enter.</summary>
+        public static void TypeBadge(WindowHost host, string badge)
+        {
+            host.Manager.SendKeyDownToWindow(new KeyEventArgs(Keys.B | Keys.Control | Keys.Shift));
+            foreach (char c in badge)
+                host.Manager.SendKeyDownToWindow(new KeyEventArgs(char.IsDigit(c) ? Keys.D0 + (c - '0') : Keys.A + (c - 'A')));
+            host.Manager.SendKeyDownToWindow(new KeyEventArgs(Keys.Enter));
+        }
+
         /// <summary>Starts the reservation as the module registry does: from the window on screen, with the user and app data.</summary>
         public static HM3Transaction StartReservation(WindowHost host)
         {
@@ -296,6 +351,54 @@ namespace IxmeTia.Tests
             string[] reserve = PortalStandIn.Calls("hptm_fwsreserve").Single();
             Assert.Equal("", reserve[4]);
             Assert.Contains("\"D3\"", reserve[11]);
+        }
+
+        [Fact]
+        public void DeliveryDownloadThenBadgeListedDeliveredAndPrinted()
+        {
+            Canteen.DownloadConfiguration("P");
+            Canteen.DownloadDeliveryData();
+            Assert.Equal(2L, SQLiteDBManager.SQLiteDatabase.ExecuteScalar("SELECT COUNT(*) FROM HM3_RESERV_D"));
+            Assert.Equal(1L, SQLiteDBManager.SQLiteDatabase.ExecuteScalar("SELECT COUNT(*) FROM HM3__DOWNLOAD"));
+            string template = Path.Combine(Path.GetTempPath(), "hm3-delivery.txt");
+            File.WriteAllText(template, "%gmn|%mnu|%s %n|%c%reprint\n%courselist\n");
+            string ticket = SerialPrinter.GetOutputFile(Port.COM3).Replace('\\', '/');
+            if (File.Exists(ticket))
+                File.Delete(ticket);
+            Configuration.SetParameterValue(SectionDef.HM3, ParamDef.HM3_DELIVERY_TEMPLATE, template, Configuration.EditSources.Application);
+            Configuration.SetParameterValue(SectionDef.FISCAL_PRINTER, ParamDef.RECEIPT_PRINTING_NUM_COPIES, 1, Configuration.EditSources.Application);
+            Configuration.SetParameterValue(SectionDef.FISCAL_PRINTER_COM_SETTINGS, ParamDef.RECEIPT_PRINTER_COM_PORT, Port.COM3, Configuration.EditSources.Application);
+            try
+            {
+                using (WindowHost host = new WindowHost())
+                using (Form form = new Form())
+                {
+                    form.Controls.Add(host.Container);
+                    form.Show();
+                    Assert.True(host.Manager.ShowWindow(typeof(HM3DeliveryUI), string.Empty, new object[0]));
+                    Control notifications = Terminal.Private<Control>(host.Current, "lblNotifications");
+                    Canteen.Until(() => notifications.Text == "Please read your badge");
+
+                    Canteen.TypeBadge(host, "00C0FFEE");
+                    Assert.Equal("Please read your badge", notifications.Text);
+                    HM3DeliveryTransactionItem item = (HM3DeliveryTransactionItem)Canteen.Rows(host, "deliveryScrollableList").Single().DataObject;
+                    Assert.Equal("Bianchi", item.Subject.Surname);
+                    Assert.Equal("#D0-D0-D0", item.HexBackColor);
+                    Assert.Equal("TR1", SQLiteDBManager.SQLiteDatabase.ExecuteScalar("SELECT IDTRANS FROM HM3_DELIV WHERE IDSUBJECT = '77'"));
+
+                    Canteen.TapRow(host, "deliveryScrollableList", i => i == item);
+                    Assert.Empty(Canteen.Rows(host, "deliveryScrollableList"));
+                    form.Controls.Remove(host.Container);
+                }
+                string printed = File.ReadAllText(ticket);
+                Assert.Contains("Main canteen|Lunch menu|Bianchi Luca|00C0FFEE", printed);
+                Assert.Contains("2 x Pasta\nSteak", printed);
+            }
+            finally
+            {
+                Configuration.SetParameterValue(SectionDef.FISCAL_PRINTER, ParamDef.RECEIPT_PRINTING_NUM_COPIES, 0, Configuration.EditSources.Application);
+                SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM HM3_DELIV");
+            }
         }
     }
 }

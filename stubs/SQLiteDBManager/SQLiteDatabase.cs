@@ -224,6 +224,7 @@ namespace SQLiteDBManager
         Date,
         DateTime,
         UtcDateTime,
+        Int32,
     }
 
     public enum OptionalConflictClause
@@ -301,6 +302,9 @@ namespace SQLiteDBManager
                 case SQLiteDBType.Date:
                     sb.Append("DATE");
                     break;
+                case SQLiteDBType.Int32:
+                    sb.Append("INT");
+                    break;
                 default:
                     sb.Append("DATETIME");
                     break;
@@ -366,7 +370,7 @@ namespace SQLiteDBManager
     public static class DBUtils
     {
         public const SQLiteDBType DateInt = SQLiteDBType.Integer;
-        public const SQLiteDBType IntType = SQLiteDBType.Integer;
+        public const SQLiteDBType IntType = SQLiteDBType.Int32;
 
         /// <summary>
         /// Fills the {n} placeholders of a command with the values as SQL literals. A placeholder
@@ -431,7 +435,7 @@ namespace SQLiteDBManager
             if (value == null || value is DBNull)
                 return string.Empty;
             if (value is DateTime)
-                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
             if (value is bool)
                 return (bool)value ? "1" : "0";
             return Convert.ToString(value, CultureInfo.InvariantCulture);
