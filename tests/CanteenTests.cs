@@ -400,5 +400,29 @@ namespace IxmeTia.Tests
                 SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM HM3_DELIV");
             }
         }
+
+        [Fact]
+        public void BufferedConsumptionsAreSentAndMarked()
+        {
+            Canteen.DownloadConfiguration("P");
+            PortalStandIn.Reply(Canteen.Ns, "hptm_fwsconsume", new { status = "OK" });
+            ZTUtilities.VersioningControl.ApplicationInfoDictionary.Save(new ZTUtilities.VersioningControl.ApplicationInfo { WebApplication = ZTUtilities.VersioningControl.WebApp.HM3, Path = "/HM3", Version = "6.3.0" });
+            HM3DeliveryDAO.Insert(new HM3Delivery { Date = DateTime.Today, IdCanteen = "A1", IdSubComp = "1", IdSubject = "77", Time = new TimeSpan(12, 30, 0), TransactionCode = "TR1", DeliveryTS = DateTime.Now });
+            HM3DeliveryDAO.Insert(new HM3Delivery { Date = DateTime.Today, IdCanteen = "A1", IdSubComp = "1", IdSubject = "79", Time = TimeSpan.Zero, TransactionCode = "", DeliveryTS = DateTime.Now });
+            try
+            {
+                typeof(MessagesEventNotifiers).GetMethod("RaiseSendBuffered", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+
+                List<string[]> sent = PortalStandIn.Calls("hptm_fwsconsume");
+                Assert.Equal(2, sent.Count);
+                Assert.Equal(new[] { "A1", "TR1", "S", "1", "77", "" }, sent.Select(c => c.Skip(3).ToArray()).Single(c => c[4] == "77"));
+                Assert.Equal(0, HM3DeliveryDAO.GetPendingCount());
+                Assert.All(HM3DeliveryDAO.GetAllBy(string.Empty), d => Assert.True(d.IsSent && d.IsSentOk));
+            }
+            finally
+            {
+                SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM HM3_DELIV");
+            }
+        }
     }
 }

@@ -57,7 +57,7 @@ namespace CommonUtilities.ExtensionMethods
         }
 
         /// <summary>
-        /// Reads a time span stored in the database as "HH:mm[:ss]" (or a number of minutes).
+        /// Reads a time span stored in the database as "HHmm" (as the program writes it) or "HH:mm[:ss]".
         /// </summary>
         public static TimeSpan FromDBValue(this TimeSpan timeSpan, string value)
         {
@@ -65,10 +65,10 @@ namespace CommonUtilities.ExtensionMethods
             {
                 return TimeSpan.Zero;
             }
-            int minutes;
-            if (int.TryParse(value, out minutes))
+            int hhmm;
+            if (int.TryParse(value, out hhmm))
             {
-                return TimeSpan.FromMinutes(minutes);
+                return new TimeSpan(hhmm / 100, hhmm % 100, 0);
             }
             return TimeSpan.Parse(value, CultureInfo.InvariantCulture);
         }

@@ -35,6 +35,7 @@ namespace IxmeTia.Applications.Config
 
             // Canteen delivery
             Configuration.AddParameter(ParametersSectionsName.HM3_DELIVERY, ParametersName.HM3D_DELIVERY_SERVICES_TYPE, ParameterType.ENUM, HM3ServiceType.NOT_ACTIVE);
+            Configuration.AddParameter(SectionDef.HM3_Sender, ParamDef.SendListMaxSize, ParameterType.INTEGER, 50);
 
             // Screen timeouts (seconds)
             Limits(Configuration.AddParameter(SectionDef.TIMEOUTS, ParamDef.WINDOWS_TIMEOUT, ParameterType.INTEGER, 60), 5, 3600, "s");
