@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using IxmeTia.Applications.HM3;
+using IxmeTia.BadgeReader;
 using IxmeTia.HostApplication;
 using IxmeTia.Interfaces.HM3.ClassDBWrappers;
 using IxmeTia.Interfaces.HM3.Classes;
@@ -423,6 +424,57 @@ namespace IxmeTia.Tests
             {
                 SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM HM3_DELIV");
             }
+        }
+
+        [Fact]
+        public void ProcessBadgeRefusesAndAcceptsByTheRules()
+        {
+            Canteen.DownloadConfiguration("P");
+            Canteen.DownloadDeliveryData();
+            HM3DeliveryTransaction tomorrow = new HM3DeliveryTransaction();
+            tomorrow.Initialize(string.Empty, DateTime.Today.AddDays(1));
+            tomorrow.CheckCanteenStatus(new TimeSpan(12, 0, 0));
+            tomorrow.CheckDownloadStatus();
+            string error;
+            Assert.False(tomorrow.ProcessBadge(new BadgeRecord("00C0FFEE", Direction.IN), out error));
+            Assert.Equal("CANTEEN CLOSED", error);
+
+            HM3DeliveryTransaction trans = new HM3DeliveryTransaction();
+            trans.Initialize(string.Empty, DateTime.Today);
+            trans.CheckCanteenStatus(new TimeSpan(12, 0, 0));
+            trans.CheckDownloadStatus();
+            Assert.False(trans.ProcessBadge(new BadgeRecord("00ABCD", Direction.IN), out error));
+            Assert.Equal("BADGE NOT FOUND", error);
+            Assert.False(trans.ProcessBadge(new BadgeRecord("00BEEF", Direction.IN), out error));
+            Assert.Equal("BADGE NOT ALLOWED", error);
+            Assert.False(trans.ProcessBadge(new BadgeRecord("00FACE", Direction.IN), out error));
+            Assert.StartsWith("RESERVATION NOT FOUND", error);
+            Assert.True(trans.ProcessBadge(new BadgeRecord("00C0FFEE", Direction.IN), out error));
+            Assert.Equal("#00-F0-00", trans.Items.Single().HexBackColor);
+            Assert.False(trans.ProcessBadge(new BadgeRecord("00C0FFEE", Direction.IN), out error));
+            Assert.Equal("Bianchi Luca\nALREADY IN LIST", error);
+
+            Canteen.DownloadConfiguration("C");
+            trans.LoadConfig();
+            Assert.True(trans.ProcessBadge(new BadgeRecord("00FACE", Direction.IN), out error));
+            Assert.Equal("#F0-F0-00", trans.Items.Last().HexBackColor);
+        }
+
+        [Fact]
+        public void CanteenStatusComesFromTheTimeIntervals()
+        {
+            Canteen.DownloadConfiguration("P", new { timeStart = "11:30:00", timeEnd = "14:00:00", function = "0" }, new { timeStart = "14:30:00", timeEnd = "15:00:00", function = "2" });
+            HM3DeliveryTransaction trans = new HM3DeliveryTransaction();
+            trans.Initialize(string.Empty, DateTime.Today);
+
+            trans.CheckCanteenStatus(new TimeSpan(14, 0, 0));
+            Assert.Equal(TimeIntervalFunction.Open, trans.CanteenStatus);
+            Assert.Equal(new TimeSpan(11, 30, 0), trans.CanteenTimeStart);
+            trans.CheckCanteenStatus(new TimeSpan(14, 45, 0));
+            Assert.Equal(TimeIntervalFunction.Download, trans.CanteenStatus);
+            trans.CheckCanteenStatus(new TimeSpan(14, 15, 0));
+            Assert.Equal(TimeIntervalFunction.Close, trans.CanteenStatus);
+            Assert.False(trans.IsCanteenReady);
         }
     }
 }

@@ -27,6 +27,20 @@ namespace ZTTransactions.Classes
         {
             return IdSubcomp + "/" + IdSubject + " " + FormalName;
         }
+
+        /// <summary>
+        /// One person: the same company and subject ids.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            Subject other = obj as Subject;
+            return other != null && other.IdSubcomp == IdSubcomp && other.IdSubject == IdSubject;
+        }
+
+        public override int GetHashCode()
+        {
+            return (IdSubcomp + "/" + IdSubject).GetHashCode();
+        }
     }
 
     public class Badge
