@@ -86,10 +86,16 @@ namespace IxmeTia.Tests
         /// <summary>Starts the reservation as the module registry does: from the window on screen, with the user and app data.</summary>
         public static HM3Transaction StartReservation(WindowHost host)
         {
+            OpenModule(host, GenericModuleID.MiniCanteenNTD1, User, new HRAppData(true) { ApplicationName = "HM3" });
+            return Terminal.Private<HM3Transaction>(host.Current, "_transaction");
+        }
+
+        /// <summary>Opens a module from the idle screen through the module registry, as its menu does.</summary>
+        public static void OpenModule(WindowHost host, GenericModuleID module, HRUser user, HRAppData appData)
+        {
             Assert.True(host.Manager.ShowWindow(typeof(IxmeTia.Applications.TandA.TandAMainUI), string.Empty, new object[0]));
-            HM3Transaction transaction = new HM3Transaction(string.Empty, User, new HRAppData(true) { ApplicationName = "HM3" });
-            transaction.StartTransaction(host.Current);
-            return transaction;
+            string message = string.Empty;
+            host.Current.GetModule(module).OpenModuleAction(user, string.Empty, appData, null, ref message);
         }
 
         /// <summary>A tap on a control of the current window (a button, or a row found by its data).</summary>
@@ -311,7 +317,8 @@ namespace IxmeTia.Tests
             });
             using (WindowHost host = new WindowHost())
             {
-                Assert.True(host.Manager.ShowWindow(typeof(HM3ReservationCountersTimesUI), string.Empty, new object[] { Canteen.User, new HRAppData(true) { ApplicationName = "HM3" } }));
+                Canteen.OpenModule(host, GenericModuleID.MiniCanteenND, Canteen.User, new HRAppData(true) { ApplicationName = "HM3" });
+                Assert.IsType<HM3ReservationCountersTimesUI>(host.Current);
                 Assert.Equal(new[] { DateTime.Today.AddHours(12), DateTime.Today.AddHours(13) }, Canteen.Rows(host, "countersTimesScrollableList").Select(r => (DateTime)r.DataObject).ToArray());
 
                 Canteen.TapRow(host, "countersTimesScrollableList", t => (DateTime)t == DateTime.Today.AddHours(13));
@@ -332,10 +339,9 @@ namespace IxmeTia.Tests
             PortalStandIn.Reply(Canteen.Ns, "hptm_fwsreserve", new { status = "OK", message = "Booked" });
             using (WindowHost host = new WindowHost())
             {
-                Assert.True(host.Manager.ShowWindow(typeof(IxmeTia.Applications.TandA.TandAMainUI), string.Empty, new object[0]));
                 HRUser employee = new HRUser(Canteen.User.Badge, Canteen.User.Subject, new Employee { IdSubcomp = "1", IdSubject = "77" });
-                HM3Transaction transaction = new HM3Transaction(string.Empty, employee, new HRAppData(true) { ApplicationName = "HM3", Variant = 1 });
-                transaction.StartTransaction(host.Current);
+                Canteen.OpenModule(host, GenericModuleID.MiniCanteenNTD1, employee, new HRAppData(true) { ApplicationName = "HM3", Variant = 1 });
+                HM3Transaction transaction = Terminal.Private<HM3Transaction>(host.Current, "_transaction");
 
                 Assert.IsType<HM3SelectType>(host.Current);
                 Assert.True(transaction.QuickMode);
