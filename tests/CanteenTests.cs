@@ -373,6 +373,7 @@ namespace IxmeTia.Tests
             if (File.Exists(ticket))
                 File.Delete(ticket);
             Configuration.SetParameterValue(SectionDef.HM3, ParamDef.HM3_DELIVERY_TEMPLATE, template, Configuration.EditSources.Application);
+            Configuration.SetParameterValue(SectionDef.HM3DELIVERY, ParamDef.HM3DELIVERY_OkBadgeSearch, true, Configuration.EditSources.Application);
             Configuration.SetParameterValue(SectionDef.FISCAL_PRINTER, ParamDef.RECEIPT_PRINTING_NUM_COPIES, 1, Configuration.EditSources.Application);
             Configuration.SetParameterValue(SectionDef.FISCAL_PRINTER_COM_SETTINGS, ParamDef.RECEIPT_PRINTER_COM_PORT, Port.COM3, Configuration.EditSources.Application);
             try
@@ -395,6 +396,12 @@ namespace IxmeTia.Tests
 
                     Canteen.TapRow(host, "deliveryScrollableList", i => i == item);
                     Assert.Empty(Canteen.Rows(host, "deliveryScrollableList"));
+
+                    Canteen.Tap(notifications);
+                    Assert.IsType<FindSubjectUI>(host.Current);
+                    Terminal.Private<Control>(host.Current, "txtBoxDataEnter").Text = "bianc";
+                    System.Data.DataTable found = Terminal.Private<System.Data.DataTable>(host.Current, "table");
+                    Assert.Equal("C0FFEE", found.Rows.Cast<System.Data.DataRow>().Single()["BADGE"]);
                     form.Controls.Remove(host.Container);
                 }
                 string printed = File.ReadAllText(ticket);
