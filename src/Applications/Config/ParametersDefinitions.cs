@@ -36,6 +36,7 @@ namespace IxmeTia.Applications.Config
             // Canteen delivery
             Configuration.AddParameter(ParametersSectionsName.HM3_DELIVERY, ParametersName.HM3D_DELIVERY_SERVICES_TYPE, ParameterType.ENUM, HM3ServiceType.NOT_ACTIVE);
             Configuration.AddParameter(SectionDef.HM3_Sender, ParamDef.SendListMaxSize, ParameterType.INTEGER, 50);
+            Configuration.AddParameter(SectionDef.HM3, ParamDef.HM3_Rate, ParameterType.INTEGER, 10);
 
             // Production tracking: buffered transactions sent per round
             Configuration.AddParameter(SectionDef.GeneralTimingLog, ParamDef.TransactionBufferSize, ParameterType.INTEGER, 50);
