@@ -407,10 +407,10 @@ namespace IxmeTia.BadgeReader
         {
             switch (_reader)
             {
-                case SectionDef.Badge:
+                case SectionDef.INTERNALREADER:
                     _bspReaderID = READER_ID.BADGE;
                     break;
-                case SectionDef.Door:
+                case SectionDef.EXTERNALREADER:
                     _bspReaderID = READER_ID.DOOR;
                     break;
                 default:

@@ -221,6 +221,15 @@ namespace IxmeTia.HostApplication
         #endregion
 
         #region Timeout
+        /// <summary>
+        /// A window added to a shown host is already visible, so its countdown starts on load.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            RefreshTimeout();
+        }
+
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);

@@ -102,8 +102,6 @@ namespace CommonUtilities.BSP
         UNDEFINED = 0,
         BADGE = 1,
         DOOR = 3,
-        TCP_SOCKET_IN = 10,
-        TCP_SOCKET_OUT = 11,
         TCP_SOCKET_INTERNAL = 12,
         RES_DIGITAL_READER = 20,
         ITRES = 21,
@@ -112,6 +110,8 @@ namespace CommonUtilities.BSP
         QRREADER = 24,
         READER_ID_1 = BADGE,
         READER_ID_3 = DOOR,
+        TCP_SOCKET_IN = BADGE,
+        TCP_SOCKET_OUT = DOOR,
     }
 
     public enum READER_TECHNOLOGY

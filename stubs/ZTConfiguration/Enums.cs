@@ -174,5 +174,7 @@ namespace ZTConfiguration
     {
         NO_FILTER,
         ACTIVE_WHITELIST,
+        /// <summary>Only badges present and enabled for attendance (any filter mode other than the two above).</summary>
+        ACTIVE_PRESENCE,
     }
 }

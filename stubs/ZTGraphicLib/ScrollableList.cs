@@ -163,7 +163,7 @@ namespace ZTGraphicLib.Controls
         }
 
         /// <summary>Replaces the rows with one itemType row per data object; with GroupByField set, a
-        /// groupType header (or a default text header) comes before each run of equal field values.</summary>
+        /// groupType header (or a default text header) comes before each run of field values with the same header text.</summary>
         public void LoadData(Type itemType, Type groupType, object[] data)
         {
             ClearData();
@@ -180,7 +180,7 @@ namespace ZTGraphicLib.Controls
                 if (!string.IsNullOrEmpty(GroupByField))
                 {
                     object group = GroupValue(dataObject);
-                    if (first || !Equals(group, lastGroup))
+                    if (first || GroupText(group) != GroupText(lastGroup))
                     {
                         top += AddRow(CreateGroup(groupType, dataObject, group), dataObject, top, false);
                     }

@@ -40,6 +40,19 @@ namespace IxmeTia.Applications.Config
             Limits(Configuration.AddParameter(SectionDef.TIMEOUTS, ParamDef.WINDOWS_TIMEOUT, ParameterType.INTEGER, 60), 5, 3600, "s");
             Limits(Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.TIMEOUT_RUP, ParameterType.INTEGER, 5), 1, 300, "s");
             Limits(Configuration.AddParameter(SectionDef.SHOW_MESSAGE, ParamDef.MSG_MAX_TIMEOUT, ParameterType.INTEGER, 10), 1, 300, "s");
+
+            // Time and attendance: the readers whose badges each idle-screen state takes (the
+            // keyboard entry, the local readers, the external engine's readers, remote readers)
+            SectionDef[] readers = { SectionDef.BADGE_READER_EXT, SectionDef.INTERNALREADER, SectionDef.EXTERNALREADER, SectionDef.BADGE_READER_KBPAD,
+                SectionDef.BADGE_READER_RES_DIGITAL, SectionDef.BADGE_READER_ITRES, SectionDef.BADGE_READER_LEAF, SectionDef.BADGE_READER_SMARTWATCH, SectionDef.BADGE_READER_QR };
+            Configuration.AddParameter(SectionDef.EXTERN_READER_REGISTRATION_SCENARIOS, ParamDef.EXTERN_READER_INSTRUCTION_MODE_SCENARIO_ALLOWED, ParameterType.MULTIPLE_CHECK_ENUM, readers);
+            Configuration.AddParameter(SectionDef.EXTERN_READER_REGISTRATION_SCENARIOS, ParamDef.EXTERN_READER_SELECT_REASON_SCENARIO_ALLOWED, ParameterType.MULTIPLE_CHECK_ENUM, readers);
+            Configuration.AddParameter(SectionDef.EXTERN_READER_REGISTRATION_SCENARIOS, ParamDef.EXTERN_READER_REVIEW_STAMPS_SCENARIO_ALLOWED, ParameterType.MULTIPLE_CHECK_ENUM, readers);
+            Configuration.AddParameter(SectionDef.EXTERN_READER_REGISTRATION_SCENARIOS, ParamDef.EXTERN_READER_SERVICES_MENU_SCENARIO_ALLOWED, ParameterType.MULTIPLE_CHECK_ENUM, readers);
+            Limits(Configuration.AddParameter(SectionDef.TandA, ParamDef.TandATimeoutWindow, ParameterType.INTEGER, 5), 1, 300, "s");
+            Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.BEEP_IN_TYPE, ParameterType.ENUM, CommonUtilities.OS.BeepType.MBICONASTERISK);
+            Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.BEEP_OUT_TYPE, ParameterType.ENUM, CommonUtilities.OS.BeepType.MBICONASTERISK);
+            Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.BEEP_ERROR_TYPE, ParameterType.ENUM, CommonUtilities.OS.BeepType.HR_2200Hz_250ms);
         }
 
         private static void Limits(Parameter par, double min, double max, string measure)

@@ -1,0 +1,274 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using IxmeTia.Applications.TandA;
+using IxmeTia.BadgeReader;
+using IxmeTia.HostApplication;
+using IxmeTia.Interfaces.TandA.ClassDBWrappers;
+using ZTConfiguration;
+using ZTGraphicLib.Controls;
+using ZTTransactions.ClassDbWrappers;
+using ZTTransactions.Classes;
+using ZTTransactions.Messages;
+using ZTUtilities.Crontab;
+using Xunit;
+
+namespace IxmeTia.Tests
+{
+    public class TandATests
+    {
+        private static string DeviceLog()
+        {
+            string log = "/Flash Disk/Logs/Device.log";
+            return File.Exists(log) ? File.ReadAllText(log) : string.Empty;
+        }
+
+        [Fact]
+        public void KeyboardBadgeStampsAnEntryShownWithTheNameAndSentToThePortal()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("ZTTransactions", "ztt_keepalive", new { Status = "OK" });
+            PortalStandIn.Reply("ZTTransactions", "ztt_stamp", new { Status = "OK" });
+            using (WindowHost host = TandA.Open())
+            {
+                TandA.TypeBadge(host, "A1C1");
+                Assert.StartsWith("Mario Bianchi\nRegistered Entry ", TandA.Notification(host));
+                Transaction stamp = TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C1'").Last();
+                Assert.Equal(Direction.In, stamp.Direction);
+                Assert.True(TandA.Until(() => PortalStandIn.Calls("ztt_stamp").Any(c => c[0] == "A1C1")));
+            }
+        }
+
+        [Fact]
+        public void TabTurnsTheKeyboardBadgeIntoAnExit()
+        {
+            using (WindowHost host = TandA.Open())
+            {
+                TandA.TypeBadge(host, "A1C1", true);
+                Assert.Contains("Registered Exit", TandA.Notification(host));
+                Assert.Equal(Direction.DIRECTION_TIME_EXITING, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C1'").Last().Direction);
+            }
+        }
+
+        [Fact]
+        public void BadgeFilterModesRefuseBadgesNotPresentOrNotWhiteListed()
+        {
+            using (WindowHost host = TandA.Open())
+            {
+                try
+                {
+                    int before = TransactionDbWrapper.GetAllBy(string.Empty).Count;
+                    TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_FILTER_MODE, BadgeFilterMode.ACTIVE_PRESENCE);
+                    TandA.TypeBadge(host, "A1C2");
+                    Assert.Equal("BADGE NOT ALLOWED", TandA.Notification(host));
+                    Assert.EndsWith("Beep HR_2200Hz_250ms" + Environment.NewLine, DeviceLog());
+                    TandA.TypeBadge(host, "FFF0");
+                    Assert.Equal("BADGE NOT ALLOWED", TandA.Notification(host));
+                    Assert.Equal(before, TransactionDbWrapper.GetAllBy(string.Empty).Count);
+
+                    TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_FILTER_MODE, BadgeFilterMode.ACTIVE_WHITELIST);
+                    TandA.TypeBadge(host, "A1C1");
+                    Assert.Equal("BADGE NOT ALLOWED", TandA.Notification(host));
+                    WhiteListedBadgeDbWrapper.Insert(new[] { new WhiteListedBadge { IdTicket = "A1C1", IdSubcomp = "1", IdSubject = "7" } }, true);
+                    TandA.TypeBadge(host, "A1C1");
+                    Assert.StartsWith("Mario Bianchi", TandA.Notification(host));
+
+                    TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_FILTER_MODE, BadgeFilterMode.NO_FILTER);
+                    TandA.TypeBadge(host, "FFF0");
+                    Assert.StartsWith("FFF0\nRegistered", TandA.Notification(host));
+                }
+                finally
+                {
+                    TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_FILTER_MODE, BadgeFilterMode.NO_FILTER);
+                    WhiteListedBadgeDbWrapper.DeleteAll();
+                }
+            }
+        }
+
+        [Fact]
+        public void SameBadgeWithinTheSpanIsRejectedOnce()
+        {
+            TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_ALREADY_READ_SPAN, 30);
+            using (WindowHost host = TandA.Open())
+            {
+                try
+                {
+                    TandA.TypeBadge(host, "D0D0");
+                    TandA.TypeBadge(host, "D0D0");
+                    Assert.StartsWith("D0D0\nRegistered", TandA.Notification(host));
+                    TandA.Control<ZTControlText>(host, "lblNotifications").Text = string.Empty;
+                    TandA.TypeBadge(host, "D0D0");
+                    Assert.Equal("BADGE ALREADY READ", TandA.Notification(host));
+                    Assert.Single(TransactionDbWrapper.GetAllBy("IDTICKET = 'D0D0'"));
+                    TandA.TypeBadge(host, "A1C1");
+                    Assert.StartsWith("Mario Bianchi", TandA.Notification(host));
+                }
+                finally
+                {
+                    TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_ALREADY_READ_SPAN, 0);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChosenReasonGoesWithTheNextStampOnly()
+        {
+            ReasonsDbWrapper.Insert(new[] { new Reason { CodReason = "MA", DsReason = "Medical" }, new Reason { CodReason = "TR", DsReason = "Travel" } }, true);
+            try
+            {
+                using (WindowHost host = TandA.Open())
+                {
+                    Assert.True(TandA.Control<ZTControlText>(host, "btnReasons").Visible);
+                    TandA.Click(host, "btnReasons");
+                    TandAReasonsUI reasons = Assert.IsType<TandAReasonsUI>(host.Current);
+                    Reason travel = ReasonsDbWrapper.GetById("TR");
+                    typeof(TandAReasonsUI).GetMethod("reasonsScrollableList_ItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(reasons, new object[] { null, new DataObjectEventArgs(travel) });
+                    Assert.IsType<TandAMainUI>(host.Current);
+                    Assert.Equal("Travel\nPlease read your badge", TandA.Notification(host));
+
+                    TandA.TypeBadge(host, "A1C1");
+                    Assert.EndsWith("\nTravel", TandA.Notification(host));
+                    Assert.Equal("TR", TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C1'").Last().CodReason);
+                    TandA.TypeBadge(host, "A1C1");
+                    Assert.Equal(string.Empty, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C1'").Last().CodReason);
+                }
+            }
+            finally
+            {
+                ReasonsDbWrapper.DeleteAll();
+            }
+        }
+
+        [Fact]
+        public void ReviewListsTheBadgesStampsByDayWithReasonAndDirection()
+        {
+            ReasonsDbWrapper.Insert(new[] { new Reason { CodReason = "MA", DsReason = "Medical" } }, true);
+            try
+            {
+                TransactionDbWrapper.Insert(new Transaction { IdTicket = "B0B0", CodReason = "MA", Direction = Direction.In, TimeStamp = new DateTime(2024, 3, 5, 8, 2, 0) });
+                TransactionDbWrapper.Insert(new Transaction { IdTicket = "B0B0", CodReason = string.Empty, Direction = Direction.Out, TimeStamp = new DateTime(2024, 3, 5, 17, 30, 0) });
+                TransactionDbWrapper.Insert(new Transaction { IdTicket = "B0B0", CodReason = string.Empty, Direction = Direction.In, TimeStamp = new DateTime(2024, 3, 6, 9, 0, 0) });
+                using (WindowHost host = TandA.Open())
+                {
+                    TandA.Click(host, "btnLeft");
+                    Assert.Equal("Please read your badge", TandA.Notification(host));
+                    TandA.TypeBadge(host, "B0B0");
+                    Assert.IsType<TandAReviewStampsUI>(host.Current);
+                    ZTScrollableList list = TandA.Control<ZTScrollableList>(host, "stampsScrollableList");
+                    List<string> rows = list.Controls.OfType<System.Windows.Forms.Control>().SelectMany(Texts).ToList();
+                    Assert.Equal(new[] { "06 March 2024", "09:00", "05 March 2024", "17:30", "Medical", "08:02" }, rows.Where(t => t.Length > 0).ToArray());
+                }
+            }
+            finally
+            {
+                ReasonsDbWrapper.DeleteAll();
+            }
+        }
+
+        private static IEnumerable<string> Texts(System.Windows.Forms.Control c)
+        {
+            if (c is ZTControlText)
+                yield return c.Text ?? string.Empty;
+            foreach (System.Windows.Forms.Control child in c.Controls)
+                foreach (string t in Texts(child))
+                    yield return t;
+        }
+
+        [Fact]
+        public void BadgeWithUnreadNotificationsOpensTheStampDetailUntilItsTimeout()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("ZTTransactions", "ztt_notifications", new { Status = "OK", Data = new[] { new { IdSubcomp = "1", IdSubject = "7", Number = 3 } } });
+            TandA.Set(SectionDef.PRINTER_VENICE_BADGE_PRINTER, ParamDef.PRINTER_VENICE_SOURCE_READERS_ENTITLED, SectionDef.BADGE_READER_EXT);
+            TandA.Set(SectionDef.TandA, ParamDef.TandATimeoutWindow, 1);
+            try
+            {
+                using (WindowHost host = TandA.Open())
+                {
+                    MessagesTable.EnqueueMessage(Message.AutoPosted("notifychanged"));
+                    Assert.True(TandA.Until(() => SubjectsBadgesViewDBWrapper.GetOneByIdTicket("A1C1").PendingNotifyNumber == 3));
+                    TandA.TypeBadge(host, "A1C1");
+                    Assert.IsType<TandAStampOkUI>(host.Current);
+                    Assert.Equal(1000, host.Current.Timeout);
+                    host.Current.Show();
+                    Assert.Equal("Welcome!", TandA.Control<ZTControlText>(host, "lblMsg1").Text);
+                    Assert.Equal("Mario Bianchi", TandA.Control<ZTControlText>(host, "lblMsg2").Text);
+                    Assert.StartsWith("Entry ", TandA.Control<ZTControlText>(host, "lblMsg4").Text);
+                    Assert.Equal("3", TandA.Control<ZTControlText>(host, "lblMsg9").Text);
+                    Assert.Equal("Unread notifications", TandA.Control<ZTControlText>(host, "lblMsg10").Text);
+                    Assert.True(TandA.Until(() => host.Current is TandAMainUI, 5));
+                }
+            }
+            finally
+            {
+                TandA.Set(SectionDef.PRINTER_VENICE_BADGE_PRINTER, ParamDef.PRINTER_VENICE_SOURCE_READERS_ENTITLED, string.Empty);
+                TandA.Set(SectionDef.TandA, ParamDef.TandATimeoutWindow, 5);
+                PendingNotificationsDbWrapper.DeleteAll();
+            }
+        }
+
+        [Fact]
+        public void SubjectSearchListsMatchesAndReplaysTheChosenBadge()
+        {
+            bool dedicated = AppsLoader.IsDedicatedHM3reservation;
+            AppsLoader.IsDedicatedHM3reservation = true;
+            TandA.Set(SectionDef.GENERIC_FUNCTIONS, ParamDef.ENA_NOTIFY_HR_TAG, true);
+            try
+            {
+                using (WindowHost host = TandA.Open())
+                {
+                    TandA.Click(host, "lblNotifications");
+                    Assert.IsType<FindSubjectUI>(host.Current);
+                    System.Windows.Forms.TextBox box = TandA.Control<System.Windows.Forms.TextBox>(host, "txtBoxDataEnter");
+                    System.Windows.Forms.DataGrid grid = TandA.Control<System.Windows.Forms.DataGrid>(host, "dgSubject");
+                    box.Text = "ve";
+                    Assert.Null(grid.DataSource);
+                    box.Text = "ver";
+                    System.Data.DataTable table = (System.Data.DataTable)grid.DataSource;
+                    Assert.Equal(new object[] { "A1C2", "Verdi", "Lucia" }, table.Rows.Cast<System.Data.DataRow>().Single().ItemArray);
+                    grid.CurrentCell = new System.Windows.Forms.DataGridCell(0, 0);
+                    TandA.Click(host, "dgSubject");
+                    Assert.IsType<TandAMainUI>(host.Current);
+                    Assert.True(TandA.Until(() => TandA.Notification(host).StartsWith("Lucia Verdi"), 3));
+                }
+            }
+            finally
+            {
+                AppsLoader.IsDedicatedHM3reservation = dedicated;
+                TandA.Set(SectionDef.GENERIC_FUNCTIONS, ParamDef.ENA_NOTIFY_HR_TAG, false);
+            }
+        }
+
+        [Fact]
+        public void DownloadedAlarmsBecomeRelayJobsOnTheirDaysAndHolidays()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("ZTTransactions", "ztt_holidays", new { Status = "OK", Data = new[] { new { DayOfYear = "1225", Year = 2030 } } });
+            PortalStandIn.Reply("ZTTransactions", "ztt_alarms", new { Status = "OK", Data = new[] { new { ActivationTime = "12:30", Duration = 4, Relay = 1, Monday = true, Holiday = true } } });
+            List<Cronjob> jobs = Terminal.Private<List<Cronjob>>(typeof(Crontab), "jobs");
+            MessagesTable.EnqueueMessage(Message.AutoPosted("holidayschanged"));
+            MessagesTable.EnqueueMessage(Message.AutoPosted("alarmschanged"));
+            try
+            {
+                Assert.True(TandA.Until(() => { lock (jobs) return jobs.Any(j => j.JobType == JobType.ALARMS_CLOSE_RELAY); }));
+                Cronjob alarm;
+                lock (jobs)
+                    alarm = jobs.Single(j => j.JobType == JobType.ALARMS_CLOSE_RELAY);
+                Assert.True(alarm.Matches(new DateTime(2030, 12, 23, 12, 30, 0)));
+                Assert.False(alarm.Matches(new DateTime(2030, 12, 24, 12, 30, 0)));
+                Assert.True(alarm.Matches(new DateTime(2030, 12, 25, 12, 30, 0)));
+                Assert.False(alarm.Matches(new DateTime(2030, 12, 23, 12, 31, 0)));
+                alarm.Run();
+                Assert.EndsWith("relay 1 closed for 4000 ms" + Environment.NewLine, DeviceLog());
+            }
+            finally
+            {
+                AlarmsDbWrapper.DeleteAll();
+                AlarmsDbWrapper.LoadAlarmsInCrontab();
+            }
+        }
+    }
+}
