@@ -96,6 +96,7 @@ namespace IxmeTia.Tests
 
         public static void Set(Enum section, Enum key, object value)
         {
+            Terminal.Start();
             Configuration.SetParameterValue(section, key, value, Configuration.EditSources.Application);
         }
     }

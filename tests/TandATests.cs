@@ -270,5 +270,29 @@ namespace IxmeTia.Tests
                 AlarmsDbWrapper.LoadAlarmsInCrontab();
             }
         }
+            [Fact]
+        public void LocalReaderBadgeStampsWithTheReadersDirection()
+        {
+            TandA.Set(SectionDef.INTERNALREADER, ParamDef.BadgeTechnology, Technology.Magnetic);
+            TandA.Set(SectionDef.INTERNALREADER, ParamDef.BadgeIDTicket_Length, 4);
+            TandA.Set(SectionDef.INTERNALREADER, ParamDef.BadgeDirectional, DirectionalMode.AlwaysOUT);
+            try
+            {
+                BadgeReaders.LoadBadgeReaders();
+                Assert.Equal(CommonUtilities.BSP.READER_ID.BADGE, BadgeReaders.GetReader(CommonUtilities.BSP.READER_ID.READER_ID_1).BspReaderID);
+                using (WindowHost host = TandA.Open())
+                {
+                    CommonUtilities.BSP.BspReaders.PushRead(CommonUtilities.BSP.READER_ID.BADGE, "A1C1 77", 1);
+                    typeof(BadgeReaders).GetMethod("tmr_Tick", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null, EventArgs.Empty });
+                    Assert.StartsWith("Mario Bianchi\nRegistered Exit", TandA.Notification(host));
+                    Assert.Equal(Direction.Out, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C1'").Last().Direction);
+                }
+            }
+            finally
+            {
+                TandA.Set(SectionDef.INTERNALREADER, ParamDef.BadgeTechnology, Technology.Undefined);
+                BadgeReaders.LoadBadgeReaders();
+            }
+        }
     }
 }
