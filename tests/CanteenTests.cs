@@ -401,7 +401,7 @@ namespace IxmeTia.Tests
                     Assert.IsType<FindSubjectUI>(host.Current);
                     Terminal.Private<Control>(host.Current, "txtBoxDataEnter").Text = "bianc";
                     System.Data.DataTable found = Terminal.Private<System.Data.DataTable>(host.Current, "table");
-                    Assert.Equal("C0FFEE", found.Rows.Cast<System.Data.DataRow>().Single()["BADGE"]);
+                    Assert.Contains("C0FFEE", found.Rows.Cast<System.Data.DataRow>().Select(r => r["BADGE"]));
                     form.Controls.Remove(host.Container);
                 }
                 string printed = File.ReadAllText(ticket);

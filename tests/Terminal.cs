@@ -57,8 +57,13 @@ namespace IxmeTia.Tests
             get { return Terminal.Private<ZTBaseWindow>(Manager, "currentWindow"); }
         }
 
+        /// <summary>Closes the windows (as ZTMainForm.DisposeChilds does), then the host.</summary>
         public void Dispose()
         {
+            if (Current != null && !Current.IsDisposed)
+                Current.Close();
+            foreach (ZTBaseWindow window in Container.Controls.OfType<ZTBaseWindow>().ToList())
+                window.Close();
             Container.Dispose();
         }
     }

@@ -36,7 +36,7 @@ namespace IxmeTia.Applications.Config
             // Canteen delivery
             Configuration.AddParameter(ParametersSectionsName.HM3_DELIVERY, ParametersName.HM3D_DELIVERY_SERVICES_TYPE, ParameterType.ENUM, HM3ServiceType.NOT_ACTIVE);
             Configuration.AddParameter(SectionDef.HM3_Sender, ParamDef.SendListMaxSize, ParameterType.INTEGER, 50);
-            Configuration.AddParameter(SectionDef.HM3, ParamDef.HM3_Rate, ParameterType.INTEGER, 10);
+            Configuration.AddParameter(SectionDef.HM3, ParamDef.HM3_Rate, ParameterType.INTEGER, 1);
 
             // Production tracking: buffered transactions sent per round
             Configuration.AddParameter(SectionDef.GeneralTimingLog, ParamDef.TransactionBufferSize, ParameterType.INTEGER, 50);
@@ -49,6 +49,19 @@ namespace IxmeTia.Applications.Config
             // Personal PIN length (the keypad takes up to 10 digits)
             Limits(Configuration.AddParameter(SectionDef._API_Web_Server_ERM, ParamDef._CHN_PersonalCodeMinLength, ParameterType.INTEGER, 4), 1, 10, string.Empty);
             Limits(Configuration.AddParameter(SectionDef._API_Web_Server_ERM, ParamDef._CHN_PersonalCodeMaxLength, ParameterType.INTEGER, 10), 1, 10, string.Empty);
+
+            // Time and attendance: the readers whose badges each idle-screen state takes (the
+            // keyboard entry, the local readers, the external engine's readers, remote readers)
+            SectionDef[] readers = { SectionDef.BADGE_READER_EXT, SectionDef.INTERNALREADER, SectionDef.EXTERNALREADER, SectionDef.BADGE_READER_KBPAD,
+                SectionDef.BADGE_READER_RES_DIGITAL, SectionDef.BADGE_READER_ITRES, SectionDef.BADGE_READER_LEAF, SectionDef.BADGE_READER_SMARTWATCH, SectionDef.BADGE_READER_QR };
+            Configuration.AddParameter(SectionDef.EXTERN_READER_REGISTRATION_SCENARIOS, ParamDef.EXTERN_READER_INSTRUCTION_MODE_SCENARIO_ALLOWED, ParameterType.MULTIPLE_CHECK_ENUM, readers);
+            Configuration.AddParameter(SectionDef.EXTERN_READER_REGISTRATION_SCENARIOS, ParamDef.EXTERN_READER_SELECT_REASON_SCENARIO_ALLOWED, ParameterType.MULTIPLE_CHECK_ENUM, readers);
+            Configuration.AddParameter(SectionDef.EXTERN_READER_REGISTRATION_SCENARIOS, ParamDef.EXTERN_READER_REVIEW_STAMPS_SCENARIO_ALLOWED, ParameterType.MULTIPLE_CHECK_ENUM, readers);
+            Configuration.AddParameter(SectionDef.EXTERN_READER_REGISTRATION_SCENARIOS, ParamDef.EXTERN_READER_SERVICES_MENU_SCENARIO_ALLOWED, ParameterType.MULTIPLE_CHECK_ENUM, readers);
+            Limits(Configuration.AddParameter(SectionDef.TandA, ParamDef.TandATimeoutWindow, ParameterType.INTEGER, 5), 1, 300, "s");
+            Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.BEEP_IN_TYPE, ParameterType.ENUM, CommonUtilities.OS.BeepType.MBICONASTERISK);
+            Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.BEEP_OUT_TYPE, ParameterType.ENUM, CommonUtilities.OS.BeepType.MBICONASTERISK);
+            Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.BEEP_ERROR_TYPE, ParameterType.ENUM, CommonUtilities.OS.BeepType.HR_2200Hz_250ms);
         }
 
         private static void Limits(Parameter par, double min, double max, string measure)
