@@ -36,6 +36,9 @@ namespace IxmeTia.Applications.Config
             // Canteen delivery
             Configuration.AddParameter(ParametersSectionsName.HM3_DELIVERY, ParametersName.HM3D_DELIVERY_SERVICES_TYPE, ParameterType.ENUM, HM3ServiceType.NOT_ACTIVE);
 
+            // Maintenance PIN: wrong entries allowed before the menu locks
+            Limits(Configuration.AddParameter(SectionDef.Maintenance, ParamDef.MainMaxAttempt, ParameterType.INTEGER, 3), 1, 99, string.Empty);
+
             // Screen timeouts (seconds)
             Limits(Configuration.AddParameter(SectionDef.TIMEOUTS, ParamDef.WINDOWS_TIMEOUT, ParameterType.INTEGER, 60), 5, 3600, "s");
             Limits(Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.TIMEOUT_RUP, ParameterType.INTEGER, 5), 1, 300, "s");

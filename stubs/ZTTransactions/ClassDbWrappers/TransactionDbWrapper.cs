@@ -24,6 +24,10 @@ namespace ZTTransactions.ClassDbWrappers
                     "TSTRANSACTION VARCHAR(19) NOT NULL, " +
                     "SENT INTEGER NOT NULL DEFAULT 0, " +
                     "TSSENT VARCHAR(19))");
+            // The library also keeps the messages the portal pushes to the terminal; this
+            // stand-in receives none, so the table stays empty (the program's table maintenance
+            // empties it with the master data).
+            Execute("CREATE TABLE IF NOT EXISTS PUSHMESSAGES (IDMESSAGE INTEGER PRIMARY KEY AUTOINCREMENT, MESSAGE TEXT, TSRECEIVED VARCHAR(19))");
         }
 
         /// <summary>

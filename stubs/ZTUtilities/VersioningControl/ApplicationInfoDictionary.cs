@@ -1,5 +1,5 @@
 // Stand-in for the maker's list of portal web applications: name, path and version of each
-// web app the portal offers, kept in the program's SQLite database (table WEBAPPS).
+// web app the portal offers, kept in the program's SQLite database (table APPLICATIONS).
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -50,7 +50,7 @@ namespace ZTUtilities.VersioningControl
 
     public static class ApplicationInfoDictionary
     {
-        private const string TABLE_NAME = "WEBAPPS";
+        private const string TABLE_NAME = "APPLICATIONS";
         private static readonly Dictionary<WebApp, ApplicationInfo> apps = new Dictionary<WebApp, ApplicationInfo>();
 
         public static void CreateTable()
