@@ -158,8 +158,10 @@ namespace IxmeTia.HostApplication
 
             lblWindowTitle = new ZTControlText();
             lblWindowTitle.Name = "lblWindowTitle";
-            lblWindowTitle.Location = new Point(8, 77);
-            lblWindowTitle.Size = new Size(465, 65);
+            // Between the 65-pixel arrows some windows put at either end of the title row, so
+            // those stay clickable when the title is in front.
+            lblWindowTitle.Location = new Point(80, 77);
+            lblWindowTitle.Size = new Size(320, 65);
             lblWindowTitle.HexForeColor = "#54-54-54";
             lblWindowTitle.Text = string.Empty;
             lblWindowTitle.Transparent = true;
