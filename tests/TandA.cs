@@ -21,7 +21,7 @@ namespace IxmeTia.Tests
         public static WindowHost Open(params object[] parameters)
         {
             WindowHost host = new TandAHost();
-            if (screen == null)
+            if (screen == null || screen.IsDisposed)
             {
                 screen = new Form { Width = 480, Height = 640 };
                 screen.Show();

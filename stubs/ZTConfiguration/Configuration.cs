@@ -58,6 +58,11 @@ namespace ZTConfiguration
             {
                 par.Options = Enum.GetValues(defaultValue.GetType()).Cast<object>().Distinct().ToList();
             }
+            else if (defaultValue is Array)
+            {
+                // A list default (multiple choice) offers the values it lists.
+                par.Options = ((Array)defaultValue).Cast<object>().ToList();
+            }
             lock (sync)
             {
                 string id = Id(section, key);

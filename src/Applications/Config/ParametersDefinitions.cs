@@ -38,6 +38,9 @@ namespace IxmeTia.Applications.Config
             Configuration.AddParameter(SectionDef.HM3_Sender, ParamDef.SendListMaxSize, ParameterType.INTEGER, 50);
             Configuration.AddParameter(SectionDef.HM3, ParamDef.HM3_Rate, ParameterType.INTEGER, 1);
 
+            // Maintenance PIN: wrong entries allowed before the menu locks
+            Limits(Configuration.AddParameter(SectionDef.Maintenance, ParamDef.MainMaxAttempt, ParameterType.INTEGER, 3), 1, 99, string.Empty);
+
             // Production tracking: buffered transactions sent per round
             Configuration.AddParameter(SectionDef.GeneralTimingLog, ParamDef.TransactionBufferSize, ParameterType.INTEGER, 50);
 

@@ -1,5 +1,5 @@
 // Stand-in for the maker's list of portal web applications: name, path and version of each
-// web app the portal offers, kept in the program's SQLite database (table WEBAPPS).
+// web app the portal offers, kept in the program's SQLite database (table APPLICATIONS).
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -50,7 +50,7 @@ namespace ZTUtilities.VersioningControl
 
     public static class ApplicationInfoDictionary
     {
-        private const string TABLE_NAME = "WEBAPPS";
+        private const string TABLE_NAME = "APPLICATIONS";
         private static readonly Dictionary<WebApp, ApplicationInfo> apps = new Dictionary<WebApp, ApplicationInfo>();
 
         public static void CreateTable()
@@ -63,9 +63,8 @@ namespace ZTUtilities.VersioningControl
             lock (apps)
             {
                 apps.Clear();
-                using (SQLiteConnection conn = Open())
-                using (SQLiteCommand cmd = new SQLiteCommand("SELECT WEB_APP, PATH, VERSION FROM " + TABLE_NAME, conn))
-                using (SQLiteDataReader reader = cmd.ExecuteReader())
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT WEB_APP, PATH, VERSION FROM " + TABLE_NAME))
+                using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd))
                 {
                     while (reader.Read())
                     {
@@ -123,24 +122,16 @@ namespace ZTUtilities.VersioningControl
             return candidates.Length > 0 ? "/" + candidates[0] : string.Empty;
         }
 
-        private static SQLiteConnection Open()
-        {
-            SQLiteConnection conn = new SQLiteConnection(SQLiteDatabasePaths.GetConnectionString());
-            conn.Open();
-            return conn;
-        }
-
         private static void Execute(string sql, Dictionary<string, object> parameters)
         {
-            using (SQLiteConnection conn = Open())
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql))
             {
                 if (parameters != null)
                 {
                     foreach (KeyValuePair<string, object> p in parameters)
                         cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
                 }
-                cmd.ExecuteNonQuery();
+                SQLiteDatabase.ExecuteNonQuery(cmd);
             }
         }
     }
