@@ -281,7 +281,7 @@ namespace IxmeTia
                         if (canteen == null)
                             return StatusValues.DatabaseFault;
 
-                        var idBadge = Configuration.GetValue(SectionDef.BadgeSection, ParamDef.HM3IdBadge);
+                        var language = Configuration.GetValue(SectionDef.APP_LANGUAGES, ParamDef.BASELANG);
 
                         // The date is read once so that every request and the reset and set
                         // markers all use the same day, even if the run crosses midnight.
@@ -293,22 +293,22 @@ namespace IxmeTia
                         // The steps run in a fixed order: details, reservations, menus, then
                         // dishes. Each one stops the sequence on failure, so data saved by earlier
                         // steps can remain without the later ones.
-                        var reservationDetailResponse = HM3ReservationDetail.GetReservationDetails(idBadge, canteen, dateToDownload);
+                        var reservationDetailResponse = HM3ReservationDetail.GetReservationDetails(language, canteen, dateToDownload);
                         if (reservationDetailResponse.Status > StatusValues.Ok)
                             return reservationDetailResponse.Status;
                         HM3ReservationDetailDAO.WebServiceDownload(dateToDownload, reservationDetailResponse.DataContent.TransactionList);
 
-                        var reservationResponse = HM3Reservation.GetReservations(idBadge, canteen, dateToDownload);
+                        var reservationResponse = HM3Reservation.GetReservations(language, canteen, dateToDownload);
                         if (reservationResponse.Status > StatusValues.Ok)
                             return reservationResponse.Status;
                         HM3ReservationDAO.WebServiceDownload(dateToDownload, canteen.Code, reservationResponse.DataContent);
 
-                        var reservationMenuResponse = HM3ReservationMenu.GetReservationMenus(idBadge, canteen, dateToDownload);
+                        var reservationMenuResponse = HM3ReservationMenu.GetReservationMenus(language, canteen, dateToDownload);
                         if (reservationMenuResponse.Status > StatusValues.Ok)
                             return reservationMenuResponse.Status;
                         HM3ReservationMenuDAO.WebServiceDownload(dateToDownload, reservationMenuResponse.DataContent);
 
-                        var reservationDishResponse = HM3ReservationDish.GetReservationDishes(idBadge, canteen, dateToDownload);
+                        var reservationDishResponse = HM3ReservationDish.GetReservationDishes(language, canteen, dateToDownload);
                         if (reservationDishResponse.Status > StatusValues.Ok)
                             return reservationDishResponse.Status;
                         HM3ReservationDishDAO.WebServiceDownload(dateToDownload, reservationDishResponse.DataContent);

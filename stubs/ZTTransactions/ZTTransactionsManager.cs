@@ -10,6 +10,7 @@ using ZTTransactions.Classes;
 using ZTTransactions.HRPortal;
 using ZTTransactions.Messages;
 using ZTUtilities.Logging;
+using ZTUtilities.VersioningControl;
 using ZTUtilities.WebServiceHandling;
 
 namespace ZTTransactions
@@ -260,7 +261,8 @@ namespace ZTTransactions
                     break;
                 case "portalchanged":
                     string error;
-                    HRPortalKeepAlive.Check(out error);
+                    if (HRPortalKeepAlive.Check(out error))
+                        RefreshWebApps();
                     break;
                 case "registerterminal":
                     string registrationError;
@@ -298,6 +300,21 @@ namespace ZTTransactions
             AsyncDataReceivedEventHandler handlers = AsyncDataReceivedFromServer;
             if (handlers != null)
                 handlers(null, args);
+        }
+
+        /// <summary>
+        /// Stores the web apps (path and version) the portal announces, for the web-service clients.
+        /// </summary>
+        private static void RefreshWebApps()
+        {
+            ZTWBSResponse<List<ApplicationInfo>> answer = PortalLink.Call<List<ApplicationInfo>>(PortalLink.SERVICE_WEBAPPS);
+            if (answer.Status != StatusValues.OK)
+            {
+                LogWriter.WriteLogEntry(PortalLink.SERVICE_WEBAPPS + " not downloaded: " + answer.Message);
+                return;
+            }
+            foreach (ApplicationInfo info in answer.DataContent ?? new List<ApplicationInfo>())
+                ApplicationInfoDictionary.Save(info);
         }
 
         private static void CleanTempFolder()

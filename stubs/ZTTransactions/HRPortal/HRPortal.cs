@@ -30,6 +30,7 @@ namespace ZTTransactions.HRPortal
         public const string SERVICE_ALARMS = "ztt_alarms";
         public const string SERVICE_HOLIDAYS = "ztt_holidays";
         public const string SERVICE_NOTIFICATIONS = "ztt_notifications";
+        public const string SERVICE_WEBAPPS = "ztt_webapps";
 
         private PortalLink(string service)
             : base(ApplicationInfoDictionary.GetWebAppPath(WebApp.HumanResources), service, NAMESPACE)
