@@ -164,10 +164,19 @@ namespace IxmeTia.Tests
             PortalStandIn.Reply(NS, "ztt_keepalive", Ok);
             PortalStandIn.Reply(NS, "ztt_webapps", new { Status = "OK", Data = new[] { new { WebApplication = "VCH", Path = "/VCH", Version = "6.9.1" } } });
 
-            MessagesTable.EnqueueMessage(Message.AutoPosted("portalchanged"));
+            ApplicationInfo before = ApplicationInfoDictionary.GetApplicationInfo(WebApp.VCH);
+            try
+            {
+                MessagesTable.EnqueueMessage(Message.AutoPosted("portalchanged"));
 
-            WaitFor(() => ApplicationInfoDictionary.ExistsWebApp(WebApp.VCH));
-            Assert.Equal("060901", ApplicationInfoDictionary.GetApplicationInfo(WebApp.VCH).NormalizedVersion);
+                WaitFor(() => ApplicationInfoDictionary.GetApplicationInfo(WebApp.VCH)?.Version == "6.9.1");
+                Assert.Equal("060901", ApplicationInfoDictionary.GetApplicationInfo(WebApp.VCH).NormalizedVersion);
+            }
+            finally
+            {
+                if (before != null)
+                    ApplicationInfoDictionary.Save(before);
+            }
         }
 
         [Fact]
