@@ -99,6 +99,12 @@ namespace ZTGraphicLib.Controls
     {
         private ZTStoredImage backgroundImage;
 
+        /// <summary>Forms open at the screen's origin, as on the terminal; dialogs place themselves.</summary>
+        public ZTFormBase()
+        {
+            StartPosition = FormStartPosition.Manual;
+        }
+
         public int[] BorderThickness { get; set; } = new int[4];
 
         public void SetTopMost(bool topMost)

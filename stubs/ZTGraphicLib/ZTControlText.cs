@@ -445,7 +445,7 @@ namespace ZTGraphicLib.Controls
             {
                 style |= FontStyle.Italic;
             }
-            return new Font(FontsManager.GetFontFamily(FamilyName(name)), FormFactor.GetLabelFontSize(dimension), style);
+            return new Font(FontsManager.GetFontFamily(FamilyName(name)), FormFactor.GetLabelFontSize(dimension), style, GraphicsUnit.Pixel);
         }
 
         /// <summary>Font family of a font name: the name without its weight words, Arial for style-only names.</summary>
