@@ -116,7 +116,7 @@ namespace IxmeTia
             this.winCtrls.HexBackColor = "C0-C0-C0";
             this.winCtrls.Location = new System.Drawing.Point(0, 0);
             this.winCtrls.Name = "winCtrls";
-            this.winCtrls.Size = new System.Drawing.Size(480, 566);
+            this.winCtrls.Size = new System.Drawing.Size(480, 800);
             this.winCtrls.TabIndex = 2;
             this.winCtrls.Transparent = true;
             // 

@@ -166,7 +166,7 @@ namespace IxmeTia.HostApplication
             lblWindowTitle.Text = string.Empty;
             lblWindowTitle.Transparent = true;
 
-            this.Size = new Size(480, 566);
+            this.Size = new Size(480, 800);
             this.Controls.Add(headerCtrl);
             this.Controls.Add(lblWindowTitle);
 

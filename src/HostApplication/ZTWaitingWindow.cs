@@ -33,7 +33,7 @@ namespace IxmeTia.HostApplication
 
             this.Name = "ZTWaitingWindow";
             this.Location = new Point(0, 0);
-            this.Size = new Size(480, 566);
+            this.Size = new Size(480, 800);
             this.HexBackColor = "#C0-C0-C0";
             this.Controls.Add(lblWait);
 

@@ -25,7 +25,7 @@ namespace CommonUtilities
         public const string TRANSACTIONS_EXPORT_FILE = DIR_APP_EXPORT + "\\Transactions.txt";
         public const string DATABASE_BACKUP_INFO_FILE_NAME = DIR_APP_DB + "\\BackupInfo.txt";
 
-        public const string LAUNCHER_FULL_PATHNAME = "\\Flash Disk\\Startup\\Launcher.exe";
+        public static readonly string LAUNCHER_FULL_PATHNAME = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Launcher.exe");
 
         public const string LITE_DIR = "\\Flash Disk\\Lite";
         public const string LITE_MAIN_PRG = LITE_DIR + "\\X1_CE.exe";

@@ -340,6 +340,11 @@ namespace ZTGraphicLib.Controls
                 if (drawn != null)
                 {
                     Rectangle imageRect = Align(imageSize, area, imageAlign);
+                    if (showText && (textImageRelation == TextImageRelations.TextBeforeImage || textImageRelation == TextImageRelations.textBeforeImage))
+                    {
+                        // The text comes first, so the image goes after it, at the right end.
+                        imageRect.X = area.Right - imageSize.Width;
+                    }
                     e.Graphics.DrawImage(drawn, imageRect);
                     area = TextArea(area, imageRect);
                 }

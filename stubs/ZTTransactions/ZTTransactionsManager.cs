@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Threading;
 using ZTTransactions.ClassDbWrappers;
 using ZTTransactions.Classes;
@@ -143,11 +144,34 @@ namespace ZTTransactions
             return connected;
         }
 
+        /// <summary>
+        /// Connected when the configured Z-Gate address answers HTTP (any status); not connected when nothing answers.
+        /// </summary>
         public static bool ZGateTestConnection(ref string error)
         {
-            // TODO: no gateway server service is known to this stand-in; the test always reports not connected.
-            error = "Z-Gate not connected";
-            return false;
+            string url = ZTConfiguration.Configuration.GetValue(ZTConfiguration.SectionDef.ZGATE_CONNECTION, ZTConfiguration.ParamDef.ZG_MASTER_URL);
+            try
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+                request.Timeout = WBSClient.ConnectionTimeout();
+                IWebProxy proxy = ZTUtilities.Utility.WebProxyManager.GetProxy();
+                if (proxy != null)
+                    request.Proxy = proxy;
+                using (request.GetResponse())
+                {
+                }
+            }
+            catch (WebException ex) when (ex.Response != null)
+            {
+                ex.Response.Close();
+            }
+            catch (Exception ex)
+            {
+                error = "Z-Gate not connected - " + ex.Message;
+                return false;
+            }
+            error = "Z-Gate connected";
+            return true;
         }
 
         #region Sender
