@@ -57,11 +57,11 @@ namespace IxmeTia
 			
 			scr.PopupText ( string.Format ( "{0}\n{1}\n{2}\nStarting Application ...", AssemblyInformation.MainApplicationDisplayNameVersion, BspVersion.Version, BspId.GetUniqueId () ) );
 
-			Paths.CheckFolder(CommonUtilities.ConstantValues.Cvd.DIR_APP_DB);
-			Paths.CheckFolder(CommonUtilities.ConstantValues.Cvd.DIR_APP_TEMP);
-			Paths.CheckFolder(CommonUtilities.ConstantValues.Cvd.DIR_APP_LOGO);
+			Paths.CheckFolder(ConstantValues.Cvd.DIR_APP_DB);
+			Paths.CheckFolder(ConstantValues.Cvd.DIR_APP_TEMP);
+			Paths.CheckFolder(ConstantValues.Cvd.DIR_APP_LOGO);
 			Paths.CheckFolder ( "\\Flash Disk\\Logs" );
-			Paths.CheckFolder(CommonUtilities.ConstantValues.Cvd.DIR_APP_EXPORT);
+			Paths.CheckFolder(ConstantValues.Cvd.DIR_APP_EXPORT);
 			Paths.CheckFolder ( "\\Flash Disk\\Startup" );
 			BspFormFactor.UploadFormFactor () ;
 			
@@ -71,7 +71,7 @@ namespace IxmeTia
 			Configuration.LoadParameters() ;
 			ParametersDefinitions.AddParameters() ;
 			Configuration.ImportParametersFromFile () ;
-			Configuration.CreateDeltaParamsFile ( CommonUtilities.ConstantValues.Cvd.PARAMS_DELTA_BACKUP_FILE );
+			Configuration.CreateDeltaParamsFile ( ConstantValues.Cvd.PARAMS_DELTA_BACKUP_FILE );
 
 			LogWriter.WriteLogEntry(String.Format("##### {0} BSP [{1}] UID [{2}] {3}", AssemblyInformation.MainApplicationDisplayNameVersion, BspVersion.Version, BspId.GetUniqueId(), BspId.GetTerminalModel()), LogLevel.DEBUG);
 			LogWriter.WriteLogEntry(string.Format("SQLite [{1}] Interop [{2}] database ({0})", SQLiteDatabasePaths.GetConnectionString(), System.Data.SQLite.SQLiteConnection.SQLiteVersion, System.Data.SQLite.SQLiteConnection.InteropVersion ), LogLevel.INFO ) ;
@@ -138,12 +138,12 @@ namespace IxmeTia
 			}
 
 			// creazione configurazione e caricamento di Lite
-			Directory.CreateDirectory(CommonUtilities.ConstantValues.Cvd.LITE_DATA_PATH);
+			Directory.CreateDirectory(ConstantValues.Cvd.LITE_DATA_PATH);
 			#region BEGIN SCRIVE IL FILE INI PER LITE NEL PATH
 			// When the engine's main program is already installed, settings go to the patch file
 			// so its existing configuration file is left alone; only a fresh install gets the full
 			// configuration file written directly.
-			string iniFilename = File.Exists(CommonUtilities.ConstantValues.Cvd.LITE_MAIN_PRG) ? CommonUtilities.ConstantValues.Cvd.LITE_PATCH_FILE : CommonUtilities.ConstantValues.Cvd.LITE_CONFIG_FILE;
+			string iniFilename = File.Exists(ConstantValues.Cvd.LITE_MAIN_PRG) ? ConstantValues.Cvd.LITE_PATCH_FILE : ConstantValues.Cvd.LITE_CONFIG_FILE;
 			StreamWriter sw_l = new StreamWriter ( iniFilename, false );
 
 			string Language ;
@@ -227,9 +227,9 @@ namespace IxmeTia
 			#endregion END
 			if ( Configuration.GetValueAsBool ( ParametersSectionsName.LITE, ParametersName.LTE_USES_ZTLITE ) )
 			{
-				if ( ! File.Exists ( CommonUtilities.ConstantValues.Cvd.LITE_MAIN_PRG ) )
+				if ( ! File.Exists ( ConstantValues.Cvd.LITE_MAIN_PRG ) )
 				{
-					LogWriter.WriteLogEntry("Lite support required but main program (" + CommonUtilities.ConstantValues.Cvd.LITE_MAIN_PRG + ") was not found", LogLevel.ERROR);
+					LogWriter.WriteLogEntry("Lite support required but main program (" + ConstantValues.Cvd.LITE_MAIN_PRG + ") was not found", LogLevel.ERROR);
 				}
 				else
 				{
@@ -244,7 +244,7 @@ namespace IxmeTia
 						scr.AppendText ( "\n" + mess );
 						LogWriter.WriteLogEntry(mess, LogLevel.VERBOSE);
 
-						RunExternalApplication ( CommonUtilities.ConstantValues.Cvd.LITE_MAIN_PRG, string.Empty, false, 0, false );
+						RunExternalApplication ( ConstantValues.Cvd.LITE_MAIN_PRG, string.Empty, false, 0, false );
 						// Fixed wait set by the LITE parameter, in milliseconds, so the engine can
 						// come up before it is checked again; a zero value checks at once and may
 						// report the start as aborted.
@@ -261,7 +261,7 @@ namespace IxmeTia
 						LiteEngineConfig = new LiteEngine.LiteConfiguration () ;
 						// Engine details are always read from the configuration file, even when
 						// this run wrote the patch file instead.
-						LiteEngineConfig.LoadFromFile ( CommonUtilities.ConstantValues.Cvd.LITE_CONFIG_FILE ) ;
+						LiteEngineConfig.LoadFromFile ( ConstantValues.Cvd.LITE_CONFIG_FILE ) ;
 						scr.AppendText ( "\n" + LiteEngineConfig.DisplayNameVersion ) ;
 						ZTTransactions.HRPortal.HRPortalKeepAlive.ExtraMessage = LiteEngineConfig.DisplayNameVersion ;
 						LogWriter.WriteLogEntry("# " + LiteEngineConfig.DisplayNameVersion, LogLevel.DEBUG);
@@ -410,8 +410,8 @@ namespace IxmeTia
 				LogWriter.WriteLogEntry("database closed", LogLevel.INFO);
 				// Temporary files are wiped on every exit, so nothing in that folder outlives a
 				// run.
-				if ( Directory.Exists ( CommonUtilities.ConstantValues.Cvd.DIR_APP_TEMP ) )
-					Directory.Delete ( CommonUtilities.ConstantValues.Cvd.DIR_APP_TEMP, true ) ;
+				if ( Directory.Exists ( ConstantValues.Cvd.DIR_APP_TEMP ) )
+					Directory.Delete ( ConstantValues.Cvd.DIR_APP_TEMP, true ) ;
 
 				// A failed exit with no exception object is logged as a plain shutdown.
 				if ( ! OKExit && ex != null )
@@ -446,14 +446,14 @@ namespace IxmeTia
 				if (OkLiteEngine)
 				{
 					LogWriter.WriteLogEntry("killing Lite ...", LogLevel.VERBOSE);
-					ProcessManager.KillProcessByName(Path.GetFileName(CommonUtilities.ConstantValues.Cvd.LITE_MAIN_PRG));
+					ProcessManager.KillProcessByName(Path.GetFileName(ConstantValues.Cvd.LITE_MAIN_PRG));
 				}
 
 				// The launcher performs the restart or power-off requested; it is started only
 				// after the engine and external processes are killed.
 				if ( WinCE.LastLauncherInvocation != LauncherInvokeType.None )
 				{
-					System.Diagnostics.Process.Start ( CommonUtilities.ConstantValues.Cvd.LAUNCHER_FULL_PATHNAME, WinCE.LauncherArguments );
+					System.Diagnostics.Process.Start ( ConstantValues.Cvd.LAUNCHER_FULL_PATHNAME, WinCE.LauncherArguments );
 				}
 					
 				scr.Dispose () ;
@@ -519,7 +519,7 @@ namespace IxmeTia
 		
 		private static void LoadGraphic()
 		{
-			FontsManager.AddResourcesStoredFonts ( CommonUtilities.ConstantValues.Cvd.DIR_DEV_FONTS ) ;
+			FontsManager.AddResourcesStoredFonts ( ConstantValues.Cvd.DIR_DEV_FONTS ) ;
 			FormFactor.UploadImages () ;
 			FormFactor.UploadControlsSizeAndLocations () ;
 			// Label font sizes and interfaced images are loaded only at run time, not in the

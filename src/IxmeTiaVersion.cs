@@ -102,7 +102,7 @@ namespace IxmeTia
 			string currentDBVersion = GetCurrentVersion();
 
 			// get all of the files in the directory using LINQ
-			List<string> filePaths = Directory.GetFiles(CommonUtilities.ConstantValues.Cvd.DIR_DEV_LIBRARY)
+			List<string> filePaths = Directory.GetFiles(ConstantValues.Cvd.DIR_DEV_LIBRARY)
 				.Where(f => IxmeTiaVersion.IsRunnableScript(currentDBVersion, f))
 				.OrderBy(f => f)
 				.ToList<string>();

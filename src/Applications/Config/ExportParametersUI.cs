@@ -36,7 +36,7 @@ namespace IxmeTia.Applications.Config
             this.lblWindowTitle.Visible = true;
             // The name shown is the same constant the export writes to, so the label and the
             // written file cannot differ.
-            this.exportFileName.Text = CommonUtilities.ConstantValues.Cvd.PARAMS_DELTA_EXPORT_FILE;
+            this.exportFileName.Text = ConstantValues.Cvd.PARAMS_DELTA_EXPORT_FILE;
         }
 
         public override void Translate()
@@ -63,7 +63,7 @@ namespace IxmeTia.Applications.Config
 
             // The target file is always the fixed constant; the text on screen is only shown and
             // is never read back. The result of the call alone decides which message box appears.
-            if (ZTConfiguration.Configuration.CreateDeltaParamsFile(CommonUtilities.ConstantValues.Cvd.PARAMS_DELTA_EXPORT_FILE))
+            if (ZTConfiguration.Configuration.CreateDeltaParamsFile(ConstantValues.Cvd.PARAMS_DELTA_EXPORT_FILE))
             {
                 ShowMsgBoxInfo(GetApplicationStringLocalized("FileSaved", "File saved !"), out pressedYes);
             }

@@ -170,7 +170,7 @@ namespace IxmeTia.Applications.Config
         private void btn_OpenLiteBiometrics(MaintenanceMenuButton sender, EventArgs ea)
         {
             DisableWindow();
-            if (File.Exists(CommonUtilities.ConstantValues.Cvd.LITE_BIOX_PRG))
+            if (File.Exists(ConstantValues.Cvd.LITE_BIOX_PRG))
             {
                 OpenLiteBiometricsApp();
             }
@@ -183,7 +183,7 @@ namespace IxmeTia.Applications.Config
             // 5000.
             int exitingTimeout = Configuration.GetValueAsInt(SectionDef.AdvancedOptions, ParamDef.AA_KiosksExitingTimeoutMS) * 1000;
 
-            return AppsLoader.RunExternalApplication(CommonUtilities.ConstantValues.Cvd.LITE_BIOX_PRG, "", true, exitingTimeout, true);
+            return AppsLoader.RunExternalApplication(ConstantValues.Cvd.LITE_BIOX_PRG, "", true, exitingTimeout, true);
         }
         #endregion
 

@@ -305,7 +305,7 @@ namespace IxmeTia.Applications.Config
 
                 // The serial test page must be in the device templates folder. Without it no print
                 // is started.
-                if (!File.Exists(Path.Combine(CommonUtilities.ConstantValues.Cvd.DIR_DEV_TEMPLATES, "SerialPrintTest.txt")))
+                if (!File.Exists(Path.Combine(ConstantValues.Cvd.DIR_DEV_TEMPLATES, "SerialPrintTest.txt")))
                 {
                     this.lblMessages.Text = this.GetApplicationStringLocalized("serialTestPageMissing", "Serial test page is missing!");
                     return;
@@ -341,7 +341,7 @@ namespace IxmeTia.Applications.Config
                 // ResumeWindow, even on the early returns and when printing throws.
                 this.DisableWindow();
 
-                String filePDF = Path.Combine(CommonUtilities.ConstantValues.Cvd.DIR_DEV_TEMPLATES, "PDFPrintTest.pdf");
+                String filePDF = Path.Combine(ConstantValues.Cvd.DIR_DEV_TEMPLATES, "PDFPrintTest.pdf");
 
                 // The external PDF print program is looked up at a fixed absolute path. It is
                 // checked before the test page, so a missing program is reported first.
