@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using IxmeTia.Applications.TandA;
+using IxmeTia.BadgeReader;
 using IxmeTia.Interfaces.TandA.ClassDBWrappers;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
@@ -92,6 +93,22 @@ namespace IxmeTia.Tests
                 Thread.Sleep(50);
             }
             return condition();
+        }
+
+        /// <summary>A message put in a named queue by the program at its other end, then one tick of the badge readers.</summary>
+        public static void FromQueue(string queue, string message)
+        {
+            ZTUtilities.Queues.MessageQueue q = new ZTUtilities.Queues.MessageQueue(queue, ZTUtilities.Queues.MessageQueueAccess.Write);
+            q.Create(10, 1024);
+            q.Write(1000, message);
+            typeof(BadgeReaders).GetMethod("tmr_Tick", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>One tick of the idle screen's clock.</summary>
+        public static void Clock(WindowHost host)
+        {
+            typeof(TandAMainUI).GetMethod("clock_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host.Current, new object[] { null, EventArgs.Empty });
         }
 
         public static void Set(Enum section, Enum key, object value)

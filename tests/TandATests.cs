@@ -271,7 +271,7 @@ namespace IxmeTia.Tests
                 AlarmsDbWrapper.LoadAlarmsInCrontab();
             }
         }
-            [Fact]
+        [Fact]
         public void LocalReaderBadgeStampsWithTheReadersDirection()
         {
             TandA.Set(SectionDef.INTERNALREADER, ParamDef.BadgeTechnology, Technology.Magnetic);
@@ -293,6 +293,190 @@ namespace IxmeTia.Tests
             {
                 TandA.Set(SectionDef.INTERNALREADER, ParamDef.BadgeTechnology, Technology.Undefined);
                 BadgeReaders.LoadBadgeReaders();
+            }
+        }
+
+        [Fact]
+        public void LiteEngineQueueStampsItsBadgesAndShowsItsTextsAndReadErrors()
+        {
+            Terminal.Start();
+            AppsLoader.OkLiteEngine = true;
+            try
+            {
+                BadgeReaders.LoadBadgeReaders();
+                using (WindowHost host = TandA.Open())
+                {
+                    TandA.FromQueue("LITE_EVENT_QUEUE", "T|A1C1|1|20|A1C1|0|0|0");
+                    Assert.StartsWith("Mario Bianchi\nRegistered Entry", TandA.Notification(host));
+                    Assert.Equal(Direction.In, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C1'").Last().Direction);
+                    TandA.FromQueue("LITE_EVENT_QUEUE", "M|20|Door left open|0");
+                    Assert.Equal("Door left open", TandA.Notification(host));
+                    int refused = TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C2'").Count;
+                    TandA.FromQueue("LITE_EVENT_QUEUE", "T|A1C2|1|20|A1C2|0|0|3");
+                    Assert.Equal("WrongBadgeValue", TandA.Notification(host));
+                    Assert.Equal(refused, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C2'").Count);
+                }
+            }
+            finally
+            {
+                BadgeReaders.CloseDevices();
+                AppsLoader.OkLiteEngine = false;
+                BadgeReaders.LoadBadgeReaders();
+            }
+        }
+
+        [Fact]
+        public void RemoteReaderBadgeStampsAndIsAnsweredAndAnUnknownReaderIsStoredDisabled()
+        {
+            Terminal.Start();
+            AppsLoader.OkRemoteReaders = true;
+            RemoteReadersDBWrapper.Insert(new RemoteReader("00-11-22-33-44-55") { Mode = RemoteReaderMode.Synchronous, Enabled = true });
+            try
+            {
+                BadgeReaders.LoadBadgeReaders();
+                using (WindowHost host = TandA.Open())
+                {
+                    TandA.FromQueue("XONE_BADGE_READ_001122334455", "0;20240131,083000,1,,A1C1,00,0,1,");
+                    Assert.Equal("Mario Bianchi\nRegistered Entry 08:30", TandA.Notification(host));
+                    Assert.Contains(TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C1'"), t => t.TimeStamp == new DateTime(2024, 1, 31, 8, 30, 0));
+                    ZTUtilities.Queues.MessageQueue answers = new ZTUtilities.Queues.MessageQueue("XONE_ONLINE_ANSWER_001122334455", ZTUtilities.Queues.MessageQueueAccess.Read);
+                    answers.Create(10, 1024);
+                    Assert.True(answers.Read(1000, out string answer));
+                    Assert.Equal("1,10;5;Mario Bianchi|Registered Entry 08:30", answer);
+
+                    ZTUtilities.Queues.MessageQueue unknown = new ZTUtilities.Queues.MessageQueue("XONE_UNKNOWN_READERS", ZTUtilities.Queues.MessageQueueAccess.Write);
+                    unknown.Create(10, 1024);
+                    unknown.Write(1000, "AA-BB-CC-DD-EE-FF");
+                    Assert.True(TandA.Until(() => RemoteReadersDBWrapper.GetOneRemoteReader("MAC_ADDRESS = 'AABBCCDDEEFF'") != null));
+                    Assert.False(RemoteReadersDBWrapper.GetOneRemoteReader("MAC_ADDRESS = 'AABBCCDDEEFF'").Enabled);
+                }
+            }
+            finally
+            {
+                BadgeReaders.CloseDevices();
+                AppsLoader.OkRemoteReaders = false;
+                SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM REMOTE_READERS");
+                BadgeReaders.LoadBadgeReaders();
+            }
+        }
+
+        [Fact]
+        public void StampClosesTheRelaysConfiguredForItsReaderAndDirection()
+        {
+            TandA.Set(SectionDef.RELAY_CLOSE_1, ParamDef.ACTIVE_RELAY, 3000);
+            TandA.Set(SectionDef.RELAY_CLOSE_1, ParamDef.READERS_ENTITLED_ENTERING, SectionDef.BADGE_READER_EXT);
+            TandA.Set(SectionDef.RELAY_CLOSE_2, ParamDef.ACTIVE_RELAY, 2000);
+            TandA.Set(SectionDef.RELAY_CLOSE_2, ParamDef.READERS_ENTITLED_EXITING, SectionDef.BADGE_READER_EXT);
+            try
+            {
+                using (WindowHost host = TandA.Open())
+                {
+                    int seen = DeviceLog().Length;
+                    TandA.TypeBadge(host, "A1C1");
+                    Assert.Contains(" relay 1 closed for 3000 ms" + Environment.NewLine, DeviceLog().Substring(seen));
+                    Assert.DoesNotContain("relay 2", DeviceLog().Substring(seen));
+                    seen = DeviceLog().Length;
+                    TandA.TypeBadge(host, "A1C1", true);
+                    Assert.Contains(" relay 2 closed for 2000 ms" + Environment.NewLine, DeviceLog().Substring(seen));
+                    Assert.DoesNotContain("relay 1", DeviceLog().Substring(seen));
+                }
+            }
+            finally
+            {
+                TandA.Set(SectionDef.RELAY_CLOSE_1, ParamDef.READERS_ENTITLED_ENTERING, string.Empty);
+                TandA.Set(SectionDef.RELAY_CLOSE_2, ParamDef.READERS_ENTITLED_EXITING, string.Empty);
+            }
+        }
+
+        [Fact]
+        public void StampFromAnEntitledReaderPrintsTheTicket()
+        {
+            Terminal.Start();
+            File.WriteAllText("/Flash Disk/IxmeTia/TandATicket.txt", "%n %s %c %r");
+            TandA.Set(SectionDef.TANDAPRINT, ParamDef.TANDAPRINT_MD5, "/Flash Disk/IxmeTia/TandATicket.txt");
+            TandA.Set(SectionDef.Core, ParamDef.SerialPrinter, Port.COM3);
+            TandA.Set(SectionDef.TANDA_TICKET_PRINTER, ParamDef.TICKET_PRINTER_READERS_ENTITLED, SectionDef.BADGE_READER_EXT);
+            string ticket = CommonUtilities.SerialPrinter.GetOutputFile(Port.COM3);
+            File.Delete(ticket);
+            try
+            {
+                using (WindowHost host = TandA.Open())
+                {
+                    TandA.TypeBadge(host, "A1C1");
+                    Assert.Equal("Mario Bianchi A1C1 " + Environment.NewLine, File.ReadAllText(ticket));
+                }
+            }
+            finally
+            {
+                TandA.Set(SectionDef.TANDA_TICKET_PRINTER, ParamDef.TICKET_PRINTER_READERS_ENTITLED, string.Empty);
+                TandA.Set(SectionDef.Core, ParamDef.SerialPrinter, Port.None);
+            }
+        }
+
+        [Fact]
+        public void ConnectionIconFollowsThePortalStatus()
+        {
+            using (WindowHost host = TandA.Open())
+            {
+                ZTControl icon = TandA.Control<ZTControl>(host, "btnHeaderDx2");
+                ZTTransactions.Classes.ZTotemConnectionStatus.Status = ConnectionStatus.offline;
+                TandA.Clock(host);
+                Assert.True(icon.Visible);
+                Assert.Equal(ZTGraphicLib.GraphicsObjects.ZTStoredImage.IMG_ZHA22_WIDGET_OFFLINE, icon.Image);
+                ZTTransactions.Classes.ZTotemConnectionStatus.Status = ConnectionStatus.ANOMALY_ZTOTEM_COMMUNICATION_MAINTENANCE;
+                TandA.Clock(host);
+                Assert.Equal(ZTGraphicLib.GraphicsObjects.ZTStoredImage.IMG_ANOMALIA_ANOMALIA_MANUT_21, icon.Image);
+                ZTTransactions.Classes.ZTotemConnectionStatus.Status = ConnectionStatus.online;
+                TandA.Clock(host);
+                Assert.False(icon.Visible);
+            }
+        }
+
+        [Fact]
+        public void RestingStateIsRegistrationOnlyWhenAttendanceUsesThePortal()
+        {
+            Terminal.Start();
+            bool tanda = AppsLoader.OkTandA;
+            try
+            {
+                AppsLoader.OkTandA = false;
+                using (WindowHost host = TandA.Open())
+                {
+                    Assert.Equal("Please read your badge", TandA.Notification(host));
+                    Assert.False(TandA.Control<ZTControl>(host, "btnHeaderSx").Visible);
+                }
+                AppsLoader.OkTandA = true;
+                using (WindowHost host = TandA.Open())
+                {
+                    Assert.Equal(string.Empty, TandA.Notification(host));
+                    Assert.True(TandA.Control<ZTControl>(host, "btnHeaderSx").Visible);
+                }
+            }
+            finally
+            {
+                AppsLoader.OkTandA = tanda;
+            }
+        }
+
+        [Fact]
+        public void ReviewFallsBackToTheRestingStateAfterTimeoutRup()
+        {
+            TandA.Set(SectionDef.TANDA_MODE, ParamDef.TIMEOUT_RUP, 1);
+            try
+            {
+                using (WindowHost host = TandA.Open())
+                {
+                    TandA.Click(host, "btnLeft");
+                    Assert.Equal("Please read your badge", TandA.Notification(host));
+                    Assert.True(TandA.Until(() => TandA.Notification(host) == string.Empty, 4));
+                    TandA.TypeBadge(host, "A1C1");
+                    Assert.IsType<TandAMainUI>(host.Current);
+                    Assert.StartsWith("Mario Bianchi\nRegistered", TandA.Notification(host));
+                }
+            }
+            finally
+            {
+                TandA.Set(SectionDef.TANDA_MODE, ParamDef.TIMEOUT_RUP, 5);
             }
         }
     }

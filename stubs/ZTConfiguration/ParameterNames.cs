@@ -69,7 +69,6 @@ namespace ZTConfiguration
         HOSTAPP,
         HOST_APP,
         HRWbsServices,
-        HR_TO_SERIAL,
         HUT,
         HostApp,
         HostSystemPrefs,
@@ -134,6 +133,8 @@ namespace ZTConfiguration
         GTLTransaction = GTL,
         GTLPart = GTL,
         GeneralTimingLog = GTL,
+        // Remote readers' badges come as the keypad reader; the idle screen answers them as the serial HR reader.
+        HR_TO_SERIAL = BADGE_READER_KBPAD,
     }
 
     public enum ParamDef

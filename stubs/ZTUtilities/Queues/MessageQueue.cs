@@ -1,6 +1,9 @@
-// Stand-in for the maker's named point-to-point message queues between processes: here each
-// name is one in-process queue of text messages shared by every MessageQueue opened on it.
-using System.Collections.Generic;
+// Stand-in for the maker's named point-to-point message queues between processes: each name is a
+// folder under \Flash Disk\Queues holding one file per text message (oldest first), so another
+// program (the external engine, a remote reader's server, or a shell) can write to the queue.
+using System;
+using System.IO;
+using System.Linq;
 using System.Threading;
 
 namespace ZTUtilities.Queues
@@ -14,15 +17,13 @@ namespace ZTUtilities.Queues
 
     public class MessageQueue
     {
-        private class Channel
-        {
-            public readonly Queue<string> Messages = new Queue<string>();
-            public int MaxMessages = int.MaxValue;
-            public int MaxLength = int.MaxValue;
-        }
+        public const string QUEUES_DIR = "\\Flash Disk\\Queues";
+        private const int POLL_PERIOD = 50;
+        private static int counter;
 
-        private static readonly Dictionary<string, Channel> channels = new Dictionary<string, Channel>();
-        private Channel channel;
+        private string folder;
+        private int maxMessages = int.MaxValue;
+        private int maxLength = int.MaxValue;
 
         public string Name { get; private set; }
         public MessageQueueAccess Access { get; private set; }
@@ -35,71 +36,79 @@ namespace ZTUtilities.Queues
 
         public void Create(int maxMessages, int maxMessageLength)
         {
-            lock (channels)
-            {
-                if (!channels.TryGetValue(Name, out channel))
-                {
-                    channel = new Channel();
-                    channels[Name] = channel;
-                }
-                channel.MaxMessages = maxMessages;
-                channel.MaxLength = maxMessageLength;
-            }
+            folder = Path.Combine(QUEUES_DIR, Name);
+            Directory.CreateDirectory(folder);
+            this.maxMessages = maxMessages;
+            this.maxLength = maxMessageLength;
         }
 
         /// <summary>Messages waiting in the queue.</summary>
         public int CurrentMessages
         {
-            get
-            {
-                Channel c = channel;
-                if (c == null)
-                    return 0;
-                lock (c)
-                    return c.Messages.Count;
-            }
+            get { return Messages().Length; }
         }
 
         public void Close()
         {
-            channel = null;
+            folder = null;
         }
 
         /// <summary>Waits up to timeout milliseconds for a message; false when none came.</summary>
         public bool Read(int timeout, out string message)
         {
             message = null;
-            Channel c = channel;
-            if (c == null || Access == MessageQueueAccess.Write)
+            if (folder == null || Access == MessageQueueAccess.Write)
                 return false;
-            lock (c)
+            DateTime end = DateTime.Now.AddMilliseconds(timeout);
+            do
             {
-                if (c.Messages.Count == 0)
-                    Monitor.Wait(c, timeout);
-                if (c.Messages.Count == 0)
-                    return false;
-                message = c.Messages.Dequeue();
-                Monitor.PulseAll(c);
-                return true;
+                foreach (string file in Messages())
+                {
+                    string taken = file + "." + Guid.NewGuid().ToString("N");
+                    try
+                    {
+                        File.Move(file, taken);
+                    }
+                    catch (IOException)
+                    {
+                        continue;
+                    }
+                    message = File.ReadAllText(taken).TrimEnd('\r', '\n');
+                    File.Delete(taken);
+                    return true;
+                }
+                Thread.Sleep(POLL_PERIOD);
             }
+            while (DateTime.Now < end);
+            return false;
         }
 
         /// <summary>Waits up to timeout milliseconds for room in the queue; false when it stayed full.</summary>
         public bool Write(int timeout, string message)
         {
-            Channel c = channel;
-            if (c == null || Access == MessageQueueAccess.Read || message == null || message.Length > c.MaxLength)
+            string target = folder;
+            if (target == null || Access == MessageQueueAccess.Read || message == null || message.Length > maxLength)
                 return false;
-            lock (c)
+            DateTime end = DateTime.Now.AddMilliseconds(timeout);
+            while (Messages().Length >= maxMessages)
             {
-                if (c.Messages.Count >= c.MaxMessages)
-                    Monitor.Wait(c, timeout);
-                if (c.Messages.Count >= c.MaxMessages)
+                if (DateTime.Now >= end)
                     return false;
-                c.Messages.Enqueue(message);
-                Monitor.PulseAll(c);
-                return true;
+                Thread.Sleep(POLL_PERIOD);
             }
+            string name = string.Format("{0:D19}-{1:D10}", DateTime.UtcNow.Ticks, Interlocked.Increment(ref counter));
+            string temp = Path.Combine(target, name + ".tmp");
+            File.WriteAllText(temp, message);
+            File.Move(temp, Path.Combine(target, name + ".msg"));
+            return true;
+        }
+
+        private string[] Messages()
+        {
+            string target = folder;
+            if (target == null || !Directory.Exists(target))
+                return new string[0];
+            return Directory.GetFiles(target, "*.msg").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal).ToArray();
         }
     }
 }
