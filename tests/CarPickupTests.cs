@@ -134,7 +134,7 @@ namespace IxmeTia.Tests
                 PortalStandIn.Reply("HCFTotem", "hows_fztcarbooking", new { status = "KO", errorCode = 5, errorDescription = "Car already taken" });
                 TypeBadge(host, "CA12");
 
-                List<string> shown = MessageBoxes.Answered(() => Click(host.Current, "btnReserveCar"));
+                List<string> shown = HrSelfService.Answering(DialogResult.OK, () => Click(host.Current, "btnReserveCar"));
                 Assert.Equal(new[] { "Car already taken (ERROR: 5)" }, shown);
                 Assert.IsType<HCFCarPickupUI>(host.Current);
             }
@@ -156,29 +156,6 @@ namespace IxmeTia.Tests
             Control control = window.Controls.Find(name, true).Single();
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
             Application.DoEvents();
-        }
-    }
-
-    /// <summary>Message boxes shown while an action runs: their texts, each answered by closing it.</summary>
-    public static class MessageBoxes
-    {
-        public static List<string> Answered(Action action)
-        {
-            List<string> texts = new List<string>();
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (ZTMessageBox box in Application.OpenForms.OfType<ZTMessageBox>().ToList())
-                    {
-                        texts.Add(Terminal.Private<string>(box, "_text"));
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
         }
     }
 

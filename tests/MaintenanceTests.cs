@@ -73,28 +73,9 @@ namespace IxmeTia.Tests
             window.HandleKeyDown(new KeyEventArgs(Keys.Enter));
         }
 
-        /// <summary>Runs an action while message boxes get the answer; returns their texts.</summary>
         private static List<string> Answering(DialogResult answer, Action action)
         {
-            List<string> texts = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (ZTMessageBox box in Application.OpenForms.OfType<ZTMessageBox>().ToList())
-                    {
-                        if (box.Visible && box.DialogResult == DialogResult.None)
-                        {
-                            texts.Add(Get<string>(box, "_text"));
-                            box.DialogResult = answer;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-                timer.Stop();
-            }
-            return texts;
+            return HrSelfService.Answering(answer, action);
         }
 
         private static List<string> Answering(Action action)
