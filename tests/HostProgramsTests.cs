@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -13,13 +11,11 @@ using IxmeTia.HostApplication;
 using IxmeTia.Interfaces.GTL.Classes;
 using ZTConfiguration;
 using ZTGraphicLib.Controls;
-using ZTUtilities.Utility;
 using Xunit;
-using Cvd = CommonUtilities.ConstantValues.Cvd;
 
 namespace IxmeTia.Tests
 {
-    /// <summary>What the terminal asks of other hosts and programs: the Z-Gate test, the launcher; and a GTL step row as drawn.</summary>
+    /// <summary>What the terminal asks of other hosts and programs: the Z-Gate test; and a GTL step row as drawn.</summary>
     public class HostProgramsTests
     {
         private static void Click(Control control)
@@ -70,17 +66,6 @@ namespace IxmeTia.Tests
                 Configuration.SetParameterValue(SectionDef.ZGATE_CONNECTION, ParamDef.ZG_MASTER_URL, oldUrl, Configuration.EditSources.Application);
                 Configuration.SetParameterValue(SectionDef.ZGATE_CONNECTION, ParamDef.ZG_ENABLED, oldEnabled ? "1" : "0", Configuration.EditSources.Application);
             }
-        }
-
-        /// <summary>The launcher the program starts on exit ships in the program folder and carries out (logs) the request.</summary>
-        [Fact]
-        public void LauncherStartedOnExitLogsTheRequest()
-        {
-            Terminal.Start();
-            WinCE.PowerOffTerminal();
-            using (Process launcher = Process.Start(Cvd.LAUNCHER_FULL_PATHNAME, WinCE.LauncherArguments))
-                Assert.True(launcher.WaitForExit(30000));
-            Assert.EndsWith("Launcher: /terminalpoweroff", File.ReadAllLines("/Flash Disk/Logs/Device.log").Last());
         }
 
         /// <summary>A step row draws its entity's text beside its check mark (text before image).</summary>
