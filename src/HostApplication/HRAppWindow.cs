@@ -59,8 +59,8 @@ namespace IxmeTia.HostApplication
             {
                 case FormFactors.Tablet:
                 case FormFactors.Cradle:
-                    menuStyle = Configuration.GetValueAsEnum( (SectionDef)ConfigSectionDef.Style,
-                        (ParamDef)ParamDefMainMenuStyle.MainMenuStyle, typeof(SubMenuID) );
+                    menuStyle = Configuration.GetValueAsEnum( SectionDef.Style,
+                        ParamDef.MainMenuStyle, typeof(SubMenuID) );
                     break;
 
                 case FormFactors.Phone2:

@@ -424,18 +424,6 @@ namespace ZTConfiguration
         proxyPassword,
         proxyBypassLocal,
     }
-
-    /// <summary>Cast to SectionDef by callers: each member has the value of its SectionDef name.</summary>
-    public enum ConfigSectionDef
-    {
-        Style = (int)SectionDef.Style,
-    }
-
-    /// <summary>Cast to ParamDef by callers: each member has the value of its ParamDef name.</summary>
-    public enum ParamDefMainMenuStyle
-    {
-        MainMenuStyle = (int)ParamDef.MainMenuStyle,
-    }
 }
 
 namespace ZTConfiguration.ConfigDataObjects
