@@ -22,7 +22,6 @@ using ZTUtilities.Utility;
 using ZTUtilities.VersioningControl;
 using IxmeTia.Interfaces.GTL.ClassDBWrappers;
 using IxmeTia.Interfaces.HM3.ClassDBWrappers;
-using ZTTransactions.ExtAppManager;
 using CommonUtilities;
 using CommonUtilities.OS;
 using CommonUtilities.Localization;

@@ -6,7 +6,6 @@ using ZTUtilities.Logging;
 
 using ZTTransactions;
 using ZTTransactions.Classes;
-using ZTTransactions.Interfaces;
 using CommonUtilities.BSP;
 
 namespace IxmeTia.BadgeReader

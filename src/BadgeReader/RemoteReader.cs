@@ -8,7 +8,6 @@ using ZTTransactions.Classes;
 using ZTUtilities;
 using ZTUtilities.Timers;
 using CommonUtilities;
-using ZTTransactions.Collections;
 
 namespace IxmeTia.BadgeReader
 {

@@ -16,8 +16,6 @@ using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
 
 using ZTTransactions;
-using ZTTransactions.Transactions;
-using ZTTransactions.Transactions.CommonTransactions;
 
 namespace IxmeTia.Applications.Config
 {

@@ -10,11 +10,8 @@ using ZTUtilities.Logging;
 using IxmeTia.BadgeReader;
 using ZTTransactions.Classes;
 using IxmeTia.Interfaces.HCF.Classes;
-using ZTTransactions.Attributes;
-using ZTTransactions.Transactions;
 using ZTUtilities.WebServiceHandling;
 using ZTGraphicLib.GraphicsObjects;
-using ZTTransactions.Classes.EnumExtenders;
 
 namespace IxmeTia.Applications.HCF
 {

@@ -9,8 +9,6 @@ using ZTUtilities.Queues;
 using ZTUtilities.Logging;
 using ZTConfiguration;
 using ZTTransactions;
-using ZTTransactions.Classes.SQLiteClasses;
-using ZTTransactions.Interfaces;
 using IxmeTia.Interfaces.HM3.Classes;
 
 

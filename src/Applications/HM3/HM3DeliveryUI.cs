@@ -18,9 +18,6 @@ using CommonUtilities.ExtensionMethods;
 using IxmeTia.HostApplication;
 using ZTExtWebServiceClient;
 using ZTTransactions.Classes;
-using ZTTransactions.Configuration;
-using ZTTransactions.Delivery;
-using ZTTransactions.Delivery.Configuration;
 using ZTUtilities.Timers;
 using ZTUtilities.WebServiceHandling;
 

@@ -9,11 +9,7 @@ using ZTGraphicLib.Controls;
 using CommonUtilities.Localization;
 
 using ZTTransactions;
-using ZTTransactions.Misc;
 using ZTTransactions.Classes;
-using ZTTransactions.Managers;
-using ZTTransactions.Interfaces;
-using ZTTransactions.Interfaces.TransactionEventArgs;
 
 using ZTConfiguration;
 

@@ -9,8 +9,6 @@ using ZTExtWebServiceClient;
 using ZTGraphicLib.Controls;
 using ZTGraphicLib.GraphicsObjects;
 using ZTTransactions.Classes;
-using ZTTransactions.Classes.CommandBuilders;
-using ZTTransactions.Classes.Exceptions;
 
 namespace IxmeTia.Applications.HM3
 {

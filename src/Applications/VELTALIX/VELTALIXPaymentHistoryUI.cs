@@ -10,7 +10,6 @@ using ZTTransactions.Classes;
 using IxmeTia.HostApplication;
 using static ZTGraphicLib.Controls.ZTControlText;
 using ZTGraphicLib.GraphicsObjects;
-using ZTTransactions.Exceptions;
 
 namespace IxmeTia.Applications.VELTALIX
 {

@@ -11,7 +11,6 @@ using ZTUtilities;
 using ZTTransactions.Classes;
 using ZTUtilities.WebServiceHandling;
 using ZTUtilities.VersioningControl;
-using ZTTransactions.ClassDBWrappers;
 using IxmeTia.Prints;
 using Newtonsoft.Json;
 
