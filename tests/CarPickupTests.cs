@@ -162,7 +162,7 @@ namespace IxmeTia.Tests
     /// <summary>A window host shown on screen in a form, as ZTMainForm shows its windows (controls are visible, windows loaded).</summary>
     public class FormWindowHost : WindowHost, IDisposable
     {
-        private readonly Form form = new Form { Width = 480, Height = 700 };
+        private readonly Form form = new Form { Width = 500, Height = 800 };
 
         public FormWindowHost()
         {
@@ -173,8 +173,6 @@ namespace IxmeTia.Tests
 
         public new void Dispose()
         {
-            if (Current != null)
-                Current.Close();
             base.Dispose();
             form.Dispose();
         }

@@ -29,24 +29,6 @@ namespace IxmeTia.Tests
     {
         #region Helpers
         /// <summary>A window host shown in a form, as the main form shows it, so windows get their Load.</summary>
-        private sealed class ShownHost : WindowHost, IDisposable
-        {
-            private readonly Form form = new Form { Width = 500, Height = 800 };
-
-            public ShownHost()
-            {
-                form.Controls.Add(Container);
-                form.Show();
-                Application.DoEvents();
-            }
-
-            public new void Dispose()
-            {
-                base.Dispose();
-                form.Dispose();
-            }
-        }
-
         private static T Get<T>(object owner, string name)
         {
             return Terminal.Private<T>(owner, name);
@@ -106,7 +88,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void ClockDoubleClickAsksThePinAndOpensTheMenuAtItsLevel()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 host.Manager.ShowWindow(typeof(TandAMainUI), string.Empty, null);
                 Raise(Get<Control>(host.Current, "lblTime"), "OnDoubleClick");
@@ -125,7 +107,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void WrongPinsAreRefusedAndTheMaximumLocksTheMenu()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 try
                 {
@@ -155,7 +137,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void ChangePinSavesForTheOldPinsLevelAndRefusesAPinInUse()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 try
                 {
@@ -194,7 +176,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void MenuOffersTheEntriesOfTheLevelAndFormFactorAndOpensThemWithTheLevel()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 List<string> installer = MenuEntries(Open(host, typeof(MaintenanceMenuUI), AccessLevels.Installer));
                 Assert.Equal(new[] { "WizardUI", "SystemMaintenanceUI", "LicensesUI", "btn_OpenFirmwareKeys", "ConfigurationUI", "ReadersTestUI", "TableInspectorUI",
@@ -239,7 +221,7 @@ namespace IxmeTia.Tests
         public void WizardPagesFollowTheFormFactorAndSaveTheirParameters()
         {
             PortalStandIn.Reset();
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 ZTBaseWindow wizard = Open(host, typeof(WizardUI), AccessLevels.Installer);
                 Application.DoEvents();
@@ -290,7 +272,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void ConfigurationShowsOneTabPerSectionValidatesAndSaves()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 ZTBaseWindow window = Open(host, typeof(ConfigurationUI), AccessLevels.Installer);
                 Application.DoEvents();
@@ -333,7 +315,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void LicencesShowTheUidAndRefuseAWrongKey()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 ZTBaseWindow window = Open(host, typeof(LicensesUI), AccessLevels.Operator);
                 Application.DoEvents();
@@ -351,7 +333,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void ReadersTestShowsTheFieldsOfATypedBadge()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 ZTBaseWindow window = Open(host, typeof(ReadersTestUI), AccessLevels.Operator);
                 window.HandleKeyDown(new KeyEventArgs(Keys.B | Keys.Control | Keys.Shift));
@@ -370,7 +352,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void PrintersTestPrintsOnTheSerialPrinterAndNamesTheMissingPdfProgram()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 ZTBaseWindow window = Open(host, typeof(PrintersTestUI), AccessLevels.Operator);
                 Click(window, "btnSerialPrinter");
@@ -399,7 +381,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void RemoteReadersSavesTheChosenReadersSettings()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 RemoteReadersDBWrapper.Insert(new RemoteReader("AABBCC001122") { Enabled = false, Mode = RemoteReaderMode.Asynchronous });
                 try
@@ -426,7 +408,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void ExportStampsWritesTheStampsOfThePeriod()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 DateTime day = new DateTime(2020, 3, 10, 8, 30, 0);
                 long[] ids =
@@ -470,7 +452,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void ExportParametersWritesTheChangedParameters()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 Configuration.SetParameterValue(ParametersSectionsName.TERMINAL, ParametersName.TERM_BRIGHTNESS_POWER_OFF, 35, Configuration.EditSources.Application);
                 try
@@ -491,7 +473,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void DatabaseSnapshotWritesTheVersionAndRestartsTheTerminal()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 string info = SQLiteDatabasePaths.ToLocalPath(Cvd.DATABASE_BACKUP_INFO_FILE_NAME);
                 if (File.Exists(info))
@@ -511,7 +493,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void ScheduledEventIsEditedIntoTheCrontabAndPosted()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 ScheduledEvent before = ScheduledEvent.GetOneEvent("EVENT='notifychanged'");
                 try
@@ -545,7 +527,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void TableInspectorListsTheTablesAndShowsTheRowsOfOne()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 ZTBaseWindow window = Open(host, typeof(TableInspectorUI), AccessLevels.Installer);
                 ComboBox tables = Get<ComboBox>(window, "cmbTables");
@@ -560,7 +542,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void TablesMaintenanceEmptiesTheChosenGroupOfTables()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 TransactionDbWrapper.Insert(new Transaction { IdTicket = "D0001", TimeStamp = DateTime.Now, Direction = Direction.In });
                 ZTBaseWindow window = Open(host, typeof(TableMaintenaceUI), AccessLevels.Installer);
@@ -577,7 +559,7 @@ namespace IxmeTia.Tests
         [Fact]
         public void SystemMaintenanceShowsTheDeviceAndRequestsPowerOff()
         {
-            using (WindowHost host = new ShownHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 ZTBaseWindow window = Open(host, typeof(SystemMaintenanceUI), AccessLevels.Operator);
                 Application.DoEvents();
