@@ -180,6 +180,40 @@ namespace IxmeTia.Tests
         }
 
         [Fact]
+        public void ModuleVariantFollowsTheAnnouncedWebAppVersion()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply(NS, "ztt_keepalive", Ok);
+            HRUser user = Users.Anna();
+            user.Modules.Add("GT4TR");
+            user.Badge.OkProd = true;
+            ApplicationInfo before = ApplicationInfoDictionary.GetApplicationInfo(WebApp.GTL);
+            try
+            {
+                Assert.Equal(1, VariantWhenAnnounced(user, "6.3.2"));
+                Assert.Equal(0, VariantWhenAnnounced(user, "6.3.1"));
+            }
+            finally
+            {
+                if (before != null)
+                    ApplicationInfoDictionary.Save(before);
+            }
+        }
+
+        private static int VariantWhenAnnounced(HRUser user, string gtlVersion)
+        {
+            PortalStandIn.Reply(NS, "ztt_webapps", new { Status = "OK", Data = new[] { new { WebApplication = "GTL", Path = "/GTL", Version = gtlVersion } } });
+            MessagesTable.EnqueueMessage(Message.AutoPosted("portalchanged"));
+            WaitFor(() => ApplicationInfoDictionary.GetApplicationInfo(WebApp.GTL)?.Version == gtlVersion);
+
+            int variant;
+            bool needPin;
+            Assert.Equal(IxmeTia.Licensing.ApplicationModuleLicenseCheckResult.MISSING_LICENSE,
+                IxmeTia.Licensing.ApplicationModuleLicense.CheckLicense(GenericModuleID.GTL_TRANSACTION, user, true, out variant, out needPin));
+            return variant;
+        }
+
+        [Fact]
         public void CheckBadgeGivesThePortalUserOrBadgeNotFound()
         {
             PortalStandIn.Reset();
