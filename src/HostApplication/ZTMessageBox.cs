@@ -281,7 +281,7 @@ namespace IxmeTia.HostApplication
             this.lblText.Location = new System.Drawing.Point(3, 77);
             this.lblText.Multiline = true;
             this.lblText.Name = "lblText";
-            this.lblText.Size = new System.Drawing.Size(594, 207);
+            this.lblText.Size = new System.Drawing.Size(474, 207);
             this.lblText.TabIndex = 2;
             this.lblText.Text = "Message";
             this.lblText.TextAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.TopLeft;
@@ -423,7 +423,7 @@ namespace IxmeTia.HostApplication
             this.lblTitle.Location = new System.Drawing.Point(3, 35);
             this.lblTitle.Multiline = false;
             this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new System.Drawing.Size(594, 36);
+            this.lblTitle.Size = new System.Drawing.Size(474, 36);
             this.lblTitle.TabIndex = 2;
             this.lblTitle.Text = "Title";
             this.lblTitle.TextAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
@@ -449,7 +449,7 @@ namespace IxmeTia.HostApplication
             this.btnClose.Image = ZTGraphicLib.GraphicsObjects.ZTStoredImage.OptionalButtons_ExitButton;
             this.btnClose.ImageFromPathFile = "";
             this.btnClose.ImageNullColor = System.Drawing.Color.White;
-            this.btnClose.Location = new System.Drawing.Point(555, 3);
+            this.btnClose.Location = new System.Drawing.Point(435, 3);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(42, 36);
             this.btnClose.TabIndex = 19;
@@ -473,7 +473,7 @@ namespace IxmeTia.HostApplication
             this.themeLine.ImageNullColor = System.Drawing.Color.White;
             this.themeLine.Location = new System.Drawing.Point(3, 3);
             this.themeLine.Name = "themeLine";
-            this.themeLine.Size = new System.Drawing.Size(594, 10);
+            this.themeLine.Size = new System.Drawing.Size(474, 10);
             this.themeLine.TabIndex = 20;
             this.themeLine.Transparent = false;
             // 
@@ -487,7 +487,7 @@ namespace IxmeTia.HostApplication
         2,
         2,
         2};
-            this.ClientSize = new System.Drawing.Size(600, 383);
+            this.ClientSize = new System.Drawing.Size(480, 383);
             this.Controls.Add(this.themeLine);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btn1);
