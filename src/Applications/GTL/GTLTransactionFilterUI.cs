@@ -80,6 +80,7 @@ namespace IxmeTia.Applications.GTL
 			// lblWindowTitle
 			// 
 			this.lblWindowTitle.HexForeColor = "#54-54-54";
+			this.lblWindowTitle.Location = new System.Drawing.Point(0, 77);
 			this.lblWindowTitle.Size = new System.Drawing.Size(465, 65);
 			this.lblWindowTitle.TextAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleRight;
 			this.lblWindowTitle.TextDimension = ZTGraphicLib.GraphicsObjects.FontDimension.Font15;
