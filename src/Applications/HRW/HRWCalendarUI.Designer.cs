@@ -55,7 +55,7 @@ namespace IxmeTia.Applications.HRW
 		0};
 			this.ztCalendar.HexBackColor = "#C0-C0-C0";
 			this.ztCalendar.HexBorderColor = "#A0-A0-A0";
-			this.ztCalendar.Location = new System.Drawing.Point(52, 128);
+			this.ztCalendar.Location = new System.Drawing.Point(0, 228);
 			this.ztCalendar.MaxValidDate = new System.DateTime(9999, 12, 31, 23, 59, 59, 999);
 			this.ztCalendar.MinValidDate = new System.DateTime(((long)(0)));
 			this.ztCalendar.Name = "ztCalendar";
