@@ -75,7 +75,7 @@ namespace IxmeTia.Applications.HCF
             this.btnReserveCar.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.btnReserveCar.ImageFromPathFile = "";
             this.btnReserveCar.ImageNullColor = System.Drawing.Color.White;
-            this.btnReserveCar.Location = new System.Drawing.Point(6, 788);
+            this.btnReserveCar.Location = new System.Drawing.Point(6, 726);
             this.btnReserveCar.MaxNumberOfLines = 0;
             this.btnReserveCar.Multiline = false;
             this.btnReserveCar.Name = "btnReserveCar";
