@@ -70,7 +70,7 @@ namespace IxmeTia.Applications.HM3
             this.warningsScrollableList.Name = "warningsScrollableList";
             this.warningsScrollableList.ScrollMode = ZTGraphicLib.Controls.ZTScrollableList.ScrollType.Page;
             this.warningsScrollableList.ShowHeader = false;
-            this.warningsScrollableList.Size = new System.Drawing.Size(417, 408);
+            this.warningsScrollableList.Size = new System.Drawing.Size(417, 336);
             this.warningsScrollableList.TabIndex = 8;
             this.warningsScrollableList.Transparent = true;
             // 
@@ -90,7 +90,7 @@ namespace IxmeTia.Applications.HM3
             this.btnIgnore.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.btnIgnore.ImageFromPathFile = "";
             this.btnIgnore.ImageNullColor = System.Drawing.Color.White;
-            this.btnIgnore.Location = new System.Drawing.Point(127, 787);
+            this.btnIgnore.Location = new System.Drawing.Point(127, 542);
             this.btnIgnore.MaxNumberOfLines = 0;
             this.btnIgnore.Multiline = false;
             this.btnIgnore.Name = "btnIgnore";
@@ -294,7 +294,7 @@ namespace IxmeTia.Applications.HM3
             // 
             // HM3DisplayWarnings
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(106F, 106F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.Controls.Add(this.lblMonthlyPrice);
             this.Controls.Add(this.lblMonthlyPriceValue);
