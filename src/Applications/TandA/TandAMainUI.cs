@@ -2254,8 +2254,8 @@ namespace IxmeTia.Applications.TandA
             this.Controls.SetChildIndex(this.lblNotifications, 0);
             this.Controls.SetChildIndex(this.lblTime, 0);
             this.Controls.SetChildIndex(this.btnMiddle, 0);
-            this.Controls.SetChildIndex(this.btnReasons, 0);
             this.Controls.SetChildIndex(this.lblTime2, 0);
+            this.Controls.SetChildIndex(this.btnReasons, 0);
             this.Controls.SetChildIndex(this.readBufferLabel, 0);
             this.Controls.SetChildIndex(this.lblCaptionLeft, 0);
             this.Controls.SetChildIndex(this.lblCaptionRight, 0);

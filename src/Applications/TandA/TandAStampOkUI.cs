@@ -294,7 +294,7 @@ namespace IxmeTia.Applications.TandA
             this.lblMsg4.Location = new System.Drawing.Point(276, 299);
             this.lblMsg4.Multiline = false;
             this.lblMsg4.Name = "lblMsg4";
-            this.lblMsg4.Size = new System.Drawing.Size(269, 68);
+            this.lblMsg4.Size = new System.Drawing.Size(202, 68);
             this.lblMsg4.TabIndex = 3;
             this.lblMsg4.Text = null;
             this.lblMsg4.TextAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleCenter;
