@@ -58,6 +58,7 @@ namespace IxmeTia
             this.Controls.Add(this.lblLoading);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "SplashScreen";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "IxmeTia";
             this.TopMost = true;
             this.ResumeLayout(false);
