@@ -118,7 +118,7 @@ namespace IxmeTia.Tests
                     },
                 },
             });
-            using (WindowHost host = new WindowHost())
+            using (WindowHost host = new FormWindowHost())
             {
                 Assert.True(Open(host, typeof(HRWMonthlyCardUI), GenericModuleID.TEMPOSTIMBR));
                 Assert.Equal(new[] { Day(1), YearMonth.Current.LastDay.ToString("yyyy-MM-dd") }, PortalStandIn.Calls("hfws_fgettimecard").Single());
@@ -129,6 +129,7 @@ namespace IxmeTia.Tests
                 Assert.True(Get<ZTControl>(rows[0], "mandatoryAnomaly").Visible);
                 Assert.StartsWith("Missing exit", Get<ZTControlText>(rows[0], "lblJustificationDescription").Text);
                 Assert.Equal("Holiday", Get<ZTControlText>(rows[1], "lblJustificationDescription").Text);
+                Assert.Equal(Get<ZTControlText>(new HRWMonthlyCardItem(), "lblJustificationDescription").Height, Get<ZTControlText>(rows[1], "lblJustificationDescription").Height);
                 Assert.Equal("4:00", Get<ZTControlText>(rows[1], "lblJustificationFormattedValue").Text);
                 Assert.Equal(new[] { "2", "1" }, rows.Take(2).Select(r => Get<ZTControlText>(r, "lblRequestNumber").Text));
 

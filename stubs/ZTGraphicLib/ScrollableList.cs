@@ -188,8 +188,10 @@ namespace ZTGraphicLib.Controls
                 }
                 first = false;
                 ZTScrollableListItem item = (ZTScrollableListItem)Activator.CreateInstance(itemType);
+                AddRow(item, dataObject, top, true);
+                item.ClearData();
                 item.LoadData(dataObject);
-                top += AddRow(item, dataObject, top, true);
+                top += item.Height;
             }
             rows.ResumeLayout();
         }
@@ -271,6 +273,9 @@ namespace ZTGraphicLib.Controls
             }
             row.Width = rows.ClientSize.Width;
             row.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+            int fitted = row.Width;
+            // A row narrowed beside the vertical scroll bar when it appears has its parts scaled across again.
+            row.Resize += (s, e) => { foreach (Control part in row.Controls) part.Scale(new SizeF((float)row.Width / fitted, 1f)); fitted = row.Width; };
             HookClicks(row, isItem ? (EventHandler)((s, e) => ItemClicked?.Invoke(this, new DataObjectEventArgs(dataObject)))
                 : (s, e) => GroupClicked?.Invoke(this, new DataObjectEventArgs(dataObject)));
             rows.Controls.Add(row);
