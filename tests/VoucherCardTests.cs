@@ -201,9 +201,9 @@ namespace IxmeTia.Tests
         }
 
         [Fact]
-        public void PaymentHistoryListsTheCardPayments()
+        public void PaymentHistoryListsTheCardPaymentsAndADragReachesTheLast()
         {
-            PutCard();
+            PutCard("F0015.3=202403031300;Bar Sud;Via Po 9;R;CARD");
             using (VoucherHost v = new VoucherHost())
             {
                 ReplyCvo(Cvo("01", "0600", string.Empty, string.Empty));
@@ -211,8 +211,15 @@ namespace IxmeTia.Tests
                 CarPickupTests.Click(v.Window, "btnStoricoPagamenti");
 
                 Assert.IsType<VELTALIXPaymentHistoryUI>(v.Window);
-                Assert.Equal(new[] { "Bar Centrale", "Mensa Nord" }, v.Window.Controls.Find("operatorName", true).Select(c => c.Text).ToArray());
-                Assert.Equal(new[] { "Via Roma 1", "Via Po 2" }, v.Window.Controls.Find("operatorAddress", true).Select(c => c.Text).ToArray());
+                Assert.Equal(new[] { "Bar Centrale", "Mensa Nord", "Bar Sud" }, v.Window.Controls.Find("operatorName", true).Select(c => c.Text).ToArray());
+                Assert.Equal(new[] { "Via Roma 1", "Via Po 2", "Via Po 9" }, v.Window.Controls.Find("operatorAddress", true).Select(c => c.Text).ToArray());
+                Control first = v.Window.Controls.Find("operatorName", true)[0].Parent, last = v.Window.Controls.Find("operatorName", true)[2].Parent;
+                Assert.True(last.Bottom > last.Parent.ClientSize.Height);
+                // The list has no scroll bar (NO_SCROLL): a drag up moves it, no further than its last payment.
+                foreach (string step in new[] { "OnMouseDown", "OnMouseMove" })
+                    typeof(Control).GetMethod(step, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(first, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, step == "OnMouseDown" ? 400 : 0, 0) });
+                Assert.Equal(last.Parent.ClientSize.Height, last.Bottom);
             }
         }
 

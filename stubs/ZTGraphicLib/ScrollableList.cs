@@ -109,6 +109,8 @@ namespace ZTGraphicLib.Controls
         private ScrollType scrollMode = ScrollType.Automatic;
         private readonly Panel header = new Panel();
         private readonly Panel rows = new Panel();
+        private int dragY;
+        private bool dragged;
 
         public ZTScrollableList()
         {
@@ -119,10 +121,13 @@ namespace ZTGraphicLib.Controls
             rows.Dock = DockStyle.Fill;
             rows.AutoScroll = true;
             rows.BackColor = Color.Transparent;
+            // The wheel moves a list with no scroll bar too; a scroll bar's list scrolls by itself.
+            rows.MouseWheel += (s, e) => { if (!rows.AutoScroll) ScrollRows(e.Delta); };
             Controls.Add(rows);
             Controls.Add(header);
         }
 
+        /// <summary>NO_SCROLL shows no scroll bar; the rows still move by dragging and the wheel.</summary>
         public ScrollType ScrollMode
         {
             get { return scrollMode; }
@@ -282,12 +287,45 @@ namespace ZTGraphicLib.Controls
             return row.Height;
         }
 
-        private static void HookClicks(Control control, EventHandler handler)
+        /// <summary>A tap clicks the row; a drag moves the rows instead.</summary>
+        private void HookClicks(Control control, EventHandler handler)
         {
-            control.Click += handler;
+            control.Click += (s, e) => { if (!dragged) handler(s, e); };
+            control.MouseDown += (s, e) => { dragY = control.PointToScreen(e.Location).Y; dragged = false; };
+            control.MouseMove += (s, e) =>
+            {
+                int y = control.PointToScreen(e.Location).Y;
+                if (e.Button == MouseButtons.Left && (dragged || Math.Abs(y - dragY) > 8))
+                {
+                    ScrollRows(y - dragY);
+                    dragY = y;
+                    dragged = true;
+                }
+            };
             foreach (Control child in control.Controls)
             {
                 HookClicks(child, handler);
+            }
+        }
+
+        /// <summary>Moves the rows dy pixels down (up when negative), no further than the first and last row.</summary>
+        private void ScrollRows(int dy)
+        {
+            if (rows.AutoScroll)
+            {
+                rows.AutoScrollPosition = new Point(0, -rows.AutoScrollPosition.Y - dy);
+                return;
+            }
+            int first = 0, last = 0;
+            foreach (Control row in rows.Controls)
+            {
+                first = Math.Min(first, row.Top);
+                last = Math.Max(last, row.Bottom);
+            }
+            dy = Math.Min(Math.Max(dy, Math.Min(0, rows.ClientSize.Height - last)), -first);
+            foreach (Control row in rows.Controls)
+            {
+                row.Top += dy;
             }
         }
 
