@@ -72,6 +72,15 @@ namespace ZTGraphicLib.Controls
             }
         }
 
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            if (transparent)
+            {
+                ZTControl.PaintControlsUnder(this, e.Graphics);
+            }
+        }
+
         /// <summary>Draws the content over the background, before the border; derived controls add to it.</summary>
         protected virtual void FillBackgroundSecondaryBuffer(Graphics graphics)
         {

@@ -1,5 +1,6 @@
 // Stand-in for the maker's graphics library stored images: image names as an enum; an image is
-// loaded from the Images folder of the program when its file exists, else a blank placeholder.
+// loaded from the Images folder of the program when its file exists, else a blank placeholder
+// (a plain box for a control's image).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -175,7 +176,7 @@ namespace ZTGraphicLib.GraphicsObjects
         window_background_bis,
     }
 
-    /// <summary>Loads stored images: the file from FormFactor.GetImageFilePath, else a blank bitmap.</summary>
+    /// <summary>Loads stored images: the file from FormFactor.GetImageFilePath, else a blank bitmap or a plain box.</summary>
     public static class StoredImages
     {
         private static readonly Dictionary<string, Image> cache = new Dictionary<string, Image>();
@@ -189,13 +190,14 @@ namespace ZTGraphicLib.GraphicsObjects
             return GetImage(FormFactor.GetImageFilePath(image), size);
         }
 
-        public static Image GetImage(string path, Size size)
+        /// <summary>The image file at the size; a missing file gives a blank bitmap, or a plain visible box when boxWhenMissing.</summary>
+        public static Image GetImage(string path, Size size, bool boxWhenMissing = false)
         {
             if (size.Width <= 0 || size.Height <= 0)
             {
                 return null;
             }
-            string key = path + "|" + size;
+            string key = path + "|" + size + "|" + boxWhenMissing;
             lock (cache)
             {
                 Image result;
@@ -215,6 +217,15 @@ namespace ZTGraphicLib.GraphicsObjects
                         catch (Exception)
                         {
                             // An unreadable file leaves the blank placeholder.
+                        }
+                    }
+                    else if (boxWhenMissing)
+                    {
+                        using (Graphics g = Graphics.FromImage(result))
+                        {
+                            // See-through, so what lies under a transparent control still shows.
+                            g.Clear(Color.FromArgb(0x40, 0x80, 0x80, 0x80));
+                            g.DrawRectangle(Pens.Gray, 0, 0, size.Width - 1, size.Height - 1);
                         }
                     }
                     cache[key] = result;

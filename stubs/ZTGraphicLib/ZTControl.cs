@@ -115,14 +115,10 @@ namespace ZTGraphicLib.Controls
             set { imageFromPathFile = value ?? string.Empty; OnImageChanged(); }
         }
 
-        /// <summary>The bitmap drawn for the image, at the given size; null when there is no image.</summary>
+        /// <summary>The bitmap drawn for the image, at the given size (a plain box when its file is missing).</summary>
         protected Image GetDrawnImage(Size size)
         {
-            if (imageFromPathFile.Length > 0)
-            {
-                return StoredImages.GetImage(imageFromPathFile, size);
-            }
-            return StoredImages.GetImage(image, size);
+            return StoredImages.GetImage(imageFromPathFile.Length > 0 ? imageFromPathFile : FormFactor.GetImageFilePath(image), size, true);
         }
 
         protected bool HasImage
@@ -139,6 +135,52 @@ namespace ZTGraphicLib.Controls
         {
             base.OnEnabledChanged(e);
             Invalidate();
+        }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            if (transparent)
+            {
+                PaintControlsUnder(this, e.Graphics);
+            }
+        }
+
+        /// <summary>A transparent control shows what lies under it: over its parent's background, the
+        /// visible controls behind it (labels, buttons, images; not panels stacked as pages) are drawn.</summary>
+        internal static void PaintControlsUnder(Control control, Graphics g)
+        {
+            if (control.Parent == null)
+            {
+                return;
+            }
+            for (int i = control.Parent.Controls.Count - 1; i > control.Parent.Controls.GetChildIndex(control); i--)
+            {
+                Control under = control.Parent.Controls[i];
+                Rectangle overlap = Rectangle.Intersect(under.Bounds, control.Bounds);
+                if (under is ZTControl && under.Visible && overlap.Width > 0 && overlap.Height > 0)
+                {
+                    using (Bitmap image = new Bitmap(under.Width, under.Height))
+                    {
+                        under.DrawToBitmap(image, new Rectangle(Point.Empty, under.Size));
+                        g.DrawImage(image, under.Left - control.Left, under.Top - control.Top);
+                    }
+                }
+            }
+        }
+
+        /// <summary>A transparent sibling over this control shows it, so it is drawn again too.</summary>
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            for (int i = Parent == null ? -1 : Parent.Controls.GetChildIndex(this) - 1; i >= 0; i--)
+            {
+                Control over = Parent.Controls[i];
+                if (over.BackColor == Color.Transparent && over.Visible && over.Bounds.IntersectsWith(Bounds))
+                {
+                    over.Invalidate(true);
+                }
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)

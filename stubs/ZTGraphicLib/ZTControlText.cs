@@ -333,7 +333,7 @@ namespace ZTGraphicLib.Controls
             bool showText = ShowsText(displayStyle);
             if (showImage)
             {
-                // A stored image with no file is a blank square of the control's height.
+                // A stored image with no file is a plain box, square of the control's height beside text.
                 Size imageSize = textImageRelation == TextImageRelations.Overlay || !showText
                     ? area.Size : new Size(Math.Min(area.Height, area.Width), Math.Min(area.Height, area.Width));
                 Image drawn = GetDrawnImage(imageSize);
