@@ -105,6 +105,23 @@ namespace IxmeTia.Tests
         }
 
         [Fact]
+        public void QuickTapsOnAKeyEachTypeADigit()
+        {
+            using (WindowHost host = new FormWindowHost())
+            {
+                host.Manager.ShowWindow(typeof(MaintenancePinRequest), string.Empty, new object[] { PinRequestUI.RequestType.REQUEST_PIN });
+                // Four quick taps on "1" come as click, double click, click, double click.
+                Control one = host.Current.Controls.Find("key1", true).Single();
+                foreach (string tap in new[] { "OnClick", "OnDoubleClick", "OnClick", "OnDoubleClick" })
+                    Raise(one, tap);
+                Assert.Equal("****", Text(host.Current, "lblPin"));
+                Raise(host.Current.Controls.Find("keyOK", true).Single());
+                Assert.IsType<MaintenanceMenuUI>(host.Current);
+                Assert.Equal(AccessLevels.Operator, Get<int>(host.Current, "accessLevel"));
+            }
+        }
+
+        [Fact]
         public void WrongPinsAreRefusedAndTheMaximumLocksTheMenu()
         {
             using (WindowHost host = new FormWindowHost())

@@ -131,6 +131,13 @@ namespace ZTGraphicLib.Controls
             Invalidate();
         }
 
+        /// <summary>Every tap is a click: a quick second tap is a Click too, then a DoubleClick.</summary>
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            OnClick(e);
+            base.OnDoubleClick(e);
+        }
+
         protected override void OnEnabledChanged(EventArgs e)
         {
             base.OnEnabledChanged(e);
