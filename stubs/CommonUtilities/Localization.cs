@@ -253,7 +253,7 @@ namespace CommonUtilities.Localization
             switch (format)
             {
                 case DateTimeFormat.Default:
-                    return _culture.DateTimeFormat.ShortDatePattern + " " + _culture.DateTimeFormat.ShortTimePattern;
+                    return _culture.DateTimeFormat.ShortDatePattern;
                 case DateTimeFormat.Full:
                     return _culture.DateTimeFormat.FullDateTimePattern;
                 case DateTimeFormat.DateTimeFull:
