@@ -198,6 +198,7 @@ namespace IxmeTia.HostApplication
         public virtual void ResumeWindow()
         {
             this.Enabled = true;
+            this.Focus();
             RefreshTimeout();
         }
 

@@ -128,6 +128,7 @@ namespace IxmeTia.HostApplication {
                 ZTThread.Suspended = windowInstance.NeedThreadsSuspended;
                 windowInstance.Show();
                 windowInstance.BringToFront();
+                windowInstance.Focus();
 
                 //Current window update
                 this.currentWindow = windowInstance;
