@@ -49,6 +49,18 @@ namespace IxmeTia
             // null.
             windowsManager.SendKeyDownToWindow(e);
         }
+
+        /// <summary>
+        /// Tab goes to the active window like the other keys (the idle screen's direction), not
+        /// to focus moves between controls.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.Tab)
+                return base.ProcessCmdKey(ref msg, keyData);
+            ZTMainForm_KeyDown(this, new KeyEventArgs(keyData));
+            return true;
+        }
         #endregion
 
         #region New Form Events

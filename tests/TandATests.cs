@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using IxmeTia.Applications.TandA;
 using IxmeTia.BadgeReader;
 using IxmeTia.HostApplication;
@@ -12,6 +13,7 @@ using ZTGraphicLib.Controls;
 using ZTTransactions.ClassDbWrappers;
 using ZTTransactions.Classes;
 using ZTTransactions.Messages;
+using Message = ZTTransactions.Messages.Message;
 using ZTUtilities.Crontab;
 using Xunit;
 
@@ -49,6 +51,29 @@ namespace IxmeTia.Tests
                 TandA.TypeBadge(host, "A1C1", true);
                 Assert.Contains("Registered Exit", TandA.Notification(host));
                 Assert.Equal(Direction.DIRECTION_TIME_EXITING, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C1'").Last().Direction);
+            }
+        }
+
+        [Fact]
+        public void TabOnTheMainFormReachesTheIdleScreenAndTurnsTheTypedBadgeIntoAnExit()
+        {
+            Terminal.Start();
+            using (ZTMainForm form = new ZTMainForm(typeof(TandAMainUI), string.Empty))
+            {
+                form.Show();
+                Application.DoEvents();
+                ZTWindowsManager manager = Terminal.Private<ZTWindowsManager>(form, "windowsManager");
+                ZTBaseWindow idle = Terminal.Private<ZTBaseWindow>(manager, "currentWindow");
+                // Each key as the message loop hands it on: pre-processing first, then (unless taken
+                // there) the form's KeyDown passes it to the window.
+                foreach (Keys key in new[] { Keys.Control | Keys.Shift | Keys.B, Keys.Tab, Keys.E, Keys.D0, Keys.E, Keys.D0, Keys.Enter })
+                {
+                    System.Windows.Forms.Message m = System.Windows.Forms.Message.Create(idle.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+                    if (!idle.PreProcessMessage(ref m))
+                        manager.SendKeyDownToWindow(new KeyEventArgs(key));
+                }
+                Assert.Equal(Direction.DIRECTION_TIME_EXITING, TransactionDbWrapper.GetAllBy("IDTICKET = 'E0E0'").Last().Direction);
+                form.DisposeChilds();
             }
         }
 
