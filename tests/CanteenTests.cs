@@ -416,6 +416,38 @@ namespace IxmeTia.Tests
         }
 
         [Fact]
+        public void SubjectChosenInTheSearchIsFoundByTheDeliveryWindowWithItsStoredBadge()
+        {
+            Canteen.DownloadConfiguration("P");
+            Canteen.DownloadDeliveryData();
+            Configuration.SetParameterValue(SectionDef.HM3DELIVERY, ParamDef.HM3DELIVERY_OkBadgeSearch, true, Configuration.EditSources.Application);
+            AppsLoader.OkHM3Delivery = true;
+            try
+            {
+                using (FormWindowHost host = new FormWindowHost())
+                {
+                    Assert.True(host.Manager.ShowWindow(typeof(HM3DeliveryUI), string.Empty, new object[0]));
+                    Canteen.Until(() => Terminal.Private<Control>(host.Current, "lblNotifications").Text == "Please read your badge");
+                    Canteen.Tap(host, "lblNotifications");
+                    Terminal.Private<Control>(host.Current, "txtBoxDataEnter").Text = "luca";
+                    DataGrid grid = Terminal.Private<DataGrid>(host.Current, "dgSubject");
+                    grid.CurrentCell = new DataGridCell(0, 0);
+                    Assert.Equal("C0FFEE", grid[0, 0]);
+                    Canteen.Tap(grid);
+
+                    Assert.IsType<HM3DeliveryUI>(host.Current);
+                    Canteen.Until(() => Canteen.Rows(host, "deliveryScrollableList").Count == 1);
+                    Assert.Equal("Bianchi", ((HM3DeliveryTransactionItem)Canteen.Rows(host, "deliveryScrollableList").Single().DataObject).Subject.Surname);
+                }
+            }
+            finally
+            {
+                AppsLoader.OkHM3Delivery = false;
+                SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM HM3_DELIV");
+            }
+        }
+
+        [Fact]
         public void BufferedConsumptionsAreSentAndMarked()
         {
             Canteen.DownloadConfiguration("P");

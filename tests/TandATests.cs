@@ -253,7 +253,7 @@ namespace IxmeTia.Tests
                     Assert.Null(grid.DataSource);
                     box.Text = "ver";
                     System.Data.DataTable table = (System.Data.DataTable)grid.DataSource;
-                    int row = table.Rows.Cast<System.Data.DataRow>().ToList().FindIndex(r => r.ItemArray.SequenceEqual(new object[] { "A1C2", "Verdi", "Lucia" }));
+                    int row = table.Rows.Cast<System.Data.DataRow>().ToList().FindIndex(r => r.ItemArray.SequenceEqual(new object[] { "A1C2", "Verdi", "Lucia", "A1C2" }));
                     Assert.True(row >= 0);
                     grid.CurrentCell = new System.Windows.Forms.DataGridCell(row, 0);
                     TandA.Click(host, "dgSubject");

@@ -117,8 +117,9 @@ namespace IxmeTia.HostApplication
 			}
 
 			// Name and surname match anywhere, case-insensitively; the badge matches on its
-			// ending. Leading zeros are trimmed from the badge that is shown.
-			string command = "select ltrim(IDTICKET,'0') as BADGE, SURNAME, NAME from SUBJECTS_BADGES where lower(SURNAME) like lower('%" + searchCriteria +
+			// ending. Leading zeros are trimmed from the badge that is shown; IDTICKET, not shown,
+			// is the badge as stored.
+			string command = "select ltrim(IDTICKET,'0') as BADGE, SURNAME, NAME, IDTICKET from SUBJECTS_BADGES where lower(SURNAME) like lower('%" + searchCriteria +
 							"%') or lower(NAME) like lower ('%" + searchCriteria +
 							"%') or IDTICKET like upper('%" + searchCriteria +
 							"') limit " + MAX_RECORDS;
@@ -176,8 +177,8 @@ namespace IxmeTia.HostApplication
 			current_row = dgSubject.CurrentRowIndex;
 			dgSubject.Select(current_row);
 
-			// Reads the badge cell of the current row; this is what LaunchBadge passes on.
-			selected_badge = dgSubject[current_row, BADGE_COLUMN].ToString();
+			// The current row's badge as stored is what LaunchBadge passes on.
+			selected_badge = table.DefaultView[current_row]["IDTICKET"].ToString();
 
 		}
 
