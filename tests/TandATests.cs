@@ -386,6 +386,37 @@ namespace IxmeTia.Tests
         }
 
         [Fact]
+        public void TwoBadgesOnOneEngineOrRemoteReaderWithinTheSpanAreBothStamped()
+        {
+            TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_ALREADY_READ_SPAN, 30);
+            AppsLoader.OkLiteEngine = true;
+            AppsLoader.OkRemoteReaders = true;
+            RemoteReadersDBWrapper.Insert(new RemoteReader("00-11-22-33-44-55") { Mode = RemoteReaderMode.Synchronous, Enabled = true });
+            try
+            {
+                BadgeReaders.LoadBadgeReaders();
+                using (WindowHost host = TandA.Open())
+                {
+                    int before = TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C2'").Count;
+                    TandA.FromQueue("LITE_EVENT_QUEUE", "T|A1C1|1|20|Door|0|0|0");
+                    TandA.FromQueue("LITE_EVENT_QUEUE", "T|A1C2|1|20|Door|0|0|0");
+                    TandA.FromQueue("XONE_BADGE_READ_001122334455", "0;20240131,083000,1,,A1C1,00,0,1,");
+                    TandA.FromQueue("XONE_BADGE_READ_001122334455", "0;20240131,083010,1,,A1C2,00,0,1,");
+                    Assert.Equal(before + 2, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C2'").Count);
+                }
+            }
+            finally
+            {
+                BadgeReaders.CloseDevices();
+                AppsLoader.OkLiteEngine = false;
+                AppsLoader.OkRemoteReaders = false;
+                SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM REMOTE_READERS");
+                BadgeReaders.LoadBadgeReaders();
+                TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_ALREADY_READ_SPAN, 0);
+            }
+        }
+
+        [Fact]
         public void StampClosesTheRelaysConfiguredForItsReaderAndDirection()
         {
             TandA.Set(SectionDef.RELAY_CLOSE_1, ParamDef.ACTIVE_RELAY, 3000);

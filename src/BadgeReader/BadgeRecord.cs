@@ -59,12 +59,13 @@ namespace IxmeTia.BadgeReader
         }
 
         /// <summary>
-        /// RawData stays empty for this reader, and the timestamp comes from the caller rather than
-        /// the clock.
+        /// The ticket id doubles as the raw data, and the timestamp comes from the caller rather
+        /// than the clock.
         /// </summary>
         public BadgeRecord(string idTicket, DateTime timeStamp, Direction dir)
         {
             _reader = SectionDef.BADGE_READER_KBPAD;
+            _rawData = idTicket;
             _dateTimeStamp = timeStamp;
             _direction = dir;
             _idTicket = idTicket;

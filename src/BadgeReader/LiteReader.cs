@@ -102,7 +102,7 @@ namespace IxmeTia.BadgeReader
                             string accessResult = messageParts[11];
                         }
 
-                        record = new LiteBadge(readerId, readDirection, readerName, empId, reasonCode);
+                        record = new LiteBadge(readerId, readDirection, empId, empId, reasonCode);
                         return true;
                     }
 
