@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using ZTUtilities.Queues;
 
 namespace CommonUtilities.BSP
 {
@@ -123,7 +124,9 @@ namespace CommonUtilities.BSP
 
     /// <summary>
     /// Badge readers of the plain device: no hardware; reads put in with PushRead are queued and
-    /// handed out by GetDataFromReader, as a real reader's buffer would.
+    /// handed out by GetDataFromReader, as a real reader's buffer would. An open reader also takes
+    /// reads from its folder \Flash Disk\Queues\READER_n (n its number), one file of raw data a
+    /// read, as the named message queues do, so another program or a shell can put a card on it.
     /// </summary>
     public static class BspReaders
     {
@@ -136,12 +139,15 @@ namespace CommonUtilities.BSP
 
         private static readonly Queue<Read> _reads = new Queue<Read>();
         private static readonly Dictionary<READER_ID, READER_TECHNOLOGY> _open = new Dictionary<READER_ID, READER_TECHNOLOGY>();
+        private static readonly Dictionary<READER_ID, MessageQueue> _folders = new Dictionary<READER_ID, MessageQueue>();
 
         public static bool OpenDevice(READER_ID reader, READER_TECHNOLOGY technology, int baudRate)
         {
             lock (_open)
             {
                 _open[reader] = technology;
+                _folders[reader] = new MessageQueue("READER_" + (int)reader, MessageQueueAccess.Read);
+                _folders[reader].Create(int.MaxValue, int.MaxValue);
             }
             return true;
         }
@@ -151,6 +157,7 @@ namespace CommonUtilities.BSP
             lock (_open)
             {
                 _open.Clear();
+                _folders.Clear();
             }
         }
 
@@ -188,7 +195,7 @@ namespace CommonUtilities.BSP
             {
                 if (_reads.Count == 0)
                 {
-                    return false;
+                    return GetDataFromFolders(ref data, ref direction, ref reader);
                 }
                 Read read = _reads.Dequeue();
                 data = read.Data;
@@ -196,6 +203,28 @@ namespace CommonUtilities.BSP
                 reader = read.Reader;
                 return true;
             }
+        }
+
+        /// <summary>
+        /// The first read waiting in an open reader's folder (no direction reported).
+        /// </summary>
+        private static bool GetDataFromFolders(ref string data, ref int direction, ref READER_ID reader)
+        {
+            lock (_open)
+            {
+                foreach (KeyValuePair<READER_ID, MessageQueue> folder in _folders)
+                {
+                    string read;
+                    if (folder.Value.CurrentMessages > 0 && folder.Value.Read(0, out read))
+                    {
+                        data = read;
+                        direction = 0;
+                        reader = folder.Key;
+                        return true;
+                    }
+                }
+            }
+            return false;
         }
 
         /// <summary>
