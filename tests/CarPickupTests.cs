@@ -62,7 +62,6 @@ namespace IxmeTia.Tests
         {
             FormWindowHost host = new FormWindowHost();
             PortalStandIn.Reset();
-            Configuration.SetParameterValue(SectionDef.HCF, ParamDef.BeepsType, "HR_2200Hz_250ms", Configuration.EditSources.Application);
             Assert.True(host.Manager.ShowWindow(typeof(HCFCheckCarUI), string.Empty, new object[] { User, AppData() }));
             Application.DoEvents();
             return host;

@@ -65,6 +65,9 @@ namespace IxmeTia.Applications.Config
             Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.BEEP_IN_TYPE, ParameterType.ENUM, CommonUtilities.OS.BeepType.MBICONASTERISK);
             Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.BEEP_OUT_TYPE, ParameterType.ENUM, CommonUtilities.OS.BeepType.MBICONASTERISK);
             Configuration.AddParameter(SectionDef.TANDA_MODE, ParamDef.BEEP_ERROR_TYPE, ParameterType.ENUM, CommonUtilities.OS.BeepType.HR_2200Hz_250ms);
+
+            // Car pickup: the beep of a refused vehicle or read
+            Configuration.AddParameter(SectionDef.HCF, ParamDef.BeepsType, ParameterType.ENUM, CommonUtilities.OS.BeepType.HR_2200Hz_250ms);
         }
 
         private static void Limits(Parameter par, double min, double max, string measure)
