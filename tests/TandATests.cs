@@ -391,7 +391,7 @@ namespace IxmeTia.Tests
             TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_ALREADY_READ_SPAN, 30);
             AppsLoader.OkLiteEngine = true;
             AppsLoader.OkRemoteReaders = true;
-            RemoteReadersDBWrapper.Insert(new RemoteReader("00-11-22-33-44-55") { Mode = RemoteReaderMode.Synchronous, Enabled = true });
+            RemoteReadersDBWrapper.Insert(new RemoteReader("00-11-22-33-44-66") { Mode = RemoteReaderMode.Synchronous, Enabled = true });
             try
             {
                 BadgeReaders.LoadBadgeReaders();
@@ -400,8 +400,8 @@ namespace IxmeTia.Tests
                     int before = TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C2'").Count;
                     TandA.FromQueue("LITE_EVENT_QUEUE", "T|A1C1|1|20|Door|0|0|0");
                     TandA.FromQueue("LITE_EVENT_QUEUE", "T|A1C2|1|20|Door|0|0|0");
-                    TandA.FromQueue("XONE_BADGE_READ_001122334455", "0;20240131,083000,1,,A1C1,00,0,1,");
-                    TandA.FromQueue("XONE_BADGE_READ_001122334455", "0;20240131,083010,1,,A1C2,00,0,1,");
+                    TandA.FromQueue("XONE_BADGE_READ_001122334466", "0;20240131,083000,1,,A1C1,00,0,1,");
+                    TandA.FromQueue("XONE_BADGE_READ_001122334466", "0;20240131,083010,1,,A1C2,00,0,1,");
                     Assert.Equal(before + 2, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C2'").Count);
                 }
             }
