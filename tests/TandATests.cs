@@ -411,6 +411,7 @@ namespace IxmeTia.Tests
                 AppsLoader.OkLiteEngine = false;
                 AppsLoader.OkRemoteReaders = false;
                 SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM REMOTE_READERS");
+                Directory.Delete("/Flash Disk/Queues/XONE_ONLINE_ANSWER_001122334466", true);
                 BadgeReaders.LoadBadgeReaders();
                 TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_ALREADY_READ_SPAN, 0);
             }
