@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using IxmeTia.Applications.TandA;
 using IxmeTia.BadgeReader;
 using IxmeTia.HostApplication;
@@ -12,6 +13,7 @@ using ZTGraphicLib.Controls;
 using ZTTransactions.ClassDbWrappers;
 using ZTTransactions.Classes;
 using ZTTransactions.Messages;
+using Message = ZTTransactions.Messages.Message;
 using ZTUtilities.Crontab;
 using Xunit;
 
@@ -49,6 +51,29 @@ namespace IxmeTia.Tests
                 TandA.TypeBadge(host, "A1C1", true);
                 Assert.Contains("Registered Exit", TandA.Notification(host));
                 Assert.Equal(Direction.DIRECTION_TIME_EXITING, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C1'").Last().Direction);
+            }
+        }
+
+        [Fact]
+        public void TabOnTheMainFormReachesTheIdleScreenAndTurnsTheTypedBadgeIntoAnExit()
+        {
+            Terminal.Start();
+            using (ZTMainForm form = new ZTMainForm(typeof(TandAMainUI), string.Empty))
+            {
+                form.Show();
+                Application.DoEvents();
+                ZTWindowsManager manager = Terminal.Private<ZTWindowsManager>(form, "windowsManager");
+                ZTBaseWindow idle = Terminal.Private<ZTBaseWindow>(manager, "currentWindow");
+                // Each key as the message loop hands it on: pre-processing first, then (unless taken
+                // there) the form's KeyDown passes it to the window.
+                foreach (Keys key in new[] { Keys.Control | Keys.Shift | Keys.B, Keys.Tab, Keys.E, Keys.D0, Keys.E, Keys.D0, Keys.Enter })
+                {
+                    System.Windows.Forms.Message m = System.Windows.Forms.Message.Create(idle.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+                    if (!idle.PreProcessMessage(ref m))
+                        manager.SendKeyDownToWindow(new KeyEventArgs(key));
+                }
+                Assert.Equal(Direction.DIRECTION_TIME_EXITING, TransactionDbWrapper.GetAllBy("IDTICKET = 'E0E0'").Last().Direction);
+                form.DisposeChilds();
             }
         }
 
@@ -228,7 +253,7 @@ namespace IxmeTia.Tests
                     Assert.Null(grid.DataSource);
                     box.Text = "ver";
                     System.Data.DataTable table = (System.Data.DataTable)grid.DataSource;
-                    int row = table.Rows.Cast<System.Data.DataRow>().ToList().FindIndex(r => r.ItemArray.SequenceEqual(new object[] { "A1C2", "Verdi", "Lucia" }));
+                    int row = table.Rows.Cast<System.Data.DataRow>().ToList().FindIndex(r => r.ItemArray.SequenceEqual(new object[] { "A1C2", "Verdi", "Lucia", "A1C2" }));
                     Assert.True(row >= 0);
                     grid.CurrentCell = new System.Windows.Forms.DataGridCell(row, 0);
                     TandA.Click(host, "dgSubject");
@@ -357,6 +382,38 @@ namespace IxmeTia.Tests
                 AppsLoader.OkRemoteReaders = false;
                 SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM REMOTE_READERS");
                 BadgeReaders.LoadBadgeReaders();
+            }
+        }
+
+        [Fact]
+        public void TwoBadgesOnOneEngineOrRemoteReaderWithinTheSpanAreBothStamped()
+        {
+            TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_ALREADY_READ_SPAN, 30);
+            AppsLoader.OkLiteEngine = true;
+            AppsLoader.OkRemoteReaders = true;
+            RemoteReadersDBWrapper.Insert(new RemoteReader("00-11-22-33-44-66") { Mode = RemoteReaderMode.Synchronous, Enabled = true });
+            try
+            {
+                BadgeReaders.LoadBadgeReaders();
+                using (WindowHost host = TandA.Open())
+                {
+                    int before = TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C2'").Count;
+                    TandA.FromQueue("LITE_EVENT_QUEUE", "T|A1C1|1|20|Door|0|0|0");
+                    TandA.FromQueue("LITE_EVENT_QUEUE", "T|A1C2|1|20|Door|0|0|0");
+                    TandA.FromQueue("XONE_BADGE_READ_001122334466", "0;20240131,083000,1,,A1C1,00,0,1,");
+                    TandA.FromQueue("XONE_BADGE_READ_001122334466", "0;20240131,083010,1,,A1C2,00,0,1,");
+                    Assert.Equal(before + 2, TransactionDbWrapper.GetAllBy("IDTICKET = 'A1C2'").Count);
+                }
+            }
+            finally
+            {
+                BadgeReaders.CloseDevices();
+                AppsLoader.OkLiteEngine = false;
+                AppsLoader.OkRemoteReaders = false;
+                SQLiteDBManager.SQLiteDatabase.ExecuteNonQuery("DELETE FROM REMOTE_READERS");
+                Directory.Delete("/Flash Disk/Queues/XONE_ONLINE_ANSWER_001122334466", true);
+                BadgeReaders.LoadBadgeReaders();
+                TandA.Set(SectionDef.TANDA_MODE, ParamDef.BADGE_ALREADY_READ_SPAN, 0);
             }
         }
 
