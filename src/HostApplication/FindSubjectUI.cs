@@ -30,10 +30,6 @@ namespace IxmeTia.HostApplication
 		/// Caps the number of rows the query returns.
 		/// </summary>
 		private const int MAX_RECORDS = 100;
-		/// <summary>
-		/// BADGE is the first mapped column, so its index is 0.
-		/// </summary>
-		private const int BADGE_COLUMN = 0;
 
 		private int current_row = -1;
 
