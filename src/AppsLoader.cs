@@ -629,8 +629,8 @@ namespace IxmeTia
 	
 		/// <summary>
 		/// waitForExit is in milliseconds; 0 means do not wait. If the process is still running
-		/// after the wait it is killed and false is returned. Only InvalidOperationException is
-		/// caught; other start failures reach the caller.
+		/// after the wait it is killed and false is returned, as it is when the process cannot be
+		/// started.
 		/// </summary>
 		public static bool RunExternalApplication ( string fileName, string arguments, bool useShellExecute, int waitForExit, bool hideMainForm )
 		{
@@ -667,7 +667,7 @@ namespace IxmeTia
 				return true ;
 
 			}
-			catch (InvalidOperationException e)
+			catch (Exception e) when (e is InvalidOperationException || e is System.ComponentModel.Win32Exception)
 			{
 				ExceptionManager.ManageClassException (e);
 				return false ;

@@ -55,6 +55,8 @@ namespace IxmeTia.Tests
         public static void DownloadDeliveryData()
         {
             StorePeople();
+            // The delivery window's status refresh every second (default 10), so its prompt shows at once.
+            Configuration.SetParameterValue(SectionDef.HM3, ParamDef.HM3_Rate, 1, Configuration.EditSources.Application);
             PortalStandIn.Reply(Ns, "hptm_fwsgetreserve_d", new { transactionsList = new[] { new { transactionCode = "TR1", dishList = new[] { new { dishCode = "D1", dishQty = 2 }, new { dishCode = "D3", dishQty = 1 } } } } });
             PortalStandIn.Reply(Ns, "hptm_fwsgetreserve_m", new { transactionsList = new[] { new { transactionCode = "TR1", IDSUBCOMP = "1", IDSUBJECT = "77", mnuCode = "M1", mnuHour = "12:30" } } });
             PortalStandIn.Reply(Ns, "hptm_fwsgmnmenulist", new { mnuList = new[] { new { mnuCode = "M1", mnuDesc = "Lunch menu" } } });

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using CommonUtilities;
@@ -118,6 +119,34 @@ namespace IxmeTia.Tests
                 Assert.Equal(new[] { "3", PasswordEncryptor.Encrypt("12345"), "D1" }, PortalStandIn.Calls("usws_bnotifiche").Last());
                 Assert.Equal(Pdf, File.ReadAllText(Directory.GetFiles(ConstantValues.Cvd.DIR_APP_TEMP, "*_D1.pdf").Last()));
                 Assert.True(user.Pin.Checked);
+            }
+        }
+
+        [Fact]
+        public void DocumentOpenedWithThePinIsMarkedReadThroughTheViewer()
+        {
+            Start();
+            FieldInfo mainForm = typeof(AppsLoader).GetField("mainFrm", BindingFlags.Static | BindingFlags.NonPublic);
+            using (ZTMainForm form = new ZTMainForm(typeof(TandAMainUI), string.Empty))
+            {
+                mainForm.SetValue(null, form);
+                form.Show();
+                Application.DoEvents();
+                ZTWindowsManager manager = Terminal.Private<ZTWindowsManager>(form, "windowsManager");
+                HRUser user = Users.Anna();
+                string message = string.Empty;
+                Alerts(new { status = "OK", documenti = new object[] { new { codAlert = "D1", titolo = "Payslip March", data = "2026-03-27" } },
+                    contenuto = Convert.ToBase64String(Encoding.ASCII.GetBytes(Pdf)) });
+                Terminal.Private<ZTBaseWindow>(manager, "currentWindow").GetModule(GenericModuleID.MyDocuments)
+                    .OpenModuleAction(user, string.Empty, new HRAppData(true) { NeedPin = true, ApplicationName = "ERM" }, null, ref message);
+                Application.DoEvents();
+                foreach (char c in "12345\n")
+                    manager.SendKeyDownToWindow(new KeyEventArgs(c == '\n' ? Keys.Enter : Keys.D0 + (c - '0')));
+                ShownHost.Click(Items<ERMDocumentItem>(Terminal.Private<ZTBaseWindow>(manager, "currentWindow")).Single());
+                Assert.IsType<ERMDocumentsUI>(Terminal.Private<ZTBaseWindow>(manager, "currentWindow"));
+                Assert.Equal(new[] { "4", "", "D1" }, PortalStandIn.Calls("usws_bnotifiche").Last());
+                mainForm.SetValue(null, null);
+                form.DisposeChilds();
             }
         }
 

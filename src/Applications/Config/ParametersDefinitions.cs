@@ -36,7 +36,7 @@ namespace IxmeTia.Applications.Config
             // Canteen delivery
             Configuration.AddParameter(ParametersSectionsName.HM3_DELIVERY, ParametersName.HM3D_DELIVERY_SERVICES_TYPE, ParameterType.ENUM, HM3ServiceType.NOT_ACTIVE);
             Configuration.AddParameter(SectionDef.HM3_Sender, ParamDef.SendListMaxSize, ParameterType.INTEGER, 50);
-            Configuration.AddParameter(SectionDef.HM3, ParamDef.HM3_Rate, ParameterType.INTEGER, 1);
+            Configuration.AddParameter(SectionDef.HM3, ParamDef.HM3_Rate, ParameterType.INTEGER, 10);
 
             // Maintenance PIN: wrong entries allowed before the menu locks
             Limits(Configuration.AddParameter(SectionDef.Maintenance, ParamDef.MainMaxAttempt, ParameterType.INTEGER, 3), 1, 99, string.Empty);

@@ -57,7 +57,7 @@ namespace IxmeTia.Applications.ERM
             this.lblPostItTitle.Location = new System.Drawing.Point(255, 170);
             this.lblPostItTitle.Multiline = true;
             this.lblPostItTitle.Name = "lblPostItTitle";
-            this.lblPostItTitle.Size = new System.Drawing.Size(286, 102);
+            this.lblPostItTitle.Size = new System.Drawing.Size(215, 102);
             this.lblPostItTitle.TabIndex = 3;
             this.lblPostItTitle.Text = "ztLabel1";
             this.lblPostItTitle.TextAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.TopLeft;
@@ -102,7 +102,7 @@ namespace IxmeTia.Applications.ERM
             // 
             this.webBrowser.Location = new System.Drawing.Point(301, 278);
             this.webBrowser.Name = "webBrowser";
-            this.webBrowser.Size = new System.Drawing.Size(240, 200);
+            this.webBrowser.Size = new System.Drawing.Size(169, 200);
             this.webBrowser.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.webBrowser_Navigating);
             // 
             // ERMPostItDetailsUI

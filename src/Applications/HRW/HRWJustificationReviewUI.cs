@@ -219,10 +219,10 @@ namespace IxmeTia.Applications.HRW
             this.lblTypeDesc.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblTypeDesc.ImageFromPathFile = "";
             this.lblTypeDesc.ImageNullColor = System.Drawing.Color.White;
-            this.lblTypeDesc.Location = new System.Drawing.Point(33, 204);
+            this.lblTypeDesc.Location = new System.Drawing.Point(37, 195);
             this.lblTypeDesc.Multiline = false;
             this.lblTypeDesc.Name = "lblTypeDesc";
-            this.lblTypeDesc.Size = new System.Drawing.Size(415, 33);
+            this.lblTypeDesc.Size = new System.Drawing.Size(110, 33);
             this.lblTypeDesc.TabIndex = 17;
             this.lblTypeDesc.Text = "ztControlText3";
             this.lblTypeDesc.TextAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
@@ -253,10 +253,10 @@ namespace IxmeTia.Applications.HRW
             this.lblType.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblType.ImageFromPathFile = "";
             this.lblType.ImageNullColor = System.Drawing.Color.White;
-            this.lblType.Location = new System.Drawing.Point(45, 283);
+            this.lblType.Location = new System.Drawing.Point(147, 195);
             this.lblType.Multiline = false;
             this.lblType.Name = "lblType";
-            this.lblType.Size = new System.Drawing.Size(415, 33);
+            this.lblType.Size = new System.Drawing.Size(310, 33);
             this.lblType.TabIndex = 18;
             this.lblType.Text = "ztControlText4";
             this.lblType.TextAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
@@ -287,7 +287,7 @@ namespace IxmeTia.Applications.HRW
             this.lblDesc1.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblDesc1.ImageFromPathFile = "";
             this.lblDesc1.ImageNullColor = System.Drawing.Color.White;
-            this.lblDesc1.Location = new System.Drawing.Point(45, 204);
+            this.lblDesc1.Location = new System.Drawing.Point(37, 233);
             this.lblDesc1.Multiline = false;
             this.lblDesc1.Name = "lblDesc1";
             this.lblDesc1.Size = new System.Drawing.Size(110, 33);
@@ -322,7 +322,7 @@ namespace IxmeTia.Applications.HRW
             this.lblDesc2.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblDesc2.ImageFromPathFile = "";
             this.lblDesc2.ImageNullColor = System.Drawing.Color.White;
-            this.lblDesc2.Location = new System.Drawing.Point(37, 255);
+            this.lblDesc2.Location = new System.Drawing.Point(37, 271);
             this.lblDesc2.Multiline = false;
             this.lblDesc2.Name = "lblDesc2";
             this.lblDesc2.Size = new System.Drawing.Size(110, 33);
@@ -357,7 +357,7 @@ namespace IxmeTia.Applications.HRW
             this.lblDesc3.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblDesc3.ImageFromPathFile = "";
             this.lblDesc3.ImageNullColor = System.Drawing.Color.White;
-            this.lblDesc3.Location = new System.Drawing.Point(37, 314);
+            this.lblDesc3.Location = new System.Drawing.Point(37, 309);
             this.lblDesc3.Multiline = false;
             this.lblDesc3.Name = "lblDesc3";
             this.lblDesc3.Size = new System.Drawing.Size(110, 33);
@@ -392,7 +392,7 @@ namespace IxmeTia.Applications.HRW
             this.lblDesc4.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblDesc4.ImageFromPathFile = "";
             this.lblDesc4.ImageNullColor = System.Drawing.Color.White;
-            this.lblDesc4.Location = new System.Drawing.Point(37, 353);
+            this.lblDesc4.Location = new System.Drawing.Point(37, 347);
             this.lblDesc4.Multiline = false;
             this.lblDesc4.Name = "lblDesc4";
             this.lblDesc4.Size = new System.Drawing.Size(110, 33);
@@ -462,7 +462,7 @@ namespace IxmeTia.Applications.HRW
             this.lblData5.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblData5.ImageFromPathFile = "";
             this.lblData5.ImageNullColor = System.Drawing.Color.White;
-            this.lblData5.Location = new System.Drawing.Point(299, 401);
+            this.lblData5.Location = new System.Drawing.Point(299, 451);
             this.lblData5.Multiline = false;
             this.lblData5.Name = "lblData5";
             this.lblData5.Size = new System.Drawing.Size(110, 33);
@@ -497,7 +497,7 @@ namespace IxmeTia.Applications.HRW
             this.lblData4.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblData4.ImageFromPathFile = "";
             this.lblData4.ImageNullColor = System.Drawing.Color.White;
-            this.lblData4.Location = new System.Drawing.Point(299, 303);
+            this.lblData4.Location = new System.Drawing.Point(299, 347);
             this.lblData4.Multiline = false;
             this.lblData4.Name = "lblData4";
             this.lblData4.Size = new System.Drawing.Size(110, 33);
@@ -532,7 +532,7 @@ namespace IxmeTia.Applications.HRW
             this.lblData3.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblData3.ImageFromPathFile = "";
             this.lblData3.ImageNullColor = System.Drawing.Color.White;
-            this.lblData3.Location = new System.Drawing.Point(299, 264);
+            this.lblData3.Location = new System.Drawing.Point(299, 309);
             this.lblData3.Multiline = false;
             this.lblData3.Name = "lblData3";
             this.lblData3.Size = new System.Drawing.Size(110, 33);
@@ -567,7 +567,7 @@ namespace IxmeTia.Applications.HRW
             this.lblData2.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblData2.ImageFromPathFile = "";
             this.lblData2.ImageNullColor = System.Drawing.Color.White;
-            this.lblData2.Location = new System.Drawing.Point(299, 205);
+            this.lblData2.Location = new System.Drawing.Point(299, 271);
             this.lblData2.Multiline = false;
             this.lblData2.Name = "lblData2";
             this.lblData2.Size = new System.Drawing.Size(110, 33);
@@ -602,7 +602,7 @@ namespace IxmeTia.Applications.HRW
             this.lblData1.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblData1.ImageFromPathFile = "";
             this.lblData1.ImageNullColor = System.Drawing.Color.White;
-            this.lblData1.Location = new System.Drawing.Point(307, 154);
+            this.lblData1.Location = new System.Drawing.Point(299, 233);
             this.lblData1.Multiline = false;
             this.lblData1.Name = "lblData1";
             this.lblData1.Size = new System.Drawing.Size(110, 33);
@@ -672,10 +672,10 @@ namespace IxmeTia.Applications.HRW
             this.lblReason.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.MiddleLeft;
             this.lblReason.ImageFromPathFile = "";
             this.lblReason.ImageNullColor = System.Drawing.Color.White;
-            this.lblReason.Location = new System.Drawing.Point(147, 602);
+            this.lblReason.Location = new System.Drawing.Point(25, 595);
             this.lblReason.Multiline = true;
             this.lblReason.Name = "lblReason";
-            this.lblReason.Size = new System.Drawing.Size(110, 33);
+            this.lblReason.Size = new System.Drawing.Size(430, 85);
             this.lblReason.TabIndex = 30;
             this.lblReason.Text = "ztControlText1";
             this.lblReason.TextAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.TopLeft;

@@ -152,11 +152,11 @@ namespace IxmeTia.Applications.HRW
             this.monthlyCardScrollableList.HeaderHexForeColor = "#54-54-54";
             this.monthlyCardScrollableList.HexBackColor = "#C0-C0-C0";
             this.monthlyCardScrollableList.HexBorderColor = "#A0-A0-A0";
-            this.monthlyCardScrollableList.Location = new System.Drawing.Point(70, 256);
+            this.monthlyCardScrollableList.Location = new System.Drawing.Point(0, 256);
             this.monthlyCardScrollableList.Name = "monthlyCardScrollableList";
             this.monthlyCardScrollableList.ScrollMode = ZTGraphicLib.Controls.ZTScrollableList.ScrollType.Vertical;
             this.monthlyCardScrollableList.ShowHeader = false;
-            this.monthlyCardScrollableList.Size = new System.Drawing.Size(371, 352);
+            this.monthlyCardScrollableList.Size = new System.Drawing.Size(480, 352);
             this.monthlyCardScrollableList.TabIndex = 11;
             this.monthlyCardScrollableList.Transparent = true;
             this.monthlyCardScrollableList.ItemClicked += new ZTGraphicLib.Controls.ZTScrollableList.ItemClickEventHandler(this.monthlyCardScrollableList_ItemClicked);
