@@ -156,19 +156,29 @@ namespace IxmeTia.Applications.Config
         {
             int pinLevel;
             bool alert;
-            // The new PIN is checked first, so no two levels end up sharing a PIN; otherwise one
-            // PIN could not be mapped to one level.
-            if (MaintenanceUsers.GetLevelByPassword(newPin, out pinLevel))
+            if (pinExpired)
             {
-                ShowMsgBoxWarning(GetApplicationStringLocalized("insertNewPINUsed", "New PIN is already used"), out alert);
-                LogWriter.WriteLogEntry(String.Format("New PIN for level {0} already used", pinLevel), LogLevel.LOG_LEVEL_ERROR);
+                ShowMsgBoxError((System.String)Localize.GetStringLocalized("Configuration", "tooManyAttempts", "Too many PIN Entry attempts"), out alert);
                 return false;
             }
             // The old PIN is what picks the level that gets updated, so a user can only change the
             // PIN of their own level.
             if (!MaintenanceUsers.GetLevelByPassword(oldPin, out pinLevel))
             {
+                pinRetries++;
+                pinExpired = (pinRetries == Configuration.GetValueAsInt(SectionDef.Maintenance, ParamDef.MainMaxAttempt));
+                LogWriter.WriteLogEntry("Failed attempt to change MAINTENANCE PIN with wrong PIN", LogLevel.LOG_LEVEL_ERROR);
                 ShowMsgBoxWarning(GetApplicationStringLocalized("noUserForPin", "No user found for this PIN"), out alert);
+                return false;
+            }
+            pinRetries = 0;
+            // The new PIN is checked next, so no two levels end up sharing a PIN; otherwise one
+            // PIN could not be mapped to one level.
+            int usedLevel;
+            if (MaintenanceUsers.GetLevelByPassword(newPin, out usedLevel))
+            {
+                ShowMsgBoxWarning(GetApplicationStringLocalized("insertNewPINUsed", "New PIN is already used"), out alert);
+                LogWriter.WriteLogEntry(String.Format("New PIN for level {0} already used", usedLevel), LogLevel.LOG_LEVEL_ERROR);
                 return false;
             }
 
