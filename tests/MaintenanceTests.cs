@@ -521,6 +521,10 @@ namespace IxmeTia.Tests
                     Get<Control>(window, "txtMinute").Text = "5,35";
                     Assert.Equal(new[] { "Event successfully saved !" }, Answering(() => Click(window, "btnHeaderDx1")));
                     Assert.Equal("5,35", ScheduledEvent.GetOneEvent("EVENT='notifychanged'").Minute);
+                    Get<Control>(window, "txtMinute").Text = "7";
+                    Get<Control>(window, "txtOnStartupOrder").Text = "";
+                    Assert.Equal(new[] { "On startup order must be a whole number" }, Answering(() => Click(window, "btnHeaderDx1")));
+                    Assert.Equal("5,35", ScheduledEvent.GetOneEvent("EVENT='notifychanged'").Minute);
                     var jobs = Get<List<ZTUtilities.Crontab.Cronjob>>(typeof(ZTUtilities.Crontab.Crontab), "jobs");
                     lock (jobs)
                         Assert.Contains(jobs, j => j.Name == "Autopost notifychanged" && j.Matches(new DateTime(2020, 1, 1, 10, 35, 0)));

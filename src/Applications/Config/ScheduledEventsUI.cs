@@ -151,8 +151,8 @@ namespace IxmeTia.Applications.Config
             this.selectedEvent.DayOfMonth = this.txtDayOfMonth.Text.Trim();
             this.selectedEvent.Month = this.txtMonth.Text.Trim();
             this.selectedEvent.DayOfWeek = this.txtDayOfWeek.Text.Trim();
-            // Int32.Parse throws on empty, non-numeric or out-of-range text, and nothing in this
-            // class catches it. The validation pattern on this box accepts any text.
+            // Int32.Parse throws on empty, non-numeric or out-of-range text, so the save handler
+            // checks the text before calling this. The validation pattern on this box accepts any text.
             this.selectedEvent.OnStartupOrder = Int32.Parse(this.txtOnStartupOrder.Text.Trim());
         }
         #endregion
@@ -205,6 +205,12 @@ namespace IxmeTia.Applications.Config
             bool b;
             if (hasChanged)
             {
+                int startupOrder;
+                if (!Int32.TryParse(this.txtOnStartupOrder.Text.Trim(), out startupOrder))
+                {
+                    ShowMsgBoxError(GetApplicationStringLocalized("invalidStartupOrder", "On startup order must be a whole number"), out b);
+                    return;
+                }
                 // The edited values are copied into selectedEvent before the update. If the update
                 // fails, the object still holds them.
                 SaveData();
