@@ -141,7 +141,7 @@ namespace IxmeTia.Applications.Config
             lblBadgeFilter.Multiline = false;
             lblBadgeFilter.Name = "lblBadgeFilter";
             lblBadgeFilter.Size = new System.Drawing.Size(158, 31);
-            lblBadgeFilter.StringKey = "ReaderDir";
+            lblBadgeFilter.StringKey = "BadgeFilter";
             lblBadgeFilter.StringSection = "Configuration";
             lblBadgeFilter.TabIndex = 44;
             lblBadgeFilter.Text = "Badge Filter";
