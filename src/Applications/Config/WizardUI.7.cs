@@ -165,10 +165,9 @@ namespace IxmeTia.Applications.Config
 
         private void SetNextPanelVisible()
         {
-            // The keyboard is hidden before panelHeight is replaced below. The height stored and
-            // restored by the keyboard handlers then always belongs to the page that is being
-            // shown.
-            Sip.HideSip();
+            // The callers hide the keyboard before changing the index, so the height restored by
+            // the keyboard handlers belongs to the page being left, and panelHeight below belongs
+            // to the page that is being shown.
 
             // Data is loaded before the page is brought to front, so the user never sees the
             // previous values.
@@ -260,6 +259,7 @@ namespace IxmeTia.Applications.Config
             // when a move is actually possible.
             if (wizardPanels.Count > 0 && currentVisiblePanelIndex > 0 && CheckParametersNotSaved())
             {
+                Sip.HideSip();
                 --currentVisiblePanelIndex;
                 SetNextPanelVisible();
             }
@@ -269,6 +269,7 @@ namespace IxmeTia.Applications.Config
         {
             if (wizardPanels.Count > 0 && currentVisiblePanelIndex < wizardPanels.Count - 1 && CheckParametersNotSaved())
             {
+                Sip.HideSip();
                 ++currentVisiblePanelIndex;
                 SetNextPanelVisible();
             }
