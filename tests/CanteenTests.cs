@@ -260,6 +260,7 @@ namespace IxmeTia.Tests
                     Canteen.TapRow(host, "typesScrollableList", i => ((HM3MealDishItem)i).type.Code == "T2");
                     Canteen.TapRow(host, "dishesScrollableList", d => ((HM3Dish)d).DishCode == "D3");
                     Assert.IsType<HM3SelectType>(host.Current);
+                    Assert.All(Canteen.Rows(host, "typesScrollableList"), r => Assert.True(r.Controls["lblQuantity"].Visible));
                     Canteen.Tap(host, "btnConfirm");
 
                     Assert.IsType<HM3DisplayWarnings>(host.Current);

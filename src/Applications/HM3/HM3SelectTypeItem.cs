@@ -120,7 +120,7 @@ namespace IxmeTia.Applications.HM3 {
 			ZTConfiguration.HM3ServiceType type_serv = (ZTConfiguration.HM3ServiceType) ZTConfiguration.Configuration.GetValueAsEnum(ZTConfiguration.HM3.ItemListVisible, ZTConfiguration.HM3.ParServiceType, typeof(ZTConfiguration.HM3ServiceType));
 			bool switch_color_base                   = ZTConfiguration.Configuration.GetValueAsBool(ZTConfiguration.HM3.ItemListVisible, ZTConfiguration.HM3.ParEnableSwitchColor            );
 
-			view_quantity = disable_view_quantity;
+			view_quantity = !disable_view_quantity;
 			// Alert colouring is enabled only when the quantity label is hidden, and then for the
 			// NutrimealMinimalistic service type or when the colour switch setting is on.
 			switch_color  = !view_quantity &&((type_serv == ZTConfiguration.HM3ServiceType.NutrimealMinimalistic) || switch_color_base);
