@@ -198,6 +198,20 @@ namespace IxmeTia.Tests
             }
         }
 
+        [Fact]
+        public void AnEventQuantityTakesACommaAsTheDecimalPointAndAnEmptyOneKeepsTheRecords()
+        {
+            var block = new IxmeTia.Applications.HRW.Anomalies.HRWPeriodDataBlock();
+            block.SetControlBehaviour(HRWTypeID.HRWtype_EventQty);
+            var data = new JustifyDataEntry { Quantity = 3 };
+            Get<Control>(block, "dtpEventQuantity").Text = "";
+            block.FillDataEntry(data);
+            Assert.Equal(3, data.Quantity);
+            Get<Control>(block, "dtpEventQuantity").Text = "12,5";
+            block.FillDataEntry(data);
+            Assert.Equal(12.5, data.Quantity);
+        }
+
         private static object Request(int id, string status, string desc, bool deletable)
         {
             return new { idreq = id.ToString(), status = status, desc = desc, datestart = Day(1), dateend = Day(2), period = "01-02", reason = "Family", noteapp = "", flcan = deletable ? "S" : "N" };

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 using CommonUtilities.OS;
@@ -236,9 +237,13 @@ namespace IxmeTia.Applications.HRW.Anomalies
             }
             if (behaviour.Qty == 2)
             {
-                // Double.Parse follows the current culture and throws FormatException on empty or
-                // unparsable text; the field's pattern also allows a comma separator, e.g. "12,5".
-                data.Quantity   = Double.Parse(dtpEventQuantity.Text);
+                // The field's pattern also allows a comma separator, e.g. "12,5"; it is read as the
+                // decimal point. Empty or unparsable text leaves the quantity as it was in the record.
+                double qty;
+                if (Double.TryParse(dtpEventQuantity.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out qty))
+                {
+                    data.Quantity   = qty;
+                }
             }
         }
         
