@@ -253,8 +253,8 @@ namespace IxmeTia.Applications.HUT
                     List<ShiftActivityEvent> sorgente = new List<ShiftActivityEvent>();
                     foreach (Interfaces.HUT.Classes.ShiftActivity a in activities)
                     {
-                        // se gli orari non sono 00:00 scrivo l'intervallo, altrimenti lascio vuoto
-                        timeShiftActivity = (a.TimeStart != "00:00" && a.TimeEnd != "00:00") ? (a.TimeStart + " - " + a.TimeEnd).Trim() : string.Empty;
+                        // se gli orari non sono entrambi 00:00 scrivo l'intervallo, altrimenti lascio vuoto
+                        timeShiftActivity = (a.TimeStart != "00:00" || a.TimeEnd != "00:00") ? (a.TimeStart + " - " + a.TimeEnd).Trim() : string.Empty;
                         
                         // per ogni evento creo un oggetto da aggiungere
                         foreach (ShiftEvent e2 in a.Events)
