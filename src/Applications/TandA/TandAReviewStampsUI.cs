@@ -177,7 +177,7 @@ namespace IxmeTia.Applications.TandA
                 // e.g. "05 March 2014", whatever its time.
                 stampsScrollableList.GroupByField = "TimeStamp";
                 stampsScrollableList.DefaultGroupFieldFormat = "{0:dd MMMM yyyy}";
-                stampsScrollableList.LoadData(typeof(StampsReview.TandAStampDetail), loadedTransactions.ToArray());
+                stampsScrollableList.LoadData(typeof(StampsReview.TandAStampDetail), (loadedTransactions ?? Enumerable.Empty<Transaction>()).ToArray());
 
                 return true;
             }
