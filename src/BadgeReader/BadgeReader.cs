@@ -466,9 +466,9 @@ namespace IxmeTia.BadgeReader
 
         public static void CloseDevices()
         {
-            // Local devices are closed only when remote readers are off, mirroring the branch
+            // Local devices are closed only when the embedded engine is off, mirroring the branch
             // conditions used in OpenDevices.
-            if (!AppsLoader.OkRemoteReaders)
+            if (!AppsLoader.OkLiteEngine)
             {
                 // globali Start e Stop Reading per lettori internici/esterni/dispositivo
                 BspReaders.CloseAllDevices();
