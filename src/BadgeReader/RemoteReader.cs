@@ -163,6 +163,7 @@ namespace IxmeTia.BadgeReader
             if (UnknownReadersQueue != null)
             {
                 UnknownReadersQueue.Close();
+                UnknownReadersQueue = null;
             }
         }
 
