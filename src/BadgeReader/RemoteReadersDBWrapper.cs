@@ -82,11 +82,13 @@ namespace IxmeTia.BadgeReader
             string whereClause = filter == string.Empty ? string.Empty : (" WHERE " + filter);
             string cmd = "SELECT * FROM REMOTE_READERS" + whereClause;
 
-            SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd);
-            while (reader.Read())
+            using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd))
             {
-                RemoteReader remoteReader = GetOneFromReader(reader);
-                remoteReaderList.Add(remoteReader);
+                while (reader.Read())
+                {
+                    RemoteReader remoteReader = GetOneFromReader(reader);
+                    remoteReaderList.Add(remoteReader);
+                }
             }
 
             return remoteReaderList;
@@ -102,11 +104,13 @@ namespace IxmeTia.BadgeReader
             string whereClause = filter == string.Empty ? string.Empty : (" WHERE " + filter);
             string cmd = "SELECT * FROM REMOTE_READERS" + whereClause;
 
-            SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd);
-            // Only the first matching row is read. Returns null when no row matches.
-            if (reader.Read())
+            using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd))
             {
-                return GetOneFromReader(reader);
+                // Only the first matching row is read. Returns null when no row matches.
+                if (reader.Read())
+                {
+                    return GetOneFromReader(reader);
+                }
             }
 
             return null;
