@@ -80,6 +80,13 @@ namespace IxmeTia.HostApplication
          DialogResult dr = default(DialogResult);
          dr = base.ShowDialog();
 
+         if (closeTimer != null)
+         {
+            closeTimer.CountdownFinish -= new EventHandler(closeTimer_CountdownFinish);
+            StopTimeout();
+            closeTimer = null;
+         }
+
          // On timeout the owner is told through GenerateTimeout instead of being resumed, so it
          // can react to the idle kiosk.
          if (owner != null)
