@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using CommonUtilities.Localization;
 using ZTGraphicLib.Controls;
@@ -32,16 +33,15 @@ namespace IxmeTia.HostApplication
 
     #region Constructors
 
-    public ZTTimePicker():base()
+    public ZTTimePicker():this(new TimeSpan())
     {
-      InitializeComponent();
     }
 
     public ZTTimePicker(TimeSpan time):base()
     {
       InitializeComponent();
-      // Only this constructor sets the format; the parameterless one leaves it null, and OnLoad
-      // would then fail in SetVisible.
+      // This constructor sets the format; the parameterless one chains here, so OnLoad
+      // always finds it set in SetVisible.
       this._format = Localize.GetFormatToString(DateTimeFormat.TimeFormat);
       _selectedTime = time;
       this.numHours.Click += new EventHandler(ctrl_Click);
@@ -109,7 +109,7 @@ namespace IxmeTia.HostApplication
         new DateTime().Add(_selectedTime).ToString("hh"));
       numMinutes.Value = _selectedTime.Minutes;
       numSeconds.Value = _selectedTime.Seconds;
-      numAmPm.Value = new DateTime().Add(_selectedTime).ToString("tt");
+      numAmPm.Value = new DateTime().Add(_selectedTime).ToString("tt", CultureInfo.InvariantCulture);
     }
     #endregion
 
