@@ -102,7 +102,7 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
             }
             catch (Exception e)
             {
-                transaction.Rollback();
+                transaction?.Rollback();
                 ExceptionManager.ManageClassException(e);
             }
         }
@@ -239,15 +239,16 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
                 if (maxRows > 0)
                     query += $" LIMIT {maxRows + 1}";
 
-                System.Data.SQLite.SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(query);
-                            
-                while (reader.Read())
+                using (System.Data.SQLite.SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(query))
                 {
-                    GTLEntity entity = new GTLEntity(reader["CODENTITY"].ToString(), reader["DSENTITY"].ToString())
+                    while (reader.Read())
                     {
-                        Barcode = reader["BARCODE"].ToString()
-                    };                
-                    entities.Add(entity);
+                        GTLEntity entity = new GTLEntity(reader["CODENTITY"].ToString(), reader["DSENTITY"].ToString())
+                        {
+                            Barcode = reader["BARCODE"].ToString()
+                        };                
+                        entities.Add(entity);
+                    }
                 }
 
                 // The list still holds the extra row when the flag is set.
