@@ -25,7 +25,7 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
         {
             var dbFields = new List<SQLiteColumn>();
 
-            var fieldIdTransaction = new SQLiteColumn("IDTRANSACTION", SQLiteDBType.DBText);
+            var fieldIdTransaction = new SQLiteColumn("IDTRANSACTION", SQLiteDBType.DBInteger);
             fieldIdTransaction.AutoIncrement = true;
             fieldIdTransaction.PrimaryKey = true;
 
