@@ -247,7 +247,7 @@ namespace IxmeTia.Interfaces.GTL.Classes
 	                uiFilteredEntities = uiFilteredByDesc.Union(uiFilteredByCod).Union(uiFilteredByBarcode).Distinct().OrderBy(ent => ent.CodEntity).ToList();
 	            }
 	
-	            if (MaxRowsOverflow)
+	            if (MaxRowsOverflow && _max_rows > 0)
 	            {
 	                // Truncation happens after filtering, so up to MAX_ROWS matches are kept.
 	                uiFilteredEntities = uiFilteredEntities.Take(_max_rows).ToList();
