@@ -173,7 +173,10 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
 			catch (Exception ex)
 			{
 				// If BeginTransaction itself throws, transaction is still null here.
-				transaction.Rollback();
+				if (transaction != null)
+				{
+					transaction.Rollback();
+				}
 				ExceptionManager.ManageClassException(ex);
 			}
 		}
