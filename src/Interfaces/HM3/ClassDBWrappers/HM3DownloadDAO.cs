@@ -67,19 +67,23 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
 
 			string command = "SELECT * FROM HM3__DOWNLOAD WHERE DATE_MEAL = @date AND IDCANTEEN = @canteen";
 
-			SQLiteCommand cmd = new SQLiteCommand(command, SQLiteDatabase.Connection);
-			// Only the date part is matched; the time is always written as 00:00:00.
-			cmd.Parameters.AddWithValue("@date", date.Date.ToString("yyyy-MM-dd HH:mm:ss"));
-			cmd.Parameters.AddWithValue("@canteen", Convert.ToString(canteen.Code));
+			using (SQLiteCommand cmd = new SQLiteCommand(command, SQLiteDatabase.Connection))
+			{
+				// Only the date part is matched; the time is always written as 00:00:00.
+				cmd.Parameters.AddWithValue("@date", date.Date.ToString("yyyy-MM-dd HH:mm:ss"));
+				cmd.Parameters.AddWithValue("@canteen", Convert.ToString(canteen.Code));
 
-			SQLiteDataReader r = cmd.ExecuteReader();
-			if (!r.HasRows)
-				return false;
+				using (SQLiteDataReader r = cmd.ExecuteReader())
+				{
+					if (!r.HasRows)
+						return false;
 
-			r.Read();
-			timestamp = DateTime.Parse(r["TS_DOWNLOAD"].ToString());
+					r.Read();
+					timestamp = DateTime.Parse(r["TS_DOWNLOAD"].ToString());
 
-			return true;
+					return true;
+				}
+			}
 		}
 
 		/// <summary>
