@@ -68,7 +68,8 @@ private const string TABLE_NAME = "HM3_MENUS";
 			catch (Exception ex)
 			{
 				// If BeginTransaction itself throws, transaction is still null here.
-				transaction.Rollback();
+				if (transaction != null)
+					transaction.Rollback();
 				ExceptionManager.ManageClassException(ex);
 			}
 		}
