@@ -133,11 +133,11 @@ namespace IxmeTia.Interfaces.HM3.Classes
       }
 
       /// <summary>
-      /// Uses the unit price, not a quantity times price.
+      /// Uses the visible quantity times the unit price.
       /// </summary>
       public string DisplayTotalPrice()
       {
-         return HM3Dish.DisplayTotalPrice(this.Price);
+         return HM3Dish.DisplayTotalPrice(this.Price * this.VisibleQuantity);
 
       }
 
