@@ -179,7 +179,7 @@ namespace IxmeTia.Interfaces.HRW.Classes
             {
                 // The service returns double quotes as HTML entities, so they are turned back into
                 // plain quotes on read. The stored value itself is never changed.
-                return _reason.Replace("&quot;", "\"");
+                return _reason?.Replace("&quot;", "\"");
             }
             set
             {
@@ -195,7 +195,7 @@ namespace IxmeTia.Interfaces.HRW.Classes
         {
             get
             {
-                return _noteApp.Replace("&quot;", "\"");
+                return _noteApp?.Replace("&quot;", "\"");
             }
             set
             {
