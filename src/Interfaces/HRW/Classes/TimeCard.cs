@@ -61,6 +61,8 @@ namespace IxmeTia.Interfaces.HRW.Classes
             {
                 // The date has to be copied onto each anomaly before the anomalies are added to
                 // the flat month list, because once there they carry no link back to their day.
+                if (day.Anomalies == null)
+                    day.Anomalies = new List<Anomaly>();
                 day.SetDateOnAnomalies();
                 data.Anomalies.AddRange(day.Anomalies);
                 data.TimeCardRows.AddRange(TimeCardRow.GetRowsFromDay(day));
