@@ -97,7 +97,8 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
+                if (transaction != null)
+                    transaction.Rollback();
                 ExceptionManager.ManageClassException(ex);
             }
         }
@@ -164,12 +165,13 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
             string condition = filter == string.Empty ? string.Empty : " WHERE " + filter;
             string realSelectStatement = "SELECT * FROM " + TABLE_NAME + condition;
 
-            var myReader = SQLiteDatabase.ExecuteReader(realSelectStatement);
-
-            while (myReader.Read())
+            using (var myReader = SQLiteDatabase.ExecuteReader(realSelectStatement))
             {
-                Badge badge = GetOneFromReader(myReader);
-                badges.Add(badge);
+                while (myReader.Read())
+                {
+                    Badge badge = GetOneFromReader(myReader);
+                    badges.Add(badge);
+                }
             }
             return badges;
         }
