@@ -77,11 +77,13 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
             String selectStatement = String.Format("SELECT * FROM SUBJECTS_BADGES WHERE IDTICKET='{0}' LIMIT 1", escapedIdTicket);
 
             //Exec select query
-            SQLiteDataReader reader = SQLiteDBManager.SQLiteDatabase.ExecuteReader(selectStatement);
-            // Only one row is read, because the query is limited to one match.
-            if (reader.Read())
+            using (SQLiteDataReader reader = SQLiteDBManager.SQLiteDatabase.ExecuteReader(selectStatement))
             {
-                return GetOneFromReader(reader);
+                // Only one row is read, because the query is limited to one match.
+                if (reader.Read())
+                {
+                    return GetOneFromReader(reader);
+                }
             }
 
             return null;
