@@ -181,10 +181,12 @@ namespace IxmeTia.SchedulerUtils
             string extraFilter = filter == string.Empty ? string.Empty : " WHERE " + filter;
             string sqlQuery = "SELECT * FROM SCHEDULED_EVENTS" + extraFilter;
 
-            SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(sqlQuery);
-            if (reader.Read())
+            using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(sqlQuery))
             {
-                return GetOneFromReader(reader);
+                if (reader.Read())
+                {
+                    return GetOneFromReader(reader);
+                }
             }
             return null;
         }
