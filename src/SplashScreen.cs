@@ -49,7 +49,7 @@ namespace IxmeTia
             // The label is placed at 40% of the vertically centred offset, so it sits above the
             // centre.
             lblLoading.Location = new Point(0, (int)(0.4 * y));
-            lblLoading.Size = new Size(this.ClientSize.Width, this.ClientSize.Height - lblLoading.Location.Y);
+            lblLoading.Size = new Size(this.ClientSize.Width, this.ClientSize.Height - lblLoading.Location.Y - CLOSING_AREA);
             lblLoading.Font = new Font(lblLoading.Font.Name, (f > defFontSize) ? defFontSize : f, FontStyle.Regular);
             lblLoading.Text = string.Empty;
             this.BringToFront();            
