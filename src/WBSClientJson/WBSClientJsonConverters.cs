@@ -307,6 +307,11 @@ namespace IxmeTia.WBSClientJson
             {
                 // JSON might want to convert a string to a decimal, but will convert the string value like "23,12" to "2312", as it doesnt understands de decimal breaker ",".
                 // For that reason, we force to return the value as a Decimal Type, but with Culture specified, and the result will be 23,12
+                if (reader.Value == null)
+                {
+                    return 0m;
+                }
+
                 string value = reader.Value.ToString();
 
                 decimal parsedValue;
