@@ -76,7 +76,8 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
             }
             catch (Exception e)
             {
-                transaction.Rollback();
+                if (transaction != null)
+                    transaction.Rollback();
                 ExceptionManager.ManageClassException(e);
             }
         }

@@ -79,7 +79,8 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
                 }
                 catch (Exception ex)
                 {
-                    transaction.Rollback();
+                    if (transaction != null)
+                        transaction.Rollback();
                     ExceptionManager.ManageClassException(ex);
                 }
             }

@@ -88,9 +88,9 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers {
                     transaction.Commit();
                 }
                 catch(Exception ex) {
-                    // transaction is still null if BeginTransaction itself threw, and then this
-                    // line raises NullReferenceException.
-                    transaction.Rollback();
+                    // transaction is still null if BeginTransaction itself threw.
+                    if (transaction != null)
+                        transaction.Rollback();
                     ExceptionManager.ManageClassException(ex);
                 }
             }

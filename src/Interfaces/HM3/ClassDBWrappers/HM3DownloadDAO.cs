@@ -107,7 +107,8 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
             catch (Exception ex)
             {
                 // If the transaction could not begin, t is still null at this point.
-                t.Rollback();
+                if (t != null)
+                    t.Rollback();
                 ZTUtilities.ExceptionManager.ManageClassException(ex);
             }
         }

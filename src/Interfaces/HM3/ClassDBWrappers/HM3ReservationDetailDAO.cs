@@ -90,7 +90,8 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
             catch (Exception exc)
             {
                 // If BeginTransaction itself throws, trans is still null here.
-                trans.Rollback();
+                if (trans != null)
+                    trans.Rollback();
                 ZTUtilities.ExceptionManager.ManageClassException(exc);
             }
         }

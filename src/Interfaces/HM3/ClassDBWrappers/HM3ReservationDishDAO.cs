@@ -82,7 +82,8 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
 			catch (Exception ex)
 			{			
 				// If BeginTransaction itself throws, transaction is still null here.
-				transaction.Rollback();
+				if (transaction != null)
+					transaction.Rollback();
 				ZTUtilities.ExceptionManager.ManageClassException(ex);
 			}
 		}

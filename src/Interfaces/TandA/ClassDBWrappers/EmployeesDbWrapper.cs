@@ -72,7 +72,8 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
                 }
                 catch (Exception ex)
                 {
-                    tran.Rollback();
+                    if (tran != null)
+                        tran.Rollback();
                     ExceptionManager.ManageClassException(ex);
                 }
             }

@@ -81,7 +81,8 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
             catch (Exception ex)
             {
                 // If BeginTransaction itself throws, trans is still null here.
-                trans.Rollback();
+                if (trans != null)
+                    trans.Rollback();
                 ExceptionManager.ManageClassException(ex);
             }
         }

@@ -60,7 +60,8 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
             }
             catch (Exception ex)
             {
-                transaction.Rollback();
+                if (transaction != null)
+                    transaction.Rollback();
                 ExceptionManager.ManageClassException(ex);
             }
         }
