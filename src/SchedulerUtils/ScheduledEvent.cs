@@ -206,12 +206,14 @@ namespace IxmeTia.SchedulerUtils
             string extraFilter = filter == string.Empty ? string.Empty : " WHERE " + filter;
             string sqlQuery = "SELECT * FROM SCHEDULED_EVENTS" + extraFilter;
 
-            SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(sqlQuery);
-            while (reader.Read())
+            using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(sqlQuery))
             {
-                ScheduledEvent sc = GetOneFromReader(reader);
+                while (reader.Read())
+                {
+                    ScheduledEvent sc = GetOneFromReader(reader);
 
-                list.Add(sc);
+                    list.Add(sc);
+                }
             }
             return list;
         }

@@ -116,10 +116,12 @@ namespace IxmeTia.Applications.Config
                 // The excluded names are inlined as quoted literals, so an entry in notList must
                 // not contain a single quote.
                 string selectStatement = "SELECT name FROM sqlite_master WHERE type='table' and name not in ('" + string.Join("','", notList) + "') order by name";
-                var tableNames = SQLiteDatabase.ExecuteReader(selectStatement);
-                while (tableNames.Read())
+                using (var tableNames = SQLiteDatabase.ExecuteReader(selectStatement))
                 {
-                    cmbTables.Items.Add(((DbDataReader)tableNames)["name"].ToString());
+                    while (tableNames.Read())
+                    {
+                        cmbTables.Items.Add(((DbDataReader)tableNames)["name"].ToString());
+                    }
                 }
                 return true;
             }

@@ -90,12 +90,13 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
             List<GTLAllowedOperation> allowedOpList = new List<GTLAllowedOperation>();
             string where = filter == string.Empty ? string.Empty : " WHERE " + filter;
             string query = $"SELECT * FROM {TABLE_NAME}{where} ORDER BY ORDERBY";
-            System.Data.SQLite.SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(query);
-
-            while (reader.Read())
+            using (System.Data.SQLite.SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(query))
             {
-                GTLAllowedOperation op = GetOneFromReader(reader);
-                allowedOpList.Add(op);
+                while (reader.Read())
+                {
+                    GTLAllowedOperation op = GetOneFromReader(reader);
+                    allowedOpList.Add(op);
+                }
             }
 
             return allowedOpList;

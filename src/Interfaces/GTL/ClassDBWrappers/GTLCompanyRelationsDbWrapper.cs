@@ -91,12 +91,13 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
 
             string sqlCommandText = "SELECT * FROM " + TABLE_NAME + whereCondition;
 
-            SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(sqlCommandText);
-
-            while (reader.Read())
+            using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(sqlCommandText))
             {
-                GTLCompanyTpRelation rel = GetOneFromReader(reader);
-                companyRelations.Add(rel);
+                while (reader.Read())
+                {
+                    GTLCompanyTpRelation rel = GetOneFromReader(reader);
+                    companyRelations.Add(rel);
+                }
             }
 
             return companyRelations;

@@ -96,13 +96,14 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
 
             string statement = "SELECT * FROM " + TABLE_NAME + sWhere;
 
-            SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(statement);
-
-            while (reader.Read())
+            using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(statement))
             {
-                var configuration = GetOneFromReader(reader);
+                while (reader.Read())
+                {
+                    var configuration = GetOneFromReader(reader);
 
-                retValue.Add(configuration);
+                    retValue.Add(configuration);
+                }
             }
 
             return retValue;

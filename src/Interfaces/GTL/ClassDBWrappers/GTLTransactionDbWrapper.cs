@@ -148,30 +148,32 @@ namespace IxmeTia.Interfaces.GTL.ClassDBWrappers
 
             var stringFilter = filter == string.Empty ? string.Empty : " WHERE " + filter;
             var query = @"SELECT * FROM GTL_TRANSACTIONS" + stringFilter;
-            var reader = SQLiteDatabase.ExecuteReader(query);
-            GTLTransaction tran = null; 
-            string idCompany = string.Empty, idEmploy = string.Empty;
-            DateTime tsTransaction = DateTime.MinValue;
-            string type = string.Empty;
-
-            while (reader.Read())
+            using (var reader = SQLiteDatabase.ExecuteReader(query))
             {
-                GTLTransactionRow transRow = GetOneTransactionRowFromReader(reader, out idCompany, out idEmploy, out tsTransaction, out type);
-                // Consecutive rows with the same company, employee and timestamp form one
-                // transaction, so grouping depends on the rows arriving next to each other; no
-                // ORDER BY is applied here.
-                if (tran == null || idCompany!= tran.IdCompany || idEmploy != tran.IdEmploy || tsTransaction != tran.ConfirmationTimeStamp)
+                GTLTransaction tran = null; 
+                string idCompany = string.Empty, idEmploy = string.Empty;
+                DateTime tsTransaction = DateTime.MinValue;
+                string type = string.Empty;
+
+                while (reader.Read())
                 {
-                    tran = new GTLTransaction(idCompany, idEmploy, false);
-                    // Cleared so the transaction holds only rows read from the table.
-                    tran.CombinedArray.Clear();
-                    tran.ConfirmationTimeStamp = tsTransaction;
-                    tran.Type = type;
-                    transactions.Add(tran);
+                    GTLTransactionRow transRow = GetOneTransactionRowFromReader(reader, out idCompany, out idEmploy, out tsTransaction, out type);
+                    // Consecutive rows with the same company, employee and timestamp form one
+                    // transaction, so grouping depends on the rows arriving next to each other; no
+                    // ORDER BY is applied here.
+                    if (tran == null || idCompany!= tran.IdCompany || idEmploy != tran.IdEmploy || tsTransaction != tran.ConfirmationTimeStamp)
+                    {
+                        tran = new GTLTransaction(idCompany, idEmploy, false);
+                        // Cleared so the transaction holds only rows read from the table.
+                        tran.CombinedArray.Clear();
+                        tran.ConfirmationTimeStamp = tsTransaction;
+                        tran.Type = type;
+                        transactions.Add(tran);
+                    }
+                    tran.CombinedArray.Add(transRow);
                 }
-                tran.CombinedArray.Add(transRow);
+                return transactions;
             }
-            return transactions;
         }
 
         public static GTLTransaction GetLastByIdCompanyIdEmploy(string idCompany, string idEmploy)
@@ -216,23 +218,25 @@ ORDER BY IDTRANSACTION
             // null becomes an empty string.
             var escapedIdCompany = (idCompany ?? string.Empty).Replace("'", "''");
             var escapedIdEmploy = (idEmploy ?? string.Empty).Replace("'", "''");
-            var reader = SQLiteDatabase.ExecuteReader(String.Format(query, escapedIdCompany, escapedIdEmploy));
-            // With no rows found the result is an empty transaction with the default timestamp and
-            // type rather than null.
-            var tran = new GTLTransaction(idCompany, idEmploy, false);
-            tran.CombinedArray.Clear();
-            while (reader.Read())
-            {                
-                DateTime tsTransaction;
-                string type;
-                GTLTransactionRow transRow = GetOneTransactionRowFromReaderWithDescriptions(reader, out tsTransaction, out type);
-                // Every row of the group shares the same timestamp, so overwriting on each row
-                // leaves that common value.
-                tran.ConfirmationTimeStamp = tsTransaction;
-                tran.Type = type;
-                tran.CombinedArray.Add(transRow);
+            using (var reader = SQLiteDatabase.ExecuteReader(String.Format(query, escapedIdCompany, escapedIdEmploy)))
+            {
+                // With no rows found the result is an empty transaction with the default timestamp and
+                // type rather than null.
+                var tran = new GTLTransaction(idCompany, idEmploy, false);
+                tran.CombinedArray.Clear();
+                while (reader.Read())
+                {                
+                    DateTime tsTransaction;
+                    string type;
+                    GTLTransactionRow transRow = GetOneTransactionRowFromReaderWithDescriptions(reader, out tsTransaction, out type);
+                    // Every row of the group shares the same timestamp, so overwriting on each row
+                    // leaves that common value.
+                    tran.ConfirmationTimeStamp = tsTransaction;
+                    tran.Type = type;
+                    tran.CombinedArray.Add(transRow);
+                }
+                return tran;
             }
-            return tran;
         }
 
         /// <summary>

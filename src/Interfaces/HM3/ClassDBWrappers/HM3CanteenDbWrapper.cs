@@ -83,12 +83,14 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
 
             string filterStr = filter == string.Empty? string.Empty : " WHERE " + filter;
             string commandText = "SELECT * FROM " + TABLE_NAME + filterStr;
-            SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(commandText);
-            while (reader.Read())
+            using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(commandText))
             {
-                HM3Canteen newCanteen = GetOneFromReader(reader);
+                while (reader.Read())
+                {
+                    HM3Canteen newCanteen = GetOneFromReader(reader);
                 
-                canteens.Add(newCanteen);
+                    canteens.Add(newCanteen);
+                }
             }
 
             return canteens;

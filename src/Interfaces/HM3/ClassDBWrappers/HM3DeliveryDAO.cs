@@ -196,13 +196,13 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
 
 			String cmd = "SELECT * FROM " + HM3DeliveryDAO.TABLE_NAME + filterWhere;
 
-			// The reader is never closed here.
-			SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd);
-
-			while (reader.Read())
+			using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd))
 			{
-				HM3Delivery deliv = HM3Delivery.GetOneFromReader(reader);
-				list.Add(deliv);
+				while (reader.Read())
+				{
+					HM3Delivery deliv = HM3Delivery.GetOneFromReader(reader);
+					list.Add(deliv);
+				}
 			}
 
 			return list;
@@ -233,16 +233,17 @@ namespace IxmeTia.Interfaces.HM3.ClassDBWrappers
 				+ "OR IDTRANS = '' AND TIME_MEAL = '" + CommonUtilities.ExtensionMethods.ExtensionMethods.ToString(HM3DeliveryTransactionItem.NotReservedTime, "HHmm") + "' " 
 				+ " )";
 			
-			SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd);
+			using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(cmd))
+			{
+				// se non dovesse ritrovare nessuna riga potrebbe voler dire che alcuni valori di fasce orarie siano stati dimessi,
+				// quindi l'erogazione risulta qui una occorrenza non tracciata
+				if (!reader.HasRows) return null;
 
-			// se non dovesse ritrovare nessuna riga potrebbe voler dire che alcuni valori di fasce orarie siano stati dimessi,
-			// quindi l'erogazione risulta qui una occorrenza non tracciata
-			if (!reader.HasRows) return null;
-
-			// Only the first matching row is returned, even when several match.
-			reader.Read();
-			HM3Delivery deliv = HM3Delivery.GetOneFromReader(reader);
-			return deliv;
+				// Only the first matching row is returned, even when several match.
+				reader.Read();
+				HM3Delivery deliv = HM3Delivery.GetOneFromReader(reader);
+				return deliv;
+			}
 
 		}
 

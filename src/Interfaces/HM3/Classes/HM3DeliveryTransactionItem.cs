@@ -271,17 +271,18 @@ namespace IxmeTia.Interfaces.HM3.Classes
                                " LEFT JOIN HM3_MENUS AS M ON R.IDMENU = M.IDMENU AND R.DATE_MEAL=M.DATE_MEAL" +
                                where;
 
-            var row_reader = SQLiteDatabase.ExecuteReader(selectCmd);
+            using (var row_reader = SQLiteDatabase.ExecuteReader(selectCmd))
+            {
+                if (!row_reader.HasRows)
+                    return null;
 
-            if (!row_reader.HasRows)
-                return null;
+                if (row_reader.Read())
+                    reserv = GetReservationFromReader(row_reader);
+                else
+                    reserv = null;
 
-            if (row_reader.Read())
-                reserv = GetReservationFromReader(row_reader);
-            else
-                reserv = null;
-
-            return reserv;
+                return reserv;
+            }
         }   // GetReservationData
 
         private static HM3DeliveryTransactionItemReservation GetReservationFromReader(System.Data.SQLite.SQLiteDataReader reader)
@@ -322,12 +323,13 @@ namespace IxmeTia.Interfaces.HM3.Classes
                                " LEFT JOIN HM3_DISHES AS D ON R.IDDISH = D.IDDISH AND R.DATE_MEAL=D.DATE_MEAL" +
                                where;
 
-            var reader = SQLiteDatabase.ExecuteReader(selectCmd);
-
-            while (reader.Read())
+            using (var reader = SQLiteDatabase.ExecuteReader(selectCmd))
             {
-                HM3DeliveryTransactionItemReservationDetail detail = GetOneFromReader(reader);
-                res_d.Add(detail);
+                while (reader.Read())
+                {
+                    HM3DeliveryTransactionItemReservationDetail detail = GetOneFromReader(reader);
+                    res_d.Add(detail);
+                }
             }
 
             return res_d;

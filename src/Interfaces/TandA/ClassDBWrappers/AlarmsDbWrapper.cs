@@ -161,12 +161,13 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
 
             string selectCmd = "SELECT * FROM ALARMS" + where;
 
-            var reader = SQLiteDatabase.ExecuteReader(selectCmd);
-
-            while (reader.Read())
+            using (var reader = SQLiteDatabase.ExecuteReader(selectCmd))
             {
-                Alarm alarm = GetOneFromReader(reader);
-                alarms.Add(alarm);
+                while (reader.Read())
+                {
+                    Alarm alarm = GetOneFromReader(reader);
+                    alarms.Add(alarm);
+                }
             }
 
             return alarms;

@@ -96,8 +96,10 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
         {
             string stmt = String.Format("SELECT * FROM {0} WHERE IDSUBCOMP='{1}' AND IDSUBJECT='{2}' LIMIT 1", TABLE_NAME, EscapeLiteral(idSubcomp), EscapeLiteral(idSubject));
 
-            SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(stmt);
-            if (reader.Read()) { return GetOneFromReader(reader); }
+            using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(stmt))
+            {
+                if (reader.Read()) { return GetOneFromReader(reader); }
+            }
 
             return null;
         }

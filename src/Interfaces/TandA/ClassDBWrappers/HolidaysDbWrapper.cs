@@ -128,12 +128,13 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
 
             string where = filter == string.Empty ? string.Empty : " WHERE " + filter;
             string query = "SELECT * FROM HOLIDAYS" + where + " ORDER BY YEAR, DAY_OF_YEAR ASC";
-            System.Data.SQLite.SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(query);
-
-            while (reader.Read())
+            using (System.Data.SQLite.SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(query))
             {
-                Holiday holiday = GetOneFromReader(reader);
-                holidays.Add(holiday);
+                while (reader.Read())
+                {
+                    Holiday holiday = GetOneFromReader(reader);
+                    holidays.Add(holiday);
+                }
             }
 
             return holidays;

@@ -87,12 +87,13 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
             string condition = filter == string.Empty ? string.Empty : " WHERE " + filter;
             string realSelectStatement = "SELECT * FROM " + TABLE_NAME + condition + " ORDER BY CODREASON ASC";
 
-            SQLiteDataReader myReader = SQLiteDatabase.ExecuteReader(realSelectStatement);
-
-            while (myReader.Read())
+            using (SQLiteDataReader myReader = SQLiteDatabase.ExecuteReader(realSelectStatement))
             {
-                Reason reason = GetOneFromReader(myReader);
-                reasons.Add(reason);
+                while (myReader.Read())
+                {
+                    Reason reason = GetOneFromReader(myReader);
+                    reasons.Add(reason);
+                }
             }
             return reasons;
         }
@@ -104,12 +105,13 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
             var selectStatement = string.Format("SELECT * FROM {0} WHERE CODREASON = @idReason", TABLE_NAME);
             var command = new SQLiteCommand(selectStatement, SQLiteDatabase.Connection);
             command.Parameters.AddWithValue("@idReason", idReason);
-            SQLiteDataReader myReader = command.ExecuteReader();
-
-            // If no row has this code, the result is a new, empty Reason and never null.
-            while (myReader.Read())
+            using (SQLiteDataReader myReader = command.ExecuteReader())
             {
-                reason = GetOneFromReader(myReader);
+                // If no row has this code, the result is a new, empty Reason and never null.
+                while (myReader.Read())
+                {
+                    reason = GetOneFromReader(myReader);
+                }
             }
             return reason;
         }

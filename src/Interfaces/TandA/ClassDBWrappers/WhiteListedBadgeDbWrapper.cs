@@ -151,13 +151,15 @@ namespace IxmeTia.Interfaces.TandA.ClassDBWrappers
             string filterString = filter == string.Empty ? string.Empty : " WHERE " + filter;
 
             string strQry = "SELECT * FROM WHITE_LISTED_BADGES" + filterString;
-            // The reader is never closed here; all rows are copied into a list before returning.
-            SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(strQry);
-            while (reader.Read())
+            // All rows are copied into a list before returning.
+            using (SQLiteDataReader reader = SQLiteDatabase.ExecuteReader(strQry))
             {
-                WhiteListedBadge acc = GetOneFromReader(reader);
-                badges.Add(acc);                                         
-            }           
+                while (reader.Read())
+                {
+                    WhiteListedBadge acc = GetOneFromReader(reader);
+                    badges.Add(acc);                                         
+                }           
+            }
 
             return badges;            
         }
