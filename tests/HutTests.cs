@@ -38,7 +38,7 @@ namespace IxmeTia.Tests
                         {
                             new { date = start.ToString("yyyy-MM-dd"), employees = new[] { Employee("77", "Bianchi Luca", Activity("M", "Morning", "06:00", "14:00", "#FF-00-00", "06:00 Briefing", "10:00 Break")), Employee("78", "Verdi Anna", Activity("M", "Morning", "06:00", "14:00", "#FF-00-00")) } },
                             new { date = start.AddDays(1).ToString("yyyy-MM-dd"), employees = new[] { Employee("78", "Verdi Anna", Activity("A", "Afternoon", "14:00", "22:00", "#00-00-FF")) } },
-                            new { date = start.AddDays(2).ToString("yyyy-MM-dd"), employees = new[] { Employee("77", "Bianchi Luca", Activity("R", "Rest", "00:00", "00:00", "#00-80-00")), Employee("78", "Verdi Anna", Activity("A", "Afternoon", "14:00", "22:00", "#00-00-FF")) } },
+                            new { date = start.AddDays(2).ToString("yyyy-MM-dd"), employees = new[] { Employee("77", "Bianchi Luca", Activity("R", "Rest", "00:00", "00:00", "#00-80-00")), Employee("78", "Verdi Anna", Activity("E", "Evening", "16:00", "00:00", "#00-00-FF")) } },
                         },
                     },
                 },
@@ -107,6 +107,8 @@ namespace IxmeTia.Tests
                 Application.DoEvents();
                 Assert.Equal(new[] { "Verdi Anna", "Bianchi Luca" }, Rows(host.Current, "workgroupShiftDetailsScrollableList")
                     .Select(r => ((ShiftActivityEmployee)r.DataObject).EmployeeName));
+                Assert.Equal(new[] { "16:00 - 00:00", "" }, Rows(host.Current, "workgroupShiftDetailsScrollableList")
+                    .Select(r => ((ShiftActivityEmployee)r.DataObject).TimeShift));
             }
         }
     }

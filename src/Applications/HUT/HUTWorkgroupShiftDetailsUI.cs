@@ -89,9 +89,9 @@ namespace IxmeTia.Applications.HUT
                 {
                     foreach (ShiftActivity shiftActivity in shiftEmployee.Activities)
                     {
-                        // A time range is shown only when neither end is "00:00"; if either is,
-                        // the time is empty, so untimed activities still get a row but no hours.
-                        time = shiftActivity.TimeStart != "00:00" && shiftActivity.TimeEnd != "00:00" ? (shiftActivity.TimeStart + " - " + shiftActivity.TimeEnd).Trim() : string.Empty;
+                        // A time range is shown unless both ends are "00:00"; then the time is
+                        // empty, so untimed activities still get a row but no hours.
+                        time = shiftActivity.TimeStart != "00:00" || shiftActivity.TimeEnd != "00:00" ? (shiftActivity.TimeStart + " - " + shiftActivity.TimeEnd).Trim() : string.Empty;
                         shiftEmployeeActivities.Add(new ShiftActivityEmployee(shiftActivity.IdTurn, shiftActivity.Description, time, shiftEmployee.name));
                     }
                 }
