@@ -126,7 +126,7 @@ namespace IxmeTia
                 return;
             }
 
-            if (closingStatus == 1 && e.Y < 100 && e.X > ctrl.Width - CLOSING_AREA)
+            if (closingStatus == 1 && e.Y < CLOSING_AREA && e.X > ctrl.Width - CLOSING_AREA)
             {
                 closingStatus = 2;
                 return;
