@@ -97,7 +97,7 @@ namespace IxmeTia.Applications.Config
             if (pinExpired)
             {
                 bool shown;
-                ShowMsgBoxError((System.String)Localize.GetStringLocalized("Configuration", "tooManyAttempts", "Too many PIN Entry attempts"), out shown);
+                ShowMsgBoxError(Localize.GetStringLocalized("Configuration", "tooManyAttempts", "Too many PIN Entry attempts"), out shown);
                 return false;
             }
 
@@ -158,7 +158,7 @@ namespace IxmeTia.Applications.Config
             bool alert;
             if (pinExpired)
             {
-                ShowMsgBoxError((System.String)Localize.GetStringLocalized("Configuration", "tooManyAttempts", "Too many PIN Entry attempts"), out alert);
+                ShowMsgBoxError(Localize.GetStringLocalized("Configuration", "tooManyAttempts", "Too many PIN Entry attempts"), out alert);
                 return false;
             }
             // The old PIN is what picks the level that gets updated, so a user can only change the
