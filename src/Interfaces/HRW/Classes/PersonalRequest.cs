@@ -1,6 +1,7 @@
 using CommonUtilities.Localization;
 using Newtonsoft.Json;
 using System;
+using System.Collections.Generic;
 using IxmeTia.WBSClientJson;
 using static IxmeTia.WBSClientJson.WBSClientJsonConverters;
 using ZTTransactions.Classes;
@@ -290,7 +291,7 @@ namespace IxmeTia.Interfaces.HRW.Classes
             }
             if (previous == null)
             {
-                previous = new PersonalRequestJson();
+                previous = new PersonalRequestJson { Requests = new List<PersonalRequest>() };
             }
             int i;
             foreach (var req in resp.DataContent.Requests)

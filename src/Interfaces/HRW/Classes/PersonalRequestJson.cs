@@ -73,9 +73,13 @@ namespace IxmeTia.Interfaces.HRW.Classes
             return _requests.Count(r => r.HRWRequestStatus == status) < MAX_DOWNLOADABLE_REQUESTS;
         }
 
+        /// <summary>
+        /// True when an unfiltered download brought fewer than 50 requests. A list built from
+        /// downloads by status is never complete, whatever its size.
+        /// </summary>
         public bool IsListCompleted()
         {
-            return _requests.Count < MAX_DOWNLOADABLE_REQUESTS;
+            return _requests.Count < MAX_DOWNLOADABLE_REQUESTS && fullListsDownloaded.Count == 0;
         }
 
         /// <summary>
