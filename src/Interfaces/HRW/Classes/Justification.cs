@@ -103,15 +103,14 @@ namespace IxmeTia.Interfaces.HRW.Classes
             }
 
             // A null transaction is created only after a successful call, so failures never
-            // produce an empty transaction.
+            // produce an empty transaction. Only a new transaction takes the month: on a held one
+            // YearMonth tags its cached anomalies and time card, which the justifications do not
+            // replace.
             if (data == null)
             {
                 data = new HRWTransaction();
+                data.YearMonth = yearMonth;
             }
-
-            // YearMonth is set only when justifications are fetched; on the cached path it keeps
-            // its earlier value even if a different month is requested.
-            data.YearMonth = yearMonth;
 
             // This can be null when the response has no justifications, and then the next call
             // will hit the service again.
