@@ -102,8 +102,10 @@ namespace IxmeTia.Applications.HRW
                 // anomalies screen use this returned object.
                 this.transaction = resp.DataContent;
 
-                // An empty month shows an info message and returns false, and lblPeriod and the
-                // list are not reloaded.
+                lblPeriod.Text = Localize.GetLocalizedDateTime(yearMonth.FirstDay, DateTimeFormat.YearMonth);
+                monthlyCardScrollableList.LoadData(typeof(HRWMonthlyCardItem), transaction.TimeCardRows.ToArray());
+
+                // An empty month is shown as such, with an info message, and returns false.
                 if (transaction.TimeCardRows.Count == 0)
                 {
                     ShowMsgBoxInfo(
@@ -111,9 +113,6 @@ namespace IxmeTia.Applications.HRW
                         out dummy);
                     return false;
                 }
-
-                lblPeriod.Text = Localize.GetLocalizedDateTime(yearMonth.FirstDay, DateTimeFormat.YearMonth);
-                monthlyCardScrollableList.LoadData(typeof(HRWMonthlyCardItem), transaction.TimeCardRows.ToArray());
             }
             finally
             {
