@@ -891,11 +891,10 @@ namespace IxmeTia.Applications.Config
         {
             try
             {
+                // The record goes first, because LoadLabels clears bottomMessage too.
+                SetRecordData(e.Record);
                 FillData(bottomMessage, e.ErrorMessage);
                 Sounds.SystemBeep((BeepType)Configuration.GetValueAsEnum(SectionDef.LiteReaderBeep, ParamDef.BeepError, typeof(BeepType)));
-                // This runs after the error text is set, and LoadLabels clears bottomMessage. When
-                // the error carries a record, the error message is wiped as soon as it is shown.
-                SetRecordData(e.Record);
             }
             catch (ObjectDisposedException exc)
             {
