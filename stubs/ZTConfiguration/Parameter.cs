@@ -31,7 +31,7 @@ namespace ZTConfiguration
             Measure = string.Empty;
             Options = new List<object>();
             ReadMinLevel = 1;
-            WriteMinLevel = 1;
+            WriteMinLevel = 3;
         }
 
         public Enum Section { get; private set; }
@@ -69,7 +69,7 @@ namespace ZTConfiguration
         public double? MinValue { get; set; }
         public double? MaxValue { get; set; }
 
-        /// <summary>Maintenance access level needed to see (at least) and to change (above) the parameter.</summary>
+        /// <summary>Maintenance access level needed to see and to change the parameter (operators 1, installers 3).</summary>
         public int ReadMinLevel { get; set; }
         public int WriteMinLevel { get; set; }
 

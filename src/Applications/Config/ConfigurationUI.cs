@@ -142,10 +142,8 @@ namespace IxmeTia.Applications.Config
             {
                 if (accessLevel >= par.ReadMinLevel)
                 {
-                    // Writing needs a level strictly above WriteMinLevel, while reading only needs
-                    // ReadMinLevel or more, so a setting at exactly its write level shows
-                    // disabled.
-                    Boolean enabled = accessLevel > par.WriteMinLevel;
+                    // Writing needs WriteMinLevel or more, as reading needs ReadMinLevel or more.
+                    Boolean enabled = accessLevel >= par.WriteMinLevel;
                     AddParameter(par, enabled);
                 }
             }
