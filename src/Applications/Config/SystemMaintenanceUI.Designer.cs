@@ -69,7 +69,7 @@ namespace IxmeTia.Applications.Config
             this.btnSystemMaintenance1.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.Left;
             this.btnSystemMaintenance1.ImageFromPathFile = "";
             this.btnSystemMaintenance1.ImageNullColor = System.Drawing.Color.White;
-            this.btnSystemMaintenance1.Location = new System.Drawing.Point(59, 275);
+            this.btnSystemMaintenance1.Location = new System.Drawing.Point(59, 225);
             this.btnSystemMaintenance1.Multiline = false;
             this.btnSystemMaintenance1.Name = "btnSystemMaintenance1";
             this.btnSystemMaintenance1.Size = new System.Drawing.Size(349, 79);
@@ -103,7 +103,7 @@ namespace IxmeTia.Applications.Config
             this.btnSystemMaintenance2.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.Left;
             this.btnSystemMaintenance2.ImageFromPathFile = "";
             this.btnSystemMaintenance2.ImageNullColor = System.Drawing.Color.White;
-            this.btnSystemMaintenance2.Location = new System.Drawing.Point(59, 225);
+            this.btnSystemMaintenance2.Location = new System.Drawing.Point(59, 310);
             this.btnSystemMaintenance2.Multiline = false;
             this.btnSystemMaintenance2.Name = "btnSystemMaintenance2";
             this.btnSystemMaintenance2.Size = new System.Drawing.Size(349, 79);
@@ -137,7 +137,7 @@ namespace IxmeTia.Applications.Config
             this.btnSystemMaintenance3.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.Left;
             this.btnSystemMaintenance3.ImageFromPathFile = "";
             this.btnSystemMaintenance3.ImageNullColor = System.Drawing.Color.White;
-            this.btnSystemMaintenance3.Location = new System.Drawing.Point(59, 360);
+            this.btnSystemMaintenance3.Location = new System.Drawing.Point(59, 395);
             this.btnSystemMaintenance3.Multiline = false;
             this.btnSystemMaintenance3.Name = "btnSystemMaintenance3";
             this.btnSystemMaintenance3.Size = new System.Drawing.Size(349, 79);
@@ -239,7 +239,7 @@ namespace IxmeTia.Applications.Config
             this.btnSystemMaintenance4.ImageAlign = ZTGraphicLib.Controls.ZTControlText.ContentAlignment.Left;
             this.btnSystemMaintenance4.ImageFromPathFile = "";
             this.btnSystemMaintenance4.ImageNullColor = System.Drawing.Color.White;
-            this.btnSystemMaintenance4.Location = new System.Drawing.Point(59, 473);
+            this.btnSystemMaintenance4.Location = new System.Drawing.Point(59, 480);
             this.btnSystemMaintenance4.Multiline = false;
             this.btnSystemMaintenance4.Name = "btnSystemMaintenance4";
             this.btnSystemMaintenance4.Size = new System.Drawing.Size(349, 79);
