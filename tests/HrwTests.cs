@@ -95,6 +95,18 @@ namespace IxmeTia.Tests
         }
 
         [Fact]
+        public void JustificationsFetchedForAnotherMonthLeaveTheAnomaliesTaggedWithTheirOwn()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_fgetanomalies", AnomaliesReply());
+            PortalStandIn.Reply("HRWMobile", "hfws_fjustifications", JustificationsReply());
+            HRWTransaction transaction = Anomaly.GetAnomalies(null, User().LoginData, YearMonth.Current).DataContent;
+            Justification.GetJustifications(transaction, User().LoginData, YearMonth.Current.AddMonths(1));
+            Anomaly.GetAnomalies(transaction, User().LoginData, YearMonth.Current.AddMonths(1));
+            Assert.Equal(2, PortalStandIn.Calls("hfws_fgetanomalies").Count);
+        }
+
+        [Fact]
         public void MonthlyCardHasARowPerDayLineAndARowOpensTheDaysAnomalies()
         {
             PortalStandIn.Reset();
@@ -138,6 +150,12 @@ namespace IxmeTia.Tests
                 Assert.Equal("A9", ((Anomaly)Rows(host.Current, "anomaliesScrollableList").Single().DataObject).IdAnomaly);
                 Click(Get<Control>(host.Current, "btnHeaderDx2"));
                 Assert.IsType<HRWMonthlyCardUI>(host.Current);
+
+                // A month with no rows is shown empty under its own name.
+                PortalStandIn.Reply("HRWMobile", "hfws_fgettimecard", new { days = new object[0] });
+                Assert.Equal(new[] { "There is nothing to show" }, Answering(DialogResult.OK, () => Click(host.Current, "leftArrowImage")));
+                Assert.Equal(YearMonth.Current.AddMonths(-1).FirstDay.GetLocalizedDateTime(CommonUtilities.Localization.DateTimeFormat.YearMonth), Get<ZTControlText>(host.Current, "lblPeriod").Text);
+                Assert.Empty(Rows(host.Current, "monthlyCardScrollableList"));
             }
         }
 
@@ -270,6 +288,20 @@ namespace IxmeTia.Tests
                 Assert.Equal("Pending  (?)", Get<ZTControlText>(host.Current, "lblWaitingRequests").Text);
                 Assert.Equal(2, PortalStandIn.Calls("hfws_fviewpersonalreq").Count);
             }
+        }
+
+        [Fact]
+        public void AStatusDownloadWithNoListBeforeStartsOneThatIsNotTakenForComplete()
+        {
+            PortalStandIn.Reset();
+            PortalStandIn.Reply("HRWMobile", "hfws_fviewpersonalreq", new { request = new[] { Request(1, "att", "Holiday", true) } });
+            PersonalRequestJson list = PersonalRequest.GetPersonalRequests(null, User().LoginData, HRWRequestStatus.att).DataContent;
+            Assert.Equal(new[] { 1.0 }, list.Requests.Select(r => r.IdRequest));
+
+            PortalStandIn.Reply("HRWMobile", "hfws_fviewpersonalreq", new { request = new[] { Request(2, "app", "Permit", true) } });
+            list = PersonalRequest.GetPersonalRequests(list, User().LoginData, HRWRequestStatus.app).DataContent;
+            Assert.Equal(new[] { 1.0, 2.0 }, list.Requests.Select(r => r.IdRequest));
+            Assert.Equal(new[] { "", "", "app" }, PortalStandIn.Calls("hfws_fviewpersonalreq").Last());
         }
 
         [Fact]

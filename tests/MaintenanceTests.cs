@@ -361,6 +361,12 @@ namespace IxmeTia.Tests
                 Assert.Equal("00A1B2", Text(window, "valueIdTicket"));
                 Assert.NotEqual(string.Empty, Text(window, "valueReader"));
                 Assert.Equal("Read another badge", Text(window, "lblWindowTitle"));
+
+                // A reader error that carries its record shows both.
+                typeof(ReadersTestUI).GetMethod("BadgeReaders_ErrorReceived", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(window, new object[] { new BadgeErrorEventArgs("Badge refused", new BadgeRecord("00C3", Direction.In)) });
+                Assert.Equal("00C3", Text(window, "valueIdTicket"));
+                Assert.Equal("Badge refused", Text(window, "bottomMessage"));
                 Click(window, "btnHeaderDx2");
                 Assert.IsType<MaintenanceMenuUI>(host.Current);
             }
@@ -588,6 +594,11 @@ namespace IxmeTia.Tests
                 Assert.Contains(BspId.GetUniqueId(), values);
                 Assert.Contains(BspId.GetMacAddress(), values);
                 Assert.Contains(ZTUtilities.VersioningControl.AssemblyInformation.MainApplicationVersion, values);
+                foreach (Control button in Enumerable.Range(1, 4).Select(i => Get<Control>(window, "btnSystemMaintenance" + i)))
+                {
+                    Assert.Same(button, window.GetChildAtPoint(new System.Drawing.Point(button.Left + 10, button.Top + 5)));
+                    Assert.True(button.Bottom <= window.Height);
+                }
 
                 Answering(DialogResult.Yes, () => Click(window, "btnSystemMaintenance4"));
                 Assert.Equal(LauncherInvokeType.TerminalPowerOff, WinCE.LastLauncherInvocation);
